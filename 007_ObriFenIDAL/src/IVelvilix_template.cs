@@ -1,0 +1,53 @@
+using System.Data;
+using ObriFen.Model;
+namespace ObriFen.IDAL
+{
+    /// <summary>
+    /// 接口层Velvilix_template
+    /// </summary>
+    public interface IVelvilix_template
+    {
+        #region  函数接口
+        /// <summary>
+        /// 得到最大ID
+        /// </summary>
+        int GetMaxId();
+        /// <summary>
+        /// 是否存在该记录
+        /// </summary>
+        bool Exists(int YX_ID);
+
+        /// <summary>
+        /// 增加一条数据
+        /// </summary>
+        int Add(ObriFen.Model.Velvilix_template model);
+
+        /// <summary>
+        /// 更新一条数据
+        /// </summary>
+        void Update(ObriFen.Model.Velvilix_template model);
+
+        /// <summary>
+        /// 删除一条数据
+        /// </summary>
+        void Delete(int YX_ID);
+
+        /// <summary>
+        /// 得到一个对象实体
+        /// </summary>
+        ObriFen.Model.Velvilix_template GetModel(int YX_ID);
+
+        /// <summary>
+        /// 获得数据列表
+        /// </summary>
+        System.Data.DataSet GetList(string strWhere);
+
+        /// <summary>
+        /// 启用模板
+        /// </summary>
+        /// <param name="YX_ID"></param>
+        void SetUse(int YX_ID);
+        #endregion
+
+    }
+}

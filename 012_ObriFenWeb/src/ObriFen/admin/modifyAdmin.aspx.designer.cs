@@ -1,0 +1,10 @@
+namespace ObriFen.admin
+{
+    public partial class modify_Admin
+    {
+        protected global::System.Web.UI.WebControls.Literal i1;
+        protected global::System.Web.UI.HtmlControls.HtmlForm form1;
+        protected global::ObriFen.Web.admin.AdminValidate AdminValidate1;
+        protected global::ObriFen.Web.modifUser modifUser1;
+    }
+}

@@ -1,0 +1,11 @@
+namespace ObriFen.admin
+{
+    public partial class selectTemplate1
+    {
+        protected global::System.Web.UI.WebControls.Literal i1;
+
+        protected global::System.Web.UI.HtmlControls.HtmlForm form1;
+
+        protected global::ObriFen.Web.admin.AdminValidate AdminValidate1;
+    }
+}

@@ -1,0 +1,11 @@
+namespace ObriFen.Web.User.Company
+{
+    public partial class JLManage
+    {
+        protected global::System.Web.UI.HtmlControls.HtmlForm form1;
+        protected global::ObriFen.Web.controls.allHead allHead1;
+        protected ComLeft ComLeft1;
+        protected global::System.Web.UI.WebControls.Repeater JLList;
+        protected global::ObriFen.Web.controls.allBottom allBottom1;
+    }
+}

@@ -1,0 +1,7 @@
+namespace ObriFen.Web.User.Company
+{
+    public partial class jobCount
+    {
+        protected global::System.Web.UI.HtmlControls.HtmlForm form1;
+    }
+}

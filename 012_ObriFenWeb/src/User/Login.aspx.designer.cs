@@ -1,0 +1,7 @@
+namespace ObriFen.Web.User
+{
+    public partial class Login
+    {
+        protected global::System.Web.UI.HtmlControls.HtmlForm form1;
+    }
+}

@@ -1,0 +1,24 @@
+using System;
+using System.Web;
+using System.Web.Security;
+using System.Web.UI;
+using System.Web.UI.HtmlControls;
+using System.Web.UI.WebControls;
+using System.Web.UI.WebControls.WebParts;
+
+namespace ObriFen.Web.User.Organization
+{
+    public partial class Err : System.Web.UI.Page
+    {
+        protected void Page_Load(object sender, EventArgs e)
+        {
+
+        }
+
+        protected void exitBtn_Click(object sender, EventArgs e)
+        {
+            Session["Center_UserId"] = null;
+            Response.Redirect("Index.aspx");
+        }
+    }
+}

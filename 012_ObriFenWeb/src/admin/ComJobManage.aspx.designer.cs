@@ -1,0 +1,14 @@
+namespace ObriFen.Web.admin
+{
+    public partial class ComJobManage
+    {
+        protected global::System.Web.UI.HtmlControls.HtmlForm form1;
+        protected AdminValidate AdminValidate1;
+        protected global::System.Web.UI.WebControls.TextBox txtKey;
+        protected global::System.Web.UI.WebControls.DropDownList ddlType;
+        protected global::System.Web.UI.WebControls.Button btnSearch;
+        protected global::System.Web.UI.WebControls.Repeater jobList;
+        protected global::System.Web.UI.WebControls.HiddenField valuelist;
+        protected global::System.Web.UI.WebControls.Button Button2;
+    }
+}

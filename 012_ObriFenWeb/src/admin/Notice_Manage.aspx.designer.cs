@@ -1,0 +1,10 @@
+namespace ObriFen.Web.admin
+{
+    public partial class Notice_Manage
+    {
+        protected global::System.Web.UI.HtmlControls.HtmlHead Head1;
+        protected global::System.Web.UI.HtmlControls.HtmlForm form1;
+        protected AdminValidate AdminValidate1;
+        protected global::System.Web.UI.WebControls.Repeater notice;
+    }
+}

@@ -1,0 +1,14 @@
+namespace ObriFen.Web.admin
+{
+    public partial class ScollAdd
+    {
+        protected global::System.Web.UI.HtmlControls.HtmlForm form1;
+        protected AdminValidate AdminValidate1;
+        protected global::System.Web.UI.WebControls.TextBox title;
+        protected global::System.Web.UI.WebControls.RequiredFieldValidator RequiredFieldValidator1;
+        protected global::System.Web.UI.WebControls.TextBox picPath;
+        protected global::System.Web.UI.WebControls.FileUpload FileUpload1;
+        protected global::FredCK.FCKeditorV2.FCKeditor FCKeditor1;
+        protected global::System.Web.UI.WebControls.Button Button1;
+    }
+}

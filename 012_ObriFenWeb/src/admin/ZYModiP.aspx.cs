@@ -1,0 +1,68 @@
+using System;
+using System.Web;
+using System.Web.Security;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+using System.Web.UI.WebControls.WebParts;
+using System.Web.UI.HtmlControls;
+using ObriFen.Common;
+using ObriFen.Model;
+using ObriFen.BLL;
+using ObriFen.DBUtility;
+namespace ObriFen.Web.admin
+{
+    public partial class ZYModiP : System.Web.UI.Page
+    {
+        public string _newsId = "0";
+        public string _schoolid = "0";
+        protected void Page_Load(object sender, EventArgs e)
+        {
+            if (Request["yx_id"] != "")
+            {
+                _newsId = Request["yx_id"];
+            }
+            else
+            {
+                alert.showAndGo("参数传递错误！", "ZYManageP.aspx");
+            }
+            if (!IsPostBack)
+            {
+                if (Session["admin"] == null)
+                {
+                    alert.RedirectUrl("Default.aspx");
+                }
+                else
+                {
+                    if (!string.IsNullOrEmpty(_newsId))
+                    {
+                        ProfessionalInfo pinfo = new Professional().getList(_newsId);
+                        TextBox1.Text = pinfo.YX_ZhuanYeName;
+                        TextBox2.Text = pinfo.YX_KeChengSheZi;
+                        _schoolid = pinfo.YX_ShoolID.ToString();
+                    }
+                }
+            }
+        }
+
+        protected void UpdatePwd_Click(object sender, EventArgs e)
+        {
+            if (Session["admin"]==null)
+            {
+                alert.RedirectUrl("Default.aspx");
+            }
+            else
+            {
+                ProfessionalInfo pinfo = new ProfessionalInfo();
+                pinfo.YX_KeChengSheZi = TextBox2.Text;
+                pinfo.YX_ZhuanYeName = TextBox1.Text;
+                pinfo.YX_ID = int.Parse(_newsId);
+                pinfo.YX_ShoolID = int.Parse(_schoolid);
+                int result = new Professional().EditSelectProfessional(pinfo);
+                if (result > 0)
+                {
+                    alert.showAndGo("操作成功", "ZYManageP.aspx");
+                }
+            }
+        }
+    }
+}

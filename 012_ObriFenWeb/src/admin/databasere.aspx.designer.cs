@@ -1,0 +1,7 @@
+namespace ObriFen.Web.admin
+{
+    public partial class databasere
+    {
+        protected global::System.Web.UI.HtmlControls.HtmlForm form1;
+    }
+}

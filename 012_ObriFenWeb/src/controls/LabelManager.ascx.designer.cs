@@ -1,0 +1,11 @@
+namespace ObriFen.Web.controls
+{
+    public partial class LabelManager
+    {
+        protected global::System.Web.UI.WebControls.GridView GridView1;
+        protected global::System.Web.UI.WebControls.TextBox newFloderName;
+        protected global::System.Web.UI.WebControls.Button Button1;
+        protected global::System.Web.UI.WebControls.FileUpload FileUpload1;
+        protected global::System.Web.UI.WebControls.Button Button2;
+    }
+}
