@@ -1,13 +1,13 @@
 using System;
 using System.Linq;
-using Drill.Model;
+using ObriFen.Model;
 using System.Data;
 using System.Data.OleDb;
 using System.Web;
 
 namespace Drill.AccessDAL
 {
-    public class sqlCacheDependy : Drill.IDAL.SqlCacheDependy
+    public class sqlCacheDependy : ObriFen.IDAL.SqlCacheDependy
     {
 
         public override string outPut(string text)
@@ -45,7 +45,7 @@ namespace Drill.AccessDAL
         /// <summary>
         /// Returns 0 for a null record and 1 otherwise; nothing is written.
         /// </summary>
-        public override int Insert(Model.sqlCacheDependy info)
+        public override int Insert(ObriFen.Model.sqlCacheDependy info)
         {
             if (info == null)
             {

@@ -1,0 +1,9 @@
+namespace ObriFen.IDAL
+{
+	/// <summary>
+	/// 接口层Resume
+	/// </summary>
+	public interface IResume
+	{
+	}
+}
