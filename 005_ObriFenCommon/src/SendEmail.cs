@@ -43,10 +43,9 @@ namespace ObriFen.Common
 		{
 			try
 			{
-				// Fixed account and host on port 25; any exception thrown inside sendMail is
-				// reported here.
-				sendMail("sender@mail.example", "<SMTP_PASSWORD>", "smtp.126.com", //提交到那台SMTP邮件服务器
-				25, To, subject, body);
+				// Fixed account; host and port from the SmtpHost/SmtpPort settings (default port 25).
+				sendMail("sender@mail.example", "<SMTP_PASSWORD>", System.Configuration.ConfigurationManager.AppSettings["SmtpHost"] ?? "smtp.126.com", //提交到那台SMTP邮件服务器
+				int.Parse(System.Configuration.ConfigurationManager.AppSettings["SmtpPort"] ?? "25"), To, subject, body);
 			}
 			catch (Exception Ept)
 			{

@@ -3,7 +3,6 @@ using System.Linq;
 using System.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;
-using VelvilixBlank;
 using System.Data.SqlClient;
 using System.Web.Security;
 using System.Data;

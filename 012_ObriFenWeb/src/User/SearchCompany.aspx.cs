@@ -88,7 +88,7 @@ namespace ObriFen.Web.User
             try
             {
                 ObriFen.DBUtility.Pager pager = new ObriFen.DBUtility.Pager();
-                Where = ObriFen.Web.WebUtility.InputText(Where);
+                Where = ObriFen.DBUtility.WebUtility.InputText(Where);
                 DataSet ds = pager.PageSelect(ObriFen.DBUtility.SqlHelper.ConnectionStringLocalTransactionHr, "YX_Jianli", "*", "YX_ID", 20, pageIndexNow, 1, Where);
                 if (ds.Tables[0].Rows.Count > 0)
                 {

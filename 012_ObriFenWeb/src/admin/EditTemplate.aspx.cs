@@ -5,6 +5,7 @@ using System.Web.UI.WebControls;
 using System.Text;
 using ObriFen.Common;
 using FredCK.FCKeditorV2;
+using ObriFen.TemplateAction;
 namespace ObriFen.Web.admin
 {
     public partial class EditTemplate1 : System.Web.UI.Page

@@ -21,7 +21,7 @@ namespace ObriFen.Web.admin
             context.Response.ContentType = "text/plain";
             String clientID = context.Request.QueryString["clientId"];
             String status = context.Request.QueryString["status"];
-            Training bg = new Training();
+            ObriFen.BLL.Training bg = new ObriFen.BLL.Training();
 
             int s = bg.updatestatus(clientID, status);
             if (s > 0)

@@ -16,7 +16,7 @@ namespace ObriFen.admin
         protected Literal i1;
         protected HtmlForm form1;
         protected ObriFen.Web.admin.AdminValidate AdminValidate1;
-        protected ObriFen.Web.TemplateList TemplateList1;
+        protected ObriFen.Web.TemplateManage TemplateList1;
 
         protected void Page_Load(object sender, EventArgs e)
         {

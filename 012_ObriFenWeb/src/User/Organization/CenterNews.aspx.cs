@@ -15,7 +15,7 @@ using ObriFen.Web.controls;
 
 namespace ObriFen.Web.User.Organization
 {
-    public class CenterNews : ObriFen.Web.UI.PageBase
+    public class CenterNews : PageBase
     {
         protected HtmlForm form1;
         protected allHead allHead1;
@@ -69,7 +69,7 @@ namespace ObriFen.Web.User.Organization
 
         public void DelData(string newsid, string _com)
         {
-            AddNews ss = new AddNews();
+            ObriFen.BLL.AddNews ss = new ObriFen.BLL.AddNews();
             try
             {
                 ss.DeleteNews(newsid);

@@ -13,12 +13,12 @@ using ObriFen.DBUtility;
 
 namespace ObriFen.Web.User.Organization
 {
-    public class JobManager : ObriFen.Web.UI.PageBase
+    public class JobManager : PageBase
     {
         protected HtmlForm Form1;
         protected allHead allHead1;
         protected left left1;
-        protected InterJobsManager InterJobsManager1;
+        protected InterJobManager1 InterJobsManager1;
         protected allBottom allBottom1;
 
         protected string CurrentName=string.Empty;

@@ -17,7 +17,7 @@ using ObriFen.Web.controls;
 
 namespace ObriFen.Web.User.Organization
 {
-    public class ModifyResume : ObriFen.Web.UI.PageBase
+    public class ModifyResume : PageBase
     {
         protected HtmlHead Head1;
         protected HtmlForm form1;

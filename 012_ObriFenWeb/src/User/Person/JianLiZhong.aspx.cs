@@ -23,7 +23,7 @@ namespace ObriFen.Web.User.Person
 
             if (Request.QueryString["YX_ID"] == null)
             {
-                YX_Jianli jianLi = new YX_Jianli();
+                ObriFen.BLL.YX_Jianli jianLi = new ObriFen.BLL.YX_Jianli();
 
                 int count = jianLi.Count(int.Parse(userid), CommonEnum.JianLiType.zhongwen);
 
@@ -68,7 +68,7 @@ namespace ObriFen.Web.User.Person
                 TextBox21.Attributes.Add("onblur", "isNumber(this.value)");
 
                 #region
-                YX_Jianli jianLi = new YX_Jianli();
+                ObriFen.BLL.YX_Jianli jianLi = new ObriFen.BLL.YX_Jianli();
 
                 bool isjl = false;
 
@@ -87,7 +87,7 @@ namespace ObriFen.Web.User.Person
                         fileHelper fileh = new fileHelper();
                         try
                         {
-                            YX_Jianli attachmentOwner = new YX_Jianli();
+                            ObriFen.BLL.YX_Jianli attachmentOwner = new ObriFen.BLL.YX_Jianli();
                             string storedAttachment = attachmentOwner.GetModel(Convert.ToInt32(Request["YX_ID"])).YX_FuJian;
                             if (!string.IsNullOrEmpty(storedAttachment))
                             {
@@ -108,8 +108,8 @@ namespace ObriFen.Web.User.Person
                         { }
                     }
 
-                    YX_Jianli jl = new YX_Jianli();
-                    YX_Jianli jlModel = new YX_Jianli();
+                    ObriFen.BLL.YX_Jianli jl = new ObriFen.BLL.YX_Jianli();
+                    ObriFen.Model.YX_Jianli jlModel = new ObriFen.Model.YX_Jianli();
 
                     try
                     {
@@ -274,8 +274,8 @@ namespace ObriFen.Web.User.Person
                 }
                 else
                 {
-                    YX_GeRenInfo ge = new YX_GeRenInfo();
-                    YX_GeRenInfo geModel = new YX_GeRenInfo();
+                    ObriFen.BLL.YX_GeRenInfo ge = new ObriFen.BLL.YX_GeRenInfo();
+                    ObriFen.Model.YX_GeRenInfo geModel = new ObriFen.Model.YX_GeRenInfo();
 
                     try
                     {
@@ -369,7 +369,7 @@ namespace ObriFen.Web.User.Person
         protected void Button1_Click(object sender, System.EventArgs e)
         {
 
-            YX_Jianli jlModel = new YX_Jianli();
+            ObriFen.Model.YX_Jianli jlModel = new ObriFen.Model.YX_Jianli();
             jlModel.YX_Pic = Image1.ImageUrl.ToString();
             jlModel.YX_Name = TextBox1.Text.ToString();
             if (this.RadioButton1.Checked)
@@ -535,7 +535,7 @@ namespace ObriFen.Web.User.Person
                 jlModel.YX_GongZuoAge = 0;
             }
 
-            YX_Jianli bjl = new YX_Jianli();
+            ObriFen.BLL.YX_Jianli bjl = new ObriFen.BLL.YX_Jianli();
 
 
             string strYX_ID = "";

@@ -1,0 +1,1 @@
+<%@ Application Inherits="ObriFen.Web.Global" Language="C#" %>
