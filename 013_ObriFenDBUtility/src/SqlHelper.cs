@@ -118,7 +118,7 @@ namespace ObriFen.DBUtility
             try
             {
                 string dbName = new SqlConnectionStringBuilder(ConnectionStringLocalTransaction).InitialCatalog;
-                ExecuteNonQuery(ConnectionStringLocalTransaction, CommandType.Text, "BACKUP DATABASE [" + dbName.Replace("]", "]]") + "] TO DISK = @path", new SqlParameter("@path", Path.Combine(destPath, fileName)));
+                ExecuteNonQuery(ConnectionStringLocalTransaction, CommandType.Text, "BACKUP DATABASE [" + dbName.Replace("]", "]]") + "] TO DISK = @path", new SqlParameter("@path", destPath));
                 return "1";
             }
             catch (Exception ex)

@@ -13,7 +13,7 @@ namespace ObriFen.DBUtility
     /// </summary>
     public class WebUtility
     {
-        /// <summary>过滤输入：去掉首尾空白与 HTML 标记，单引号转义</summary>
+        /// <summary>过滤输入：去掉首尾空白与 HTML 标记，限制长度</summary>
         public static string InputText(string text)
         {
             return InputText(text, int.MaxValue);
@@ -26,8 +26,7 @@ namespace ObriFen.DBUtility
             text = text.Trim();
             if (text.Length > maxLength)
                 text = text.Substring(0, maxLength);
-            text = Regex.Replace(text, "<[^>]*>", string.Empty);
-            return text.Replace("'", "''");
+            return Regex.Replace(text, "<[^>]*>", string.Empty);
         }
 
         /// <summary>失去焦点时去掉首尾空白</summary>
@@ -101,11 +100,11 @@ namespace ObriFen.DBUtility
             return url + "&";
         }
 
-        /// <summary>去掉地址中的指定参数</summary>
+        /// <summary>去掉地址中的指定参数（地址中没有该参数时原样返回，保留末尾的 ? 或 &amp;）</summary>
         public static string ReplaceUrlKey(string url, string key)
         {
-            url = Regex.Replace(url, "([?&])" + Regex.Escape(key) + "=[^&]*&?", "$1", RegexOptions.IgnoreCase);
-            return url.TrimEnd('&', '?');
+            string result = Regex.Replace(url, "([?&])" + Regex.Escape(key) + "=[^&]*&?", "$1", RegexOptions.IgnoreCase);
+            return result == url ? url : result.TrimEnd('&', '?');
         }
 
         /// <summary>去掉查询条件中的语句分隔符与注释符</summary>

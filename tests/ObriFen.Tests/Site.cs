@@ -1,0 +1,157 @@
+using System.Diagnostics;
+using System.Net;
+using System.Net.Sockets;
+using System.Text.RegularExpressions;
+using Microsoft.Data.Sqlite;
+using Xunit;
+
+namespace ObriFen.Tests;
+
+/// <summary>Starts the site once for all tests (run.sh with a fresh database on free ports, in a copy of the web root).</summary>
+public sealed class Site : IDisposable
+{
+    public static readonly string Root = FindRoot();
+    public readonly string SiteDir, DataDir, BaseUrl;
+    readonly Process process;
+
+    public Site()
+    {
+        string tmp = Path.Combine(Path.GetTempPath(), "obrifen-test-" + Guid.NewGuid().ToString("N")[..8]);
+        SiteDir = Path.Combine(tmp, "site");
+        DataDir = Path.Combine(tmp, "data");
+        Copy(Path.Combine(Root, "012_ObriFenWeb", "src"), SiteDir);
+        int sql = FreePort(), mail = FreePort(), web = FreePort(), fcgi = FreePort();
+        string config = File.ReadAllText(Path.Combine(SiteDir, "web.config"));
+        File.WriteAllText(Path.Combine(SiteDir, "web.config"), config.Replace("127.0.0.1,14330", "127.0.0.1," + sql).Replace("\"2525\"", "\"" + mail + "\""));
+        var psi = new ProcessStartInfo("setsid", "bash run.sh --fresh") { WorkingDirectory = Root, RedirectStandardOutput = true, RedirectStandardError = true };
+        psi.Environment["SITE_DIR"] = SiteDir; psi.Environment["DATA_DIR"] = DataDir;
+        psi.Environment["SQL_PORT"] = sql.ToString(); psi.Environment["MAIL_PORT"] = mail.ToString();
+        psi.Environment["WEB_PORT"] = web.ToString(); psi.Environment["FCGI_PORT"] = fcgi.ToString();
+        process = Process.Start(psi);
+        process.OutputDataReceived += (s, e) => { }; process.ErrorDataReceived += (s, e) => { };
+        process.BeginOutputReadLine(); process.BeginErrorReadLine();
+        BaseUrl = "http://127.0.0.1:" + web;
+        var client = new HttpClient { Timeout = TimeSpan.FromSeconds(60) };
+        for (var until = DateTime.Now.AddMinutes(4); ; Thread.Sleep(1000))
+        {
+            try { if (client.GetAsync(BaseUrl + "/error.aspx").Result.StatusCode == HttpStatusCode.OK) break; }
+            catch (Exception) when (DateTime.Now < until && !process.HasExited) { }
+            if (DateTime.Now >= until || process.HasExited) throw new Exception("the site did not start");
+        }
+    }
+
+    public Browser Browser() => new Browser(BaseUrl);
+
+    /// <summary>One value from the site's database, read directly.</summary>
+    public object Scalar(string sql, params (string, object)[] args)
+    {
+        using var conn = new SqliteConnection("Data Source=" + Path.Combine(DataDir, "ObriFen.db"));
+        conn.Open();
+        var cmd = conn.CreateCommand();
+        cmd.CommandText = sql;
+        foreach (var (n, v) in args) cmd.Parameters.AddWithValue(n, v);
+        return cmd.ExecuteScalar();
+    }
+
+    public string MailLog() => File.Exists(Path.Combine(DataDir, "mail.log")) ? File.ReadAllText(Path.Combine(DataDir, "mail.log")) : "";
+
+    public void Dispose()
+    {
+        try { Process.Start("kill", "-TERM -" + process.Id).WaitForExit(); process.WaitForExit(10000); } catch { }
+    }
+
+    static string FindRoot()
+    {
+        var dir = new DirectoryInfo(AppContext.BaseDirectory);
+        while (!File.Exists(Path.Combine(dir.FullName, "run.sh"))) dir = dir.Parent;
+        return dir.FullName;
+    }
+
+    static int FreePort()
+    {
+        var l = new TcpListener(IPAddress.Loopback, 0); l.Start();
+        int port = ((IPEndPoint)l.LocalEndpoint).Port; l.Stop(); return port;
+    }
+
+    static void Copy(string from, string to)
+    {
+        Directory.CreateDirectory(to);
+        foreach (var f in Directory.GetFiles(from)) File.Copy(f, Path.Combine(to, Path.GetFileName(f)));
+        foreach (var d in Directory.GetDirectories(from)) Copy(d, Path.Combine(to, Path.GetFileName(d)));
+    }
+}
+
+[CollectionDefinition("site")]
+public class SiteCollection : ICollectionFixture<Site> { }
+
+/// <summary>A browser session: cookies, GET, and WebForms postbacks that send the form's fields back.</summary>
+public sealed class Browser
+{
+    readonly HttpClient client;
+    public readonly CookieContainer Cookies = new();
+    public string Html = "", Url = "";
+
+    public Browser(string baseUrl)
+    {
+        client = new HttpClient(new HttpClientHandler { CookieContainer = Cookies }) { BaseAddress = new Uri(baseUrl), Timeout = TimeSpan.FromSeconds(120) };
+    }
+
+    public string Get(string path)
+    {
+        var r = client.GetAsync(path).Result;
+        Url = r.RequestMessage.RequestUri.ToString();
+        return Html = r.Content.ReadAsStringAsync().Result;
+    }
+
+    public string Cookie(string name) => Cookies.GetAllCookies().FirstOrDefault(c => c.Name == name)?.Value;
+
+    /// <summary>Posts the page's form back: its fields as a browser would send them, changed by the given ones.</summary>
+    public string Post(Dictionary<string, string> fields, string eventTarget = null)
+    {
+        var values = FormFields(Html);
+        if (eventTarget != null) values["__EVENTTARGET"] = eventTarget;
+        foreach (var kv in fields) values[kv.Key] = kv.Value;
+        string action = Regex.Match(Html, "<form[^>]*action=\"([^\"]*)\"", RegexOptions.IgnoreCase).Groups[1].Value;
+        var target = new Uri(new Uri(Url), WebUtility.HtmlDecode(action));
+        var r = client.PostAsync(target, new FormUrlEncodedContent(values.Where(kv => kv.Value != null))).Result;
+        Url = r.RequestMessage.RequestUri.ToString();
+        return Html = r.Content.ReadAsStringAsync().Result;
+    }
+
+    /// <summary>Posts the form back as multipart/form-data with one file in the given file field.</summary>
+    public string PostFile(Dictionary<string, string> fields, string fileField, string fileName, byte[] data, string eventTarget = null)
+    {
+        var values = FormFields(Html);
+        if (eventTarget != null) values["__EVENTTARGET"] = eventTarget;
+        foreach (var kv in fields) values[kv.Key] = kv.Value;
+        var content = new MultipartFormDataContent();
+        foreach (var kv in values.Where(kv => kv.Value != null)) content.Add(new StringContent(kv.Value), kv.Key);
+        content.Add(new ByteArrayContent(data), fileField, fileName);
+        string action = Regex.Match(Html, "<form[^>]*action=\"([^\"]*)\"", RegexOptions.IgnoreCase).Groups[1].Value;
+        var r = client.PostAsync(new Uri(new Uri(Url), WebUtility.HtmlDecode(action)), content).Result;
+        Url = r.RequestMessage.RequestUri.ToString();
+        return Html = r.Content.ReadAsStringAsync().Result;
+    }
+
+    public static Dictionary<string, string> FormFields(string html)
+    {
+        var d = new Dictionary<string, string>();
+        string Attr(string tag, string a) { var m = Regex.Match(tag, "\\b" + a + "=\"([^\"]*)\"", RegexOptions.IgnoreCase); return m.Success ? WebUtility.HtmlDecode(m.Groups[1].Value) : null; }
+        foreach (Match m in Regex.Matches(html, "<input[^>]*>", RegexOptions.IgnoreCase))
+        {
+            string name = Attr(m.Value, "name"), type = (Attr(m.Value, "type") ?? "text").ToLower();
+            if (name == null || type is "submit" or "image" or "button" or "file") continue;
+            if (type is "checkbox" or "radio" && !Regex.IsMatch(m.Value, "checked", RegexOptions.IgnoreCase)) continue;
+            d[name] = Attr(m.Value, "value") ?? (type is "checkbox" or "radio" ? "on" : "");
+        }
+        foreach (Match m in Regex.Matches(html, "<textarea[^>]*name=\"([^\"]*)\"[^>]*>(.*?)</textarea>", RegexOptions.IgnoreCase | RegexOptions.Singleline))
+            d[WebUtility.HtmlDecode(m.Groups[1].Value)] = WebUtility.HtmlDecode(m.Groups[2].Value);
+        foreach (Match m in Regex.Matches(html, "<select[^>]*name=\"([^\"]*)\"[^>]*>(.*?)</select>", RegexOptions.IgnoreCase | RegexOptions.Singleline))
+        {
+            var opts = Regex.Matches(m.Groups[2].Value, "<option([^>]*)>", RegexOptions.IgnoreCase);
+            var sel = opts.FirstOrDefault(o => o.Groups[1].Value.Contains("selected")) ?? opts.FirstOrDefault();
+            if (sel != null) d[WebUtility.HtmlDecode(m.Groups[1].Value)] = Attr(sel.Value, "value") ?? "";
+        }
+        return d;
+    }
+}
