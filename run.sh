@@ -27,13 +27,16 @@ pid $DATA_DIR/nginx/nginx.pid;
 error_log $DATA_DIR/nginx/error.log;
 events {}
 http {
-  access_log off;
+  log_format st '\$status \$request_method \$request_uri';
+  access_log $DATA_DIR/nginx/access.log st;
   client_body_temp_path $DATA_DIR/nginx/body;
   fastcgi_temp_path $DATA_DIR/nginx/fastcgi;
   client_max_body_size 20m;
   server {
     listen 127.0.0.1:$WEB_PORT;
     root $SITE_DIR;
+    charset utf-8;
+    rewrite ^/Admin/(.*)\$ /admin/\$1 last;
     location / {
       include /etc/nginx/fastcgi_params;
       fastcgi_param PATH_INFO "";

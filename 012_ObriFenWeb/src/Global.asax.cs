@@ -74,7 +74,7 @@ namespace ObriFen.Web
                         for (int i = 0; i < HttpContext.Current.Request.Form.Count; i++)
                         {
                             getkeys = HttpContext.Current.Request.Form.Keys[i];
-                            if (getkeys == "__VIEWSTATE")
+                            if (getkeys == "__VIEWSTATE" || getkeys == "__EVENTTARGET" || getkeys == "__EVENTARGUMENT" || getkeys == "__EVENTVALIDATION")
                             { }
                             else if (!ProcessSqlStr(HttpContext.Current.Request.Form[getkeys]))
                             {

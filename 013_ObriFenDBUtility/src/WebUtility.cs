@@ -26,7 +26,7 @@ namespace ObriFen.DBUtility
             text = text.Trim();
             if (text.Length > maxLength)
                 text = text.Substring(0, maxLength);
-            return Regex.Replace(text, "<[^>]*>", string.Empty);
+            return Regex.Replace(text, "<[A-Za-z/!][^>]*>", string.Empty);
         }
 
         /// <summary>失去焦点时去掉首尾空白</summary>

@@ -25,9 +25,11 @@ public class AdminTests(Site site)
         wrong.Post(new() { ["userloginname"] = "admin", ["userloginpwd"] = "admin888", ["txtCheckCode"] = "00000", ["login.x"] = "5", ["login.y"] = "5" });
         Assert.Contains("验证码错误", wrong.Html);
 
+        string logged = "select count(*) from Velvilix_loginLog where userName='admin' and loginResult='成功'";
+        long before = (long)site.Scalar(logged);
         var b = LogIn(site);
         Assert.EndsWith("/admin/index.aspx", b.Url);
         Assert.Contains("exit", b.Html);
-        Assert.Equal(1L, site.Scalar("select count(*) from Velvilix_loginLog where userName='admin' and loginResult='成功'"));
+        Assert.Equal(before + 1, (long)site.Scalar(logged));
     }
 }

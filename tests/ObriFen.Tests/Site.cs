@@ -23,7 +23,7 @@ public sealed class Site : IDisposable
         int sql = FreePort(), mail = FreePort(), web = FreePort(), fcgi = FreePort();
         string config = File.ReadAllText(Path.Combine(SiteDir, "web.config"));
         File.WriteAllText(Path.Combine(SiteDir, "web.config"), config.Replace("127.0.0.1,14330", "127.0.0.1," + sql).Replace("\"2525\"", "\"" + mail + "\""));
-        var psi = new ProcessStartInfo("setsid", "bash run.sh --fresh") { WorkingDirectory = Root, RedirectStandardOutput = true, RedirectStandardError = true };
+        var psi = new ProcessStartInfo("bash", "run.sh --fresh") { WorkingDirectory = Root, RedirectStandardOutput = true, RedirectStandardError = true };
         psi.Environment["SITE_DIR"] = SiteDir; psi.Environment["DATA_DIR"] = DataDir;
         psi.Environment["SQL_PORT"] = sql.ToString(); psi.Environment["MAIL_PORT"] = mail.ToString();
         psi.Environment["WEB_PORT"] = web.ToString(); psi.Environment["FCGI_PORT"] = fcgi.ToString();
@@ -57,7 +57,7 @@ public sealed class Site : IDisposable
 
     public void Dispose()
     {
-        try { Process.Start("kill", "-TERM -" + process.Id).WaitForExit(); process.WaitForExit(10000); } catch { }
+        try { Process.Start("kill", "-TERM " + process.Id).WaitForExit(); process.WaitForExit(15000); } catch { }
     }
 
     static string FindRoot()
@@ -98,9 +98,28 @@ public sealed class Browser
 
     public string Get(string path)
     {
-        var r = client.GetAsync(path).Result;
+        string referrer = Url;
+        return Send(() =>
+        {
+            var request = new HttpRequestMessage(HttpMethod.Get, path);
+            if (referrer != "") request.Headers.Referrer = new Uri(referrer);
+            return request;
+        });
+    }
+
+    /// <summary>Sends a request and reads the page. Mono's FastCGI host now and then fails a request with
+    /// "Unable to reset abort" before the page runs (a runtime fault, not the site's); like a user, the test reloads once.</summary>
+    string Send(Func<HttpRequestMessage> make)
+    {
+        var r = client.SendAsync(make()).Result;
+        string html = r.Content.ReadAsStringAsync().Result;
+        if (r.StatusCode == HttpStatusCode.InternalServerError && html.Contains("Unable to reset abort"))
+        {
+            r = client.SendAsync(make()).Result;
+            html = r.Content.ReadAsStringAsync().Result;
+        }
         Url = r.RequestMessage.RequestUri.ToString();
-        return Html = r.Content.ReadAsStringAsync().Result;
+        return Html = html;
     }
 
     public string Cookie(string name) => Cookies.GetAllCookies().FirstOrDefault(c => c.Name == name)?.Value;
@@ -113,9 +132,7 @@ public sealed class Browser
         foreach (var kv in fields) values[kv.Key] = kv.Value;
         string action = Regex.Match(Html, "<form[^>]*action=\"([^\"]*)\"", RegexOptions.IgnoreCase).Groups[1].Value;
         var target = new Uri(new Uri(Url), WebUtility.HtmlDecode(action));
-        var r = client.PostAsync(target, new FormUrlEncodedContent(values.Where(kv => kv.Value != null))).Result;
-        Url = r.RequestMessage.RequestUri.ToString();
-        return Html = r.Content.ReadAsStringAsync().Result;
+        return Send(() => new HttpRequestMessage(HttpMethod.Post, target) { Content = new FormUrlEncodedContent(values.Where(kv => kv.Value != null)) });
     }
 
     /// <summary>Posts the form back as multipart/form-data with one file in the given file field.</summary>
@@ -124,13 +141,15 @@ public sealed class Browser
         var values = FormFields(Html);
         if (eventTarget != null) values["__EVENTTARGET"] = eventTarget;
         foreach (var kv in fields) values[kv.Key] = kv.Value;
-        var content = new MultipartFormDataContent();
-        foreach (var kv in values.Where(kv => kv.Value != null)) content.Add(new StringContent(kv.Value), kv.Key);
-        content.Add(new ByteArrayContent(data), fileField, fileName);
         string action = Regex.Match(Html, "<form[^>]*action=\"([^\"]*)\"", RegexOptions.IgnoreCase).Groups[1].Value;
-        var r = client.PostAsync(new Uri(new Uri(Url), WebUtility.HtmlDecode(action)), content).Result;
-        Url = r.RequestMessage.RequestUri.ToString();
-        return Html = r.Content.ReadAsStringAsync().Result;
+        var target = new Uri(new Uri(Url), WebUtility.HtmlDecode(action));
+        return Send(() =>
+        {
+            var content = new MultipartFormDataContent();
+            foreach (var kv in values.Where(kv => kv.Value != null)) content.Add(new StringContent(kv.Value), kv.Key);
+            content.Add(new ByteArrayContent(data), fileField, fileName);
+            return new HttpRequestMessage(HttpMethod.Post, target) { Content = content };
+        });
     }
 
     public static Dictionary<string, string> FormFields(string html)

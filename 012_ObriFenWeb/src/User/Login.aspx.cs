@@ -20,7 +20,7 @@ namespace ObriFen.Web.User
             {
                 ShowMsg();
                 string usrname = Request.Form["txtUserName"];
-                string pwd = FormsAuthentication.HashPasswordForStoringInConfigFile(Request.Form["txtPwd"], "MD5");
+                string pwd = FormsAuthentication.HashPasswordForStoringInConfigFile(Request.Form["txtPwd"] ?? "", "MD5");
                 string type = Request.Form["type"];
                 if (!string.IsNullOrEmpty(usrname) && !string.IsNullOrEmpty(pwd))
                 {

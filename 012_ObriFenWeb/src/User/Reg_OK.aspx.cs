@@ -51,7 +51,7 @@ namespace ObriFen.Web.User
                         {
                             OK.Visible = true;
                             string id = dr["id"].ToString();
-                            string status =new VelvilixConfig().GetKey_Value("Is_Flag")=="1"?"0":"1"; //若为1,则为开启,0则关闭
+                            string status =new VelvilixConfig().GetKey_Value("Is_Flag")=="1"?"1":"0"; //若为1,则为开启,0则关闭
                             switch (type)
                             {
                                 case "person"://个人会员

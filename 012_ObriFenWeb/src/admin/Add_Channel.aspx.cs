@@ -112,7 +112,7 @@ namespace ObriFen.Web.admin
                                 ObriFen.Common.alert.showAndGo("添加成功！", "Add_Channel.aspx");
                             }
                         }
-                        catch (Exception ex)
+                        catch (Exception ex) when (!(ex is System.Threading.ThreadAbortException))
                         {
                             throw new Exception(ex.Message);
                         }

@@ -27,7 +27,7 @@ namespace ObriFen.Web.admin
                     string backFileName = txtBackFileName.Text.Trim() + ".bak";
                     string path = Server.MapPath("../App_Data");
                     string DestinationPath = path + "\\" + backFileName;
-                    string basePath = Path.GetFullPath(path).TrimEnd('\\') + "\\";
+                    string basePath = Path.GetFullPath(path + "\\");
                     if (!Path.GetFullPath(DestinationPath).StartsWith(basePath, StringComparison.OrdinalIgnoreCase))
                     {
                         Bind();

@@ -42,8 +42,8 @@ namespace ObriFen.Web.admin
             mingc.Text = modE.YX_MingZhu;
             qiuzhistatus.Text = modE.YX_QiuZhiZhuangTai;
             ObriFen.BLL.Area bll = new ObriFen.BLL.Area();
-            nowarea.Text = bll.ShowAreaName(modE.YX_NowAddress.Split('-')[0], "prov") + "-" + bll.ShowAreaName(modE.YX_NowAddress.Split('-')[1], "city");
-            hukouarea.Text = bll.ShowAreaName(modE.YX_HuKouAddress.Split('-')[0], "prov") + "-" + bll.ShowAreaName(modE.YX_HuKouAddress.Split('-')[1], "city");
+            nowarea.Text = bll.ShowAreaName(modE.YX_NowAddress.Split('-')[0], "prov") + "-" + bll.ShowAreaName((modE.YX_NowAddress + "-").Split('-')[1], "city");
+            hukouarea.Text = bll.ShowAreaName(modE.YX_HuKouAddress.Split('-')[0], "prov") + "-" + bll.ShowAreaName((modE.YX_HuKouAddress + "-").Split('-')[1], "city");
             zhengjian.Text = modE.YX_ZhenJianType + ":" + modE.YX_ZhenJianCode;
             xueli.Text = modE.YX_XueLi;
             bydate.Text = modE.YX_BiYeYear.ToString() + "-" + modE.YX_BiYeYue.ToString();

@@ -35,6 +35,7 @@ namespace ObriFen.Web.admin
             {
                 OrganInfo modelNew = new OrganInfo();
                 modelNew.YX_UserName = txtusername.Text;
+                modelNew.YX_Flag = new InterRegInfo().GetOneOrganInfo(int.Parse(Request.QueryString["clientId"])).YX_Flag;
                 modelNew.yx_interPawd = System.Web.Security.FormsAuthentication.HashPasswordForStoringInConfigFile(this.txtPwd.Text, "md5"); ;
                 int flag = new InterRegInfo().UpdateUserInfo(Request.QueryString["clientId"], modelNew);
 

@@ -56,7 +56,7 @@ namespace ObriFen.Web.admin
                 pinfo.YX_KeChengSheZi = TextBox2.Text;
                 pinfo.YX_ZhuanYeName = TextBox1.Text;
                 pinfo.YX_ID = int.Parse(_newsId);
-                pinfo.YX_ShoolID = int.Parse(_schoolid);
+                pinfo.YX_ShoolID = new Professional().getList(_newsId).YX_ShoolID;
                 int result = new Professional().EditSelectProfessional(pinfo);
                 if (result > 0)
                 {

@@ -92,15 +92,15 @@ namespace ObriFen.Web.User.Company
                 }
                 if (model.YX_onoff_Phone == 1)
                 {
-                    _linkInfo = _linkInfo + "<br>电话:" + model.YX_onoff_Phone;
+                    _linkInfo = _linkInfo + "<br>电话:" + action2.EnterpriseInfo_Select(model.YX_CompanyID.ToString()).YX_Phone;
                 }
                 if (model.YX_onoff_Fax == 1)
                 {
-                    _linkInfo = _linkInfo + "<br>传真:" + model.YX_onoff_Fax;
+                    _linkInfo = _linkInfo + "<br>传真:" + action2.EnterpriseInfo_Select(model.YX_CompanyID.ToString()).YX_Fax;
                 }
                 if (model.YX_onoff_Email == 1)
                 {
-                    _linkInfo = _linkInfo + "<br>邮箱 :" + model.YX_onoff_Email;
+                    _linkInfo = _linkInfo + "<br>邮箱 :" + action2.EnterpriseInfo_Select(model.YX_CompanyID.ToString()).YX_SendEmail;
                 }
             }
             catch { }

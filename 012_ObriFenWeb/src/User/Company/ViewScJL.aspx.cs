@@ -71,7 +71,7 @@ namespace ObriFen.Web.User.Company
             Enterprise _enBll = new Enterprise();
             try
             {
-                jlmodel = _enBll.GetModel(_jlId, "", "");
+                jlmodel = _enBll.GetModel(_jlId, Convert.ToString(Session["Enterprise_UserId"]), "0");
             }
             catch { }
             userName.Text = jlmodel.YX_Name;

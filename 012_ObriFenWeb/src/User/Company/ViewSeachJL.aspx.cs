@@ -147,6 +147,7 @@ namespace ObriFen.Web.User.Company
             if (Session["Enterprise_UserId"] != null)
             {
                 ObriFen.BLL.Enterprise _enterprise = new ObriFen.BLL.Enterprise();
+                _enterprise.Enterprise_SCJL(Session["Enterprise_UserId"].ToString(), _JL_ID, "0");
                 alert.showOnly("收藏成功！");
             }
             else

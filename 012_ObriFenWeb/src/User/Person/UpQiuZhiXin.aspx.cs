@@ -14,6 +14,7 @@ namespace ObriFen.Web.User.Person
     {
         protected void Page_Load(object sender, EventArgs e)
         {
+            if (IsPostBack) return;
             try
             {
                 ObriFen.BLL.YX_QiuZhiXin q = new ObriFen.BLL.YX_QiuZhiXin();

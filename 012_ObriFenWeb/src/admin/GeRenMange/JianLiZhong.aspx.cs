@@ -315,6 +315,7 @@ namespace ObriFen.Web.admin.GeRenMange
            
 
                 jl.YX_ID = Convert.ToInt32(Request["YX_ID"]);
+                jl.YX_UserID = new BLL.YX_Jianli().GetModel(jl.YX_ID).YX_UserID;
                  jl.YX_GongZuoAge =Convert.ToInt32(TextBox21.Text);
                //调用更新方法
                  BLL.YX_Jianli jl_content = new BLL.YX_Jianli();

@@ -95,7 +95,7 @@ namespace ObriFen.Web.admin.InforChannel
                     System.IO.DirectoryInfo[] allDirs = dirToDelete.GetDirectories();
                     foreach (System.IO.DirectoryInfo dir in allDirs)
                     {
-                        string foldername = dir.ToString();
+                        string foldername = dir.Name;
                         if (folder == foldername)
                         {
                             ClientScript.RegisterStartupScript(GetType(), "error", "alert('文件夹名称已经存在！');", true);

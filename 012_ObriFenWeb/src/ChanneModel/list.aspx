@@ -1,0 +1,2 @@
+<%@ Page Language="C#" %>
+<%= ObriFen.TemplateAction.TemplateDo.getCT(Request.AppRelativeCurrentExecutionFilePath.Split('/')[1], "list") %>

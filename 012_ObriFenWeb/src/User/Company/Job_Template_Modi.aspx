@@ -1,0 +1,17 @@
+<%@ Page Language="C#" AutoEventWireup="true" Inherits="ObriFen.Web.User.Company.Job_Template_Modi" %>
+<%@ Register TagPrefix="uc" TagName="allHead" Src="~/controls/allHead.ascx" %>
+<%@ Register TagPrefix="uc" TagName="allBottom" Src="~/controls/allBottom.ascx" %>
+<%@ Register TagPrefix="uc" TagName="ComLeft" Src="ComLeft.ascx" %>
+<html><head><title>修改职位模板</title></head><body>
+<form id="form1" runat="server">
+<uc:allHead ID="allHead1" runat="server" />
+<uc:ComLeft ID="ComLeft1" runat="server" />
+模板名称：<asp:TextBox ID="jobTemplateName_text" runat="server" /><asp:RequiredFieldValidator ID="RequiredjobTemplateName_text" runat="server" ControlToValidate="jobTemplateName_text" ErrorMessage="请填写模板名称" /><br />
+<!-- #include file="jobForm.inc" -->
+<!-- #include file="area.inc" -->
+<input type="hidden" id="provBak" runat="server" /><input type="hidden" id="cityBak" runat="server" /><input type="hidden" id="tradeClassBak" runat="server" /><input type="hidden" id="tradeClassSecBak" runat="server" />
+<!-- #include file="trade.inc" -->
+<asp:Button ID="Button3" runat="server" Text="保存修改" OnClick="Button3_Click" />
+<uc:allBottom ID="allBottom1" runat="server" />
+</form>
+</body></html>

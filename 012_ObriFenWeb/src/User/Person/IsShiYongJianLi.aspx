@@ -1,0 +1,1 @@
+<%@ Page Language="C#" AutoEventWireup="true" Inherits="ObriFen.Web.User.Person.IsShiYongJianLi" %>

@@ -1,0 +1,23 @@
+<%@ Page Language="C#" AutoEventWireup="true" Inherits="ObriFen.Web.admin.Com_New" %>
+<%@ Register TagPrefix="uc" TagName="AdminValidate" Src="~/admin/AdminValidate.ascx" %>
+<html>
+<head><title>新闻管理</title>
+<script type="text/javascript">function fill(m){var v=[],c=document.getElementsByName('chk');for(var i=0;i<c.length;i++)if(c[i].checked)v.push(c[i].value);document.getElementById('valuelist').value=v.join(',');return v.length>0&&(!m||confirm(m));}</script>
+</head>
+<body>
+<form id="form1" runat="server">
+<uc:AdminValidate ID="AdminValidate1" runat="server" />
+<table>
+<tr><th></th><th>标题</th><th>类型</th><th>审核</th><th>推荐</th><th>置顶</th><th>发布时间</th><th>操作</th></tr>
+<asp:Repeater ID="NewsList" runat="server"><ItemTemplate>
+<tr><td><input type="checkbox" name="chk" value="<%# Eval("YX_ID") %>" /></td><td><%# ShowTitle(Eval("YX_Title").ToString()) %></td><td><%# Eval("YX_TypeId") %></td>
+<td><%# Status(Eval("YX_CurrentStatus").ToString(), "1") %></td><td><%# Status(Eval("YX_IsCommend").ToString(), "2") %></td><td><%# Status(Eval("YX_OnTop").ToString(), "3") %></td><td><%# Eval("YX_AddNewTime") %></td>
+<td><a href="ModiNews.aspx?newsId=<%# Eval("YX_ID") %>">修改</a> <a href="Com_New.aspx?newsId=<%# Eval("YX_ID") %>&amp;action=del" onclick="return confirm('确定删除吗？')">删除</a></td></tr>
+</ItemTemplate></asp:Repeater>
+</table>
+<%= ShowPageText %>
+<asp:HiddenField ID="valuelist" runat="server" />
+<asp:Button ID="Button2" runat="server" Text="删除所选" CommandName="DelAll" OnClick="BatchOperation_OnClick" OnClientClick="return fill('确定删除吗？')" />
+</form>
+</body>
+</html>

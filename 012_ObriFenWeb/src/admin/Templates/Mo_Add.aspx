@@ -1,0 +1,12 @@
+<%@ Page Language="C#" AutoEventWireup="true" Inherits="ObriFen.Web.admin.Templates.Mo_Add" %>
+<html>
+<head runat="server"><title>添加模板方案</title></head>
+<body>
+<form id="form1" runat="server">
+<a href="Mo_Manage.aspx">模板方案管理</a><br />
+方案名称：<asp:TextBox ID="ProgrammeName" runat="server" /><br />
+方案说明：<asp:TextBox ID="ProgrammeDes" runat="server" /><br />
+<asp:Button ID="addBtn" runat="server" Text="添加" OnClick="addBtn_Click" />
+</form>
+</body>
+</html>

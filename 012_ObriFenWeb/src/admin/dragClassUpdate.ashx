@@ -1,0 +1,1 @@
+<%@ WebHandler Language="C#" Class="ObriFen.Web.admin.dragClassUpdate" %>
