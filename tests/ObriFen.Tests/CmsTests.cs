@@ -17,15 +17,7 @@ public class CmsTests(Site site)
         + "((?!</tr>).)*?__doPostBack\\(&#39;([^&]*\\$" + id + ")&#39;", RegexOptions.Singleline).Groups[3].Value;
 
     /// <summary>Follows a link with the current page as Referer (the .ashx handlers redirect back to it).</summary>
-    static void Follow(Browser b, string href)
-    {
-        using var c = new HttpClient(new HttpClientHandler { CookieContainer = b.Cookies });
-        var req = new HttpRequestMessage(HttpMethod.Get, new Uri(new Uri(b.Url), href));
-        req.Headers.Referrer = new Uri(b.Url);
-        var r = c.Send(req);
-        b.Url = r.RequestMessage.RequestUri.ToString();
-        b.Html = r.Content.ReadAsStringAsync().Result;
-    }
+    static void Follow(Browser b, string href) => b.Get(new Uri(new Uri(b.Url), href).ToString());
 
     /// <summary>Posts a plain form to another page, as the preview forms do.</summary>
     static string PostTo(Browser b, string path, Dictionary<string, string> form)

@@ -5,12 +5,15 @@
 <body>
 <form id="form1" runat="server">
 课程：<asp:TextBox ID="TextBox2" runat="server" /> 培训类别：<asp:DropDownList ID="DropDownList1" runat="server"><asp:ListItem>职业培训</asp:ListItem><asp:ListItem>学历教育</asp:ListItem><asp:ListItem>语言培训</asp:ListItem><asp:ListItem>计算机培训</asp:ListItem><asp:ListItem>其他</asp:ListItem></asp:DropDownList> 价格：<asp:TextBox ID="TextBox3" runat="server" /><br />
-地区：<select name="prov" id="prov"><option value="0">请选择省份</option><option value="1">北京</option><option value="2">上海</option><option value="3">广东</option><option value="4">四川</option></select><select name="city" id="city"><option value="0">请选择城市</option><option value="1">东城区</option><option value="2">海淀区</option><option value="3">浦东新区</option><option value="4">徐汇区</option><option value="5">广州</option><option value="6">深圳</option><option value="7">成都</option><option value="8">绵阳</option></select><br />
+地区：<select name="prov" id="prov" onchange="cityName(this.value,0,'city')"><option value="0">请选择省份</option></select><select name="city" id="city"><option value="0">请选择城市</option></select><br />
 详细介绍：<FCK:FCKeditor ID="FCKeditor5" runat="server" /><br />
 适合对象：<FCK:FCKeditor ID="FCKeditor6" runat="server" /><br />
 报名方式：<FCK:FCKeditor ID="FCKeditor7" runat="server" /><br />
 师资：<FCK:FCKeditor ID="FCKeditor8" runat="server" /><br />
 <asp:Button ID="Button2" runat="server" Text="修改" OnClick="Button2_Click" />
+<script type="text/javascript" src="/arearJs/Area.js"></script>
+<script type="text/javascript" src="/arearJs/Picker.js"></script>
+<script type="text/javascript">window.addEventListener('load', function () { pickArea('prov', 'city'); });</script>
 </form>
 </body>
 </html>

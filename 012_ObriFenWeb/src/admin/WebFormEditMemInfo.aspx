@@ -6,7 +6,7 @@
 <form id="form1" runat="server" enctype="multipart/form-data">
 <uc:AdminValidate ID="AdminValidate1" runat="server" />
 机构名称：<%= CurrentName %><br />
-所在地区：<select name="prov" id="prov"><option value="0">请选择省份</option><option value="1">北京</option><option value="2">上海</option><option value="3">广东</option><option value="4">四川</option></select><select name="city" id="city"><option value="0">请选择城市</option><option value="1">东城区</option><option value="2">海淀区</option><option value="3">浦东新区</option><option value="4">徐汇区</option><option value="5">广州</option><option value="6">深圳</option><option value="7">成都</option><option value="8">绵阳</option></select><input type="hidden" id="provBak" runat="server" /><input type="hidden" id="cityBak" runat="server" /><br />
+所在地区：<select name="prov" id="prov" onchange="cityName(this.value,0,'city')"><option value="0">请选择省份</option></select><select name="city" id="city"><option value="0">请选择城市</option></select><input type="hidden" id="provBak" runat="server" /><input type="hidden" id="cityBak" runat="server" /><br />
 地址：<asp:TextBox ID="txtAddress" runat="server" /> 邮编：<asp:TextBox ID="txtzip" runat="server" /><br />
 电话：<asp:TextBox ID="txtTel" runat="server" /><asp:RequiredFieldValidator ID="RequiredFieldValidator2" runat="server" ControlToValidate="txtTel" ErrorMessage="请填写电话" Display="Dynamic" /> 联系人：<asp:TextBox ID="txtlinkman" runat="server" /><asp:RequiredFieldValidator ID="RequiredFieldValidator3" runat="server" ControlToValidate="txtlinkman" ErrorMessage="请填写联系人" Display="Dynamic" /><br />
 电子邮箱：<asp:TextBox ID="txtEmial" runat="server" /><asp:RegularExpressionValidator ID="RegularExpressionValidator1" runat="server" ControlToValidate="txtEmial" ValidationExpression="\w+([-+.']\w+)*@\w+([-.]\w+)*\.\w+([-.]\w+)*" ErrorMessage="邮箱格式不正确" Display="Dynamic" /><br />
@@ -15,7 +15,9 @@
 标志：<asp:TextBox ID="txtLogo" runat="server" /><asp:FileUpload ID="fldImg" runat="server" /><asp:Button ID="btnUpLoad" runat="server" Text="上传" CausesValidation="false" OnClick="btnUpLoad_Click" /><br />
 状态：<asp:RadioButtonList ID="rbtFalg" runat="server" RepeatLayout="Flow" RepeatDirection="Horizontal"><asp:ListItem Value="0">未审核</asp:ListItem><asp:ListItem Value="1">已审核</asp:ListItem><asp:ListItem Value="2">邮箱未验证</asp:ListItem></asp:RadioButtonList><br />
 <asp:Button ID="btnUpdate" runat="server" Text="修改" OnClick="btnUpdate_Click" />
-<script type="text/javascript">document.getElementById('prov').value=document.getElementById('provBak').value||'0';document.getElementById('city').value=document.getElementById('cityBak').value||'0';</script>
+<script type="text/javascript" src="/arearJs/Area.js"></script>
+<script type="text/javascript" src="/arearJs/Picker.js"></script>
+<script type="text/javascript">window.addEventListener('load', function () { pickArea('prov', 'city'); });</script>
 </form>
 </body>
 </html>

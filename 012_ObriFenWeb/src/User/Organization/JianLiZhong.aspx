@@ -52,9 +52,6 @@
 <asp:Button ID="Button1" runat="server" Text="保存" OnClick="Button1_Click" />
 <uc:allBottom ID="allBottom1" runat="server" />
 </form>
-<script type="text/javascript">
-function pick(p,c){if(typeof province!='function')return;province(document.getElementById(p+'Bak').value,p);cityName(document.getElementById(p).value,document.getElementById(c+'Bak').value,c);}
-pick('prov','city');pick('prov1','city1');pick('prov2','city2');pick('prov3','city3');
-if(typeof tradeFun=='function'){tradeFun(document.getElementById('tradeClassBak').value);tradeSecFun(document.getElementById('tradeClass').value,document.getElementById('tradeClassSecBak').value);}
-</script>
+<script type="text/javascript" src="/arearJs/Picker.js"></script>
+<script type="text/javascript">pickArea('prov', 'city'); pickArea('prov1', 'city1'); pickArea('prov2', 'city2'); pickArea('prov3', 'city3'); pickTrade();</script>
 </body></html>

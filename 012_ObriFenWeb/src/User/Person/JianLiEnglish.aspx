@@ -65,9 +65,7 @@ English level: <asp:DropDownList ID="DropDownList29" runat="server"><asp:ListIte
 <uc:allBottom ID="allBottom1" runat="server" />
 </form>
 <script type="text/javascript" src="/arearJs/Area.js"></script>
-<script type="text/javascript">
-function pick(p,c){var v=document.getElementById(p+'Bak').value;province(v,p);cityName(v,document.getElementById(c+'Bak').value,c);}
-if(typeof province=='function'){pick('prov','city');pick('prov1','city1');pick('prov2','city2');pick('prov3','city3');}
-</script>
+<script type="text/javascript" src="/arearJs/Picker.js"></script>
+<script type="text/javascript">pickArea('prov', 'city'); pickArea('prov1', 'city1'); pickArea('prov2', 'city2'); pickArea('prov3', 'city3');</script>
 </body>
 </html>

@@ -66,10 +66,7 @@ function isAlert(m){return confirm(m);}
 </form>
 <script type="text/javascript" src="/arearJs/Area.js"></script>
 <script type="text/javascript" src="/arearJs/TradeClass.js"></script>
-<script type="text/javascript">
-function pick(p,c){var v=document.getElementById(p+'Bak').value;province(v,p);cityName(v,document.getElementById(c+'Bak').value,c);}
-if(typeof province=='function'){pick('prov','city');pick('prov1','city1');pick('prov2','city2');pick('prov3','city3');}
-if(typeof tradeFun=='function'){var t=document.getElementById('tradeClassBak').value;tradeFun(t);tradeSecFun(t,document.getElementById('tradeClassSecBak').value);}
-</script>
+<script type="text/javascript" src="/arearJs/Picker.js"></script>
+<script type="text/javascript">pickArea('prov', 'city'); pickArea('prov1', 'city1'); pickArea('prov2', 'city2'); pickArea('prov3', 'city3'); pickTrade();</script>
 </body>
 </html>
