@@ -151,7 +151,7 @@ namespace ObriFen.Common
 				// Strips the application root, case-insensitive, so the link carries a path
 				// relative to the site, e.g. "Template/a/b.htm".
 				string relativePath = file.FullName.StartsWith(appPath, StringComparison.OrdinalIgnoreCase) ? file.FullName.Substring(appPath.Length) : file.FullName;
-				dr[4] = "&nbsp;|&nbsp;<a href='EditTemplate.aspx?TemplateName=" + HttpContext.Current.Server.UrlEncode(relativePath.Replace('\\','/')) + "'>在线编辑</a>";
+				dr[4] = "&nbsp;|&nbsp;<a href='" + VirtualPathUtility.ToAbsolute("~/admin/EditTemplate.aspx") + "?TemplateName=" + HttpContext.Current.Server.UrlEncode(relativePath.Replace('\\','/')) + "'>在线编辑</a>";
 				dt.Rows.Add(dr);
 			}
 

@@ -19,6 +19,9 @@ namespace ObriFen.Common
 			response.Write("<script type=\"text/javascript\">" + script + "</script>");
 			if (end)
 			{
+				// 调用方的 catch 块在 End 之后写出的内容不再送达浏览器
+				response.Flush();
+				response.SuppressContent = true;
 				response.End();
 			}
 		}

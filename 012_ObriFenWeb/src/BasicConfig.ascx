@@ -27,7 +27,7 @@ Meta名称：<asp:TextBox ID="txtMetaName" runat="server" /><asp:Button ID="btnM
 允许注册：<asp:RadioButtonList ID="rbtIs_Reg" runat="server" RepeatLayout="Flow" RepeatDirection="Horizontal"><asp:ListItem Value="1">是</asp:ListItem><asp:ListItem Value="0">否</asp:ListItem></asp:RadioButtonList><br />
 邮件验证：<asp:RadioButtonList ID="rbtIs_EmailValidate" runat="server" RepeatLayout="Flow" RepeatDirection="Horizontal"><asp:ListItem Value="1">是</asp:ListItem><asp:ListItem Value="0">否</asp:ListItem></asp:RadioButtonList><br />
 注册后直接通过：<asp:RadioButtonList ID="rbtIs_Flag" runat="server" RepeatLayout="Flow" RepeatDirection="Horizontal"><asp:ListItem Value="1">是</asp:ListItem><asp:ListItem Value="0">否</asp:ListItem></asp:RadioButtonList><br />
-一个邮箱只能注册一次：<asp:RadioButtonList ID="rbtIs_EmailOneByOne" runat="server" RepeatLayout="Flow" RepeatDirection="Horizontal"><asp:ListItem Value="1">是</asp:ListItem><asp:ListItem Value="0">否</asp:ListItem></asp:RadioButtonList><br />
+一个邮箱只能注册一次：<asp:RadioButtonList ID="rbtIs_EmailOneByOne" runat="server" RepeatLayout="Flow" RepeatDirection="Horizontal"><asp:ListItem Value="0">是</asp:ListItem><asp:ListItem Value="1">否</asp:ListItem></asp:RadioButtonList><br />
 验证码：<asp:RadioButtonList ID="rbtIs_ValidateImg" runat="server" RepeatLayout="Flow" RepeatDirection="Horizontal"><asp:ListItem Value="1">是</asp:ListItem><asp:ListItem Value="0">否</asp:ListItem></asp:RadioButtonList><br />
 验证问题：<asp:RadioButtonList ID="rbtIs_ValidateQ" runat="server" RepeatLayout="Flow" RepeatDirection="Horizontal"><asp:ListItem Value="1">是</asp:ListItem><asp:ListItem Value="0">否</asp:ListItem></asp:RadioButtonList><br />
 问题一：<asp:TextBox ID="txtQ_1" runat="server" /> 答案一：<asp:TextBox ID="txtA_1" runat="server" /><br />

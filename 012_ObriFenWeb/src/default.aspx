@@ -1,7 +1,7 @@
 <%@ Page Language="C#" %>
 <%@ Register TagPrefix="uc" TagName="webHead" Src="~/controls/webHead.ascx" %>
 <%@ Register TagPrefix="uc" TagName="allBottom" Src="~/controls/allBottom.ascx" %>
-<html><head><title>首页</title><script type="text/javascript" src="/webOpenClose.ashx"></script></head><body>
+<html><head><title>首页</title></head><body>
 <uc:webHead ID="webHead1" runat="server" />
 <h3>会员登录</h3>
 <!-- #include virtual="/User/loginForm.inc" -->

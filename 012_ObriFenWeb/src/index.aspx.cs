@@ -53,7 +53,7 @@ public partial class Web_admin_index : System.Web.UI.Page
     }
     protected void exit_Click(object sender, EventArgs e)
     {
-        Session["admin"] = "";
+        Session["admin"] = null;
         ObriFen.Common.alert.RedirectUrl("Default.aspx");
     }
     protected string GetChannelMenu()

@@ -96,7 +96,7 @@ public class AdminMembersTests(Site site)
         int job1 = CompanyTests.PublishJob(com, "岗" + Uid()), job2 = CompanyTests.PublishJob(com, "岗" + Uid());
         var per = Members.RegisterPerson(site, p);
         per.Get("/User/Person/JianLiZhong.aspx");
-        per.Post(Resume(title));
+        per.Post(new(Resume(title)) { ["tradeClass"] = "2", ["tradeClassSec"] = "3" });
         int jl = Id("select YX_ID from YX_Jianli where YX_MingCheng=@a", title);
         foreach (int job in new[] { job1, job2 })
         {
@@ -111,6 +111,8 @@ public class AdminMembersTests(Site site)
         Assert.Equal(2, Regex.Matches(b.Html, "ComViewJL.aspx\\?JL_ID=" + jl + "\"").Count);
         b.Get("/admin/ComViewJL.aspx?JL_ID=" + jl);
         Assert.Contains("李" + title, b.Html);
+        Assert.Matches("id=\"qwhy\"[^>]*>销售/市场<", b.Html);
+        Assert.Matches("id=\"qwzy\"[^>]*>销售代表<", b.Html);
         b.Get("/admin/ViewJobUser.aspx?UserId=" + p);
         Assert.Contains("id=\"nowarea\"", b.Html);
         b.Get("/admin/ComJLManage.aspx?JLID=" + Id("select min(YX_ID) from YX_Resume where JL_ID=@a", jl) + "&action=del");
@@ -195,6 +197,8 @@ public class AdminMembersTests(Site site)
         b.Get("/admin/ModiNews.aspx?newsId=" + n1);
         b.Post(new() { ["title"] = t1 + "改", ["UpdateBtn"] = "修改" });
         Assert.Equal(t1 + "改", S("select YX_Title from YX_News where YX_ID=@a", n1));
+        Assert.Contains("修改成功", b.Html);
+        Assert.DoesNotContain("ThreadAbortException", b.Html);
 
         b.Get("/admin/CenterComNews_Manage.aspx?newsId=" + n2 + "&action=del");
         b.Get("/admin/ComNews_Manage.aspx");
@@ -220,6 +224,12 @@ public class AdminMembersTests(Site site)
         Assert.Equal("|1|,", S("select RoleList from YX_OtherComType where KindName=@a", name + "改"));
         b.Get("/admin/index.aspx");
         Assert.Contains("WebFormOtherInsite.aspx?userType=" + tid + "' target='rightframe'>" + name + "改会员管理", b.Html);
+        Members.Register(site, 3, "i" + Uid(), int.Parse(tid));
+        b.Get("/admin/Other/TypeManage.aspx");
+        Row(b, name + "改", "lbDel");
+        Assert.Contains("改类型下含有用户", b.Html);
+        Assert.Equal(1L, S("select count(*) from YX_OtherComType where TypeID=@a", tid));
+        site.Scalar("delete from YX_OrganInfo where YX_Type=@a", ("@a", tid));
         b.Get("/admin/Other/TypeManage.aspx");
         Row(b, name + "改", "lbDel");
         Assert.Equal(0L, S("select count(*) from YX_OtherComType where TypeID=@a", tid));
@@ -238,6 +248,8 @@ public class AdminMembersTests(Site site)
         long flag = (long)S("select YX_Flag from YX_OrganInfo where YX_ID=@a", id1);
         Row(b, i1, "lbFlag");
         Assert.Equal(1 - flag, S("select YX_Flag from YX_OrganInfo where YX_ID=@a", id1));
+        b.Get("/admin/WebFormEditUserPd.aspx?clientId=" + id1 + "&userTypeId=1");
+        Assert.Contains("value=\"" + i1 + "\"", Regex.Match(b.Html, "<input[^>]*name=\"txtusername\"[^>]*>").Value);
         b.Get("/admin/WebFormOtherInsite.aspx?userType=1");
         b.Post(new() { ["valuelist"] = id1 + "," + id2, ["Button1"] = "审核" });
         Assert.Equal(2L, site.Scalar("select count(*) from YX_OrganInfo where YX_Flag=1 and YX_ID in (" + id1 + "," + id2 + ")"));
@@ -297,6 +309,19 @@ public class AdminMembersTests(Site site)
         Assert.Equal(notice + "改", S("select YX_Title from YX_TrainingInfo where YX_ID=@a", tn));
         b.Get("/admin/AdminStudentInfo.aspx?type=1");
         Assert.Contains("学员" + i, b.Html);
+
+        // Institution jobs and training courses: nothing in the site writes them, so they are put in directly.
+        site.Scalar("insert into YX_Job(YX_CompanyID, YX_JobName, YX_Type, YX_AddTime, YX_Kind, YX_Address, YX_Schoolage, YX_Language, YX_LanguageNL) values(@a, @b, 1, '2026-12-01', '全职', '1,2', '本科', '中文', '一般')",
+            ("@a", school), ("@b", "岗" + i));
+        site.Scalar("insert into YX_Training(YX_Curricula, yx_userId, yx_status, YX_addtime) values(@b, @a, 0, '2026-12-01')", ("@a", school), ("@b", "训练" + i));
+        b.Get("/admin/InterJobManager.aspx?type=1");
+        var edit = Regex.Match(b.Html, "href=\"([^\"]*)\">修改<").Groups[1].Value;
+        b.Get(new Uri(new Uri(b.Url), System.Net.WebUtility.HtmlDecode(edit)).PathAndQuery);
+        Assert.Contains("value=\"岗" + i + "\"", b.Html);
+        b.Get("/admin/CourseAdmin.aspx");
+        b.Get("/admin/" + System.Net.WebUtility.HtmlDecode(Regex.Match(b.Html, "训练" + i + "</td>.*?href=\"(Handler1\\.ashx[^\"]*)\"", RegexOptions.Singleline).Groups[1].Value));
+        Assert.Equal(1L, S("select yx_status from YX_Training where YX_Curricula=@a", "训练" + i));
+        Assert.Matches("(?s)训练" + i + "</td>.*?已审核", b.Html);
         b.Get("/admin/AdminStudentInfoEdit.aspx?YX_ID=" + Id("select YX_ID from YX_SchoolInfo where yx_schoolId=@a", school) + "&url=AdminStudentInfo.aspx");
         b.Post(new() { ["txtStudentInfo"] = "学员" + i + "改", ["btnSubmit"] = "修改" });
         Assert.Equal("学员" + i + "改", S("select yx_studentInfo from YX_SchoolInfo where yx_schoolId=@a", school));

@@ -161,12 +161,19 @@ public class AdminSiteTests(Site site)
         Assert.True(new FileInfo(path).Length > 0);
         Click(b, "Button2", new() { ["txtBackFileName"] = file });
         Assert.Contains("该备份文件已经存在", b.Html);
+        Assert.Contains("src='Image/fileBak.jpg'", b.Html);
+        Assert.Contains("JFIF", site.Browser().Get("/admin/Image/fileBak.jpg"));
+        b.Get("/admin/BackUpDB.aspx");
+        RowCommand(b, file + ".bak", "删除");
+        Assert.Contains("删除成功", b.Html);
+        Assert.False(File.Exists(path));
 
         b.Get("/admin/InitializationDB.aspx");
         Assert.Contains("初始化系统数据表", b.Html);
-        Click(b, "Button1", new() { ["valuelist"] = "link,notice" });
+        Click(b, "Button1", new() { ["valuelist"] = "link,notice,admin" });
         Assert.Contains("初始化数据完成", b.Html);
         Assert.Equal(0L, site.Scalar("select count(*) from YX_Notice"));
+        Assert.EndsWith("/admin/index.aspx", AdminTests.LogIn(site).Url);
         Assert.NotEqual(0L, site.Scalar("select count(*) from YX_Provice"));
 
         var client = new HttpClient(new HttpClientHandler { CookieContainer = b.Cookies });
@@ -188,6 +195,7 @@ public class AdminSiteTests(Site site)
         Assert.Equal(0L, fresh.Scalar("select count(*) from YX_Provice"));
         Assert.Equal(0L, fresh.Scalar("select count(*) from Velvilix_config"));
         Assert.Equal("admin", fresh.Scalar("select group_concat(username) from Velvilix_admin"));
+        Assert.EndsWith("/admin/index.aspx", AdminTests.LogIn(fresh).Url);
     }
 
     [Fact]

@@ -31,5 +31,13 @@ public class AdminTests(Site site)
         Assert.EndsWith("/admin/index.aspx", b.Url);
         Assert.Contains("exit", b.Html);
         Assert.Equal(before + 1, (long)site.Scalar(logged));
+        Assert.Contains("src=\"images/icon01.png\"", b.Html);
+        Assert.Contains("PNG", b.Get("/admin/images/icon01.png"));
+
+        b.Get("/admin/index.aspx");
+        b.Post(new(), "exit");
+        Assert.EndsWith("/admin/Default.aspx", b.Url);
+        b.Get("/admin/index.aspx");
+        Assert.EndsWith("/admin/Default.aspx", b.Url);
     }
 }

@@ -65,6 +65,7 @@ public class CmsTests(Site site)
         b.Get("/admin/Channel_List.aspx");
         Assert.Contains("内容页模板/Template/Default/content.htm", b.Html);
         Assert.Contains("外部链接地址:http://example.org/", b.Html);
+        Assert.Contains("href=\"" + site.BaseUrl + "/" + dir + "\"", b.Html);
         int id = Int(Scalar("select ID from Velvilix_channel where channelName=@a", name));
         b.Get("/admin/Edit_Channel.aspx?channelID=" + id);
         b.Post(new() { ["isOpen"] = null, ["channelNote"] = "新说明", ["chnEdit"] = "修改" });
@@ -111,7 +112,7 @@ public class CmsTests(Site site)
         var b = AdminTests.LogIn(site);
         string dir = "t" + Uid(), one = "甲" + Uid(), two = "乙" + Uid();
         int ch = AddInfoChannel(b, "模板" + dir, dir, "1");
-        foreach (var (type, text) in new[] { ("4", one), ("4", two + " [$WebName$]"), ("2", "列表" + one) })
+        foreach (var (type, text) in new[] { ("4", one), ("4", two + " [$WebName$]"), ("2", "列表" + one + "<!--$[*Article*]{5}<li>[title]</li>$-->") })
         {
             b.Get("/admin/InforChannel/CTAdd.aspx");
             b.Post(new() { ["ctl00$Content$ddlChannelName"] = ch.ToString(), ["ctl00$Content$ddlType"] = type, ["ctl00$Content$txtContent"] = "<p>" + text + "</p>", ["ctl00$Content$submit"] = "提交" });
@@ -134,6 +135,9 @@ public class CmsTests(Site site)
         string page = site.Browser().Get("/" + dir + "/Index.aspx");
         Assert.Contains(one, page);
         Assert.DoesNotContain(two, page);
+        b.Get("/admin/InforChannel/ChannelTemplates.aspx?id=" + ch);
+        b.Post(new(), Target(b, ">" + Int(Scalar("select YX_ID from YX_ChannelTemplates where Content like @a", "<p>列表" + one + "%")) + "<", "lbUse"));
+        Assert.Contains("<p>列表" + one + "</p>", site.Browser().Get("/" + dir + "/list.aspx"));
     }
 
     [Fact]
@@ -363,7 +367,7 @@ public class CmsTests(Site site)
         Assert.Contains("a.htm", b.Html);
         Assert.True(File.Exists(Path.Combine(folder, "b.htm")));
 
-        b.Get("/admin/" + Regex.Match(b.Html, "href='(EditTemplate.aspx[^']*a.htm)'").Groups[1].Value);
+        b.Get(Regex.Match(b.Html, "href='(/admin/EditTemplate.aspx[^']*a.htm)'").Groups[1].Value);
         Assert.Contains("&lt;p&gt;file&lt;/p&gt;", b.Html);
         b.Post(new() { ["FCKeditor1"] = "<p>edited</p>", ["SaveTemplate"] = "保存" });
         Assert.Equal("<p>edited</p>", File.ReadAllText(Path.Combine(folder, "a.htm")));
@@ -384,7 +388,9 @@ public class CmsTests(Site site)
         Assert.False(File.Exists(Path.Combine(site.SiteDir, "Template", "UserLabel", label)));
 
         b.Get("/ObriFen/admin/selectrTemplate.aspx?dirPath=Default");
-        Assert.Contains("TemplateName=Template%2fDefault%2findex.htm", b.Html);
+        b.Get(Regex.Match(b.Html, "href='([^']*TemplateName=Template%2fDefault%2findex.htm)'").Groups[1].Value);
+        Assert.Contains("/admin/EditTemplate.aspx?TemplateName=", b.Url);
+        Assert.Contains("FCKeditor1", b.Html);
         b.Get("/ObriFen/admin/selecttemplate1.aspx");
         Assert.Contains("selectrTemplate.aspx", b.Html);
         b.Get("/admin/Templates/usualLabel.aspx");

@@ -53,7 +53,8 @@ public class CompanyTests(Site site)
         p.Post(new()
         {
             ["TextBox19"] = title, ["TextBox1"] = "李" + title, ["sex"] = "RadioButton1", ["TextBox2"] = "1990-01-01", ["TextBox3"] = "13800000000",
-            ["TextBox12"] = "2027-01-01", ["DropDownList1"] = xueli, ["prov"] = "1", ["city"] = "2", ["TextBox11"] = self, ["Button1"] = "保存简历"
+            ["TextBox12"] = "2027-01-01", ["DropDownList1"] = xueli, ["prov"] = "1", ["city"] = "2", ["TextBox11"] = self,
+            ["tradeClass"] = "2", ["tradeClassSec"] = "3", ["Button1"] = "保存简历"
         });
         return p;
     }
@@ -80,7 +81,15 @@ public class CompanyTests(Site site)
         var com = Members.RegisterCompany(site, "c" + Uid());
         PublishJob(com, "统计甲");
         PublishJob(com, "统计乙");
-        PublishJob(com, "统计丙", on: false);
+        int recycled = PublishJob(com, "统计丙", on: false);
+        PublishJob(com, "统计丁", on: false);
+        com.Get("/User/Company/Job_Manage.aspx?type=Fno");
+        Click(com, "JobAction.ashx?jobID=" + recycled + "&action=delTo");
+        foreach (var t in new[] { "统计模板甲", "统计模板乙" })
+        {
+            com.Get("/User/Company/Job_Template.aspx");
+            com.Post(new(JobFields("职位" + t)) { ["jobTemplateName_text"] = t });
+        }
 
         com.Get("/User/Company/index.aspx");
         Assert.Equal("1", Label(com, "zwNum"));
@@ -90,7 +99,8 @@ public class CompanyTests(Site site)
         com.Get("/User/Company/Job_Reports.aspx");
         Assert.Equal("2", Label(com, "FingNum"));
         Assert.Equal("1", Label(com, "FnoNum"));
-        Assert.Equal("0", Label(com, "jobTNum"));
+        Assert.Equal("1", Label(com, "jobTNum"));
+        Assert.Equal("2", Label(com, "jobToNum"));
         Assert.StartsWith("GIF8", com.Get("/User/Company/jobCount.aspx"));
     }
 
@@ -197,6 +207,7 @@ public class CompanyTests(Site site)
         Assert.Contains(t1, com.Html);
         Assert.Contains(t2, com.Html);
         int id1 = Convert.ToInt32(Scalar("select YX_ID from YX_JobTemplate where YX_TempName=@a", t1)), id2 = Convert.ToInt32(Scalar("select YX_ID from YX_JobTemplate where YX_TempName=@a", t2));
+        Assert.Equal("1,0", Scalar("select YX_onoff_Phone || ',' || YX_onoff_Email from YX_JobTemplate where YX_ID=@a", id1));
 
         com.Get("/User/Company/Job_Template_Modi.aspx?jobID=" + id1);
         com.Post(new(JobFields("改后的职位", city: "1")) { ["jobTemplateName_text"] = t1 + "改" });
@@ -236,6 +247,8 @@ public class CompanyTests(Site site)
         var view = Regex.Match(com.Html, "ViewSeachJL\\.aspx\\?JL_ID=\\d+&uid=\\d+&id=" + app + "\"");
         com.Get("/User/Company/" + view.Value.TrimEnd('"'));
         Assert.Contains("李" + resume, com.Html);
+        Assert.Equal("销售/市场", Label(com, "qwhy"));
+        Assert.Equal("销售代表", Label(com, "qwzy"));
         com.Get("/User/Company/JLManage.aspx");
         com.Get("/User/Company/" + WebUtility.HtmlDecode(Regex.Match(com.Html, "ViewJobUser\\.aspx\\?UserId=[^\"]+").Value));
         Assert.Contains("@test.example", com.Html);

@@ -72,7 +72,7 @@ public class InstitutionTests(Site site)
         var b = New(out _);
         b.Get(Org + "JobManager.aspx");
         Assert.Contains("InterJobManager.aspx?type=1\">就业中心", b.Html);
-        Assert.Contains("InterJobManager.aspx?type=4\">培训机构", b.Html);
+        Assert.Contains("InterJobManager.aspx?type=0\">培训机构", b.Html);
         string key = "k" + Guid.NewGuid().ToString("N")[..6];
         b.Post(new() { ["InterJobsManager1$txtKey"] = key, ["InterJobsManager1$btnSearch"] = "搜索" });
         Assert.Contains(Org + "InterJobManager.aspx?type=&condition=YX_JobName", b.Url);
@@ -140,7 +140,8 @@ public class InstitutionTests(Site site)
         AddCourse(b, "C语言");
         AddCourse(b, "数据结构");
         var major = site.Scalar("select YX_ID from YX_ZhuanYeManage where YX_ShoolID=@i", ("@i", Id(name)));
-        b.Get(Org + "CurriculaManage.aspx?kindid=" + major);
+        b.Get(Org + "WebFormProM.aspx");
+        b.Get(new Uri(new Uri(b.Url), System.Net.WebUtility.HtmlDecode(Regex.Match(b.Html, "href=\"([^\"]*kindid=" + major + ")\"[^>]*>课程管理").Groups[1].Value)).PathAndQuery);
         Assert.Contains("C语言 100 计算机", b.Html);
         Assert.Contains("数据结构 100 计算机", b.Html);
         b.Get(Org + "CurriculaManage.aspx?action=del&newsId=" + Regex.Match(b.Html, "action=del&newsId=(\\d+)").Groups[1].Value);
@@ -180,6 +181,34 @@ public class InstitutionTests(Site site)
         Assert.Equal("Edited", site.Scalar("select YX_Title from YX_News where YX_ID=" + id));
         b.Get(Org + "CenterNews.aspx?action=del&newsId=" + id);
         Assert.Equal(1L, Count("YX_News", "YX_UserID", Id(name)));
+    }
+
+    [Fact]
+    public void TrainingInstitutionsNewsMajorsAndCoursesShowOnItsOwnAndTheAdminTrainingPages()
+    {
+        var b = New(out var name, type: 0);
+        string u = Guid.NewGuid().ToString("N")[..6];
+        AddNews(b, "培训新闻" + u);
+        AddMajor(b, "培训专业" + u);
+        AddCourse(b, "培训课程" + u);
+        var major = site.Scalar("select YX_ID from YX_ZhuanYeManage where YX_ShoolID=@i", ("@i", Id(name)));
+        string news = "newsId=" + site.Scalar("select YX_ID from YX_News where YX_Title=@t", ("@t", "培训新闻" + u)) + "\"";
+        b.Get(Org + "CenterNews.aspx");
+        Assert.Contains("0_ModiNews.aspx?" + news, b.Html);
+        b.Get(Org + "WebFormProM.aspx");
+        b.Get(new Uri(new Uri(b.Url), System.Net.WebUtility.HtmlDecode(Regex.Match(b.Html, "href=\"([^\"]*kindid=" + major + ")\"[^>]*>课程管理").Groups[1].Value)).PathAndQuery);
+        Assert.Contains("培训课程" + u + " 100 培训专业" + u, b.Html);
+
+        var admin = AdminTests.LogIn(site);
+        admin.Get("/admin/index.aspx");
+        Assert.Contains("WebFormOtherInsite.aspx?userType=0' target='rightframe'>培训机构会员管理", admin.Html);
+        foreach (var page in new[] { "ZYManageP.aspx", "CurriculaManageP.aspx", "ProfessionalForEdit.aspx" }) Assert.Contains("href=\"" + page + "\"", admin.Html);
+        Assert.Contains(name, admin.Get("/admin/WebFormOtherInsite.aspx?userType=0"));
+        Assert.Contains(news, admin.Get("/admin/TrainNews_Manage.aspx"));
+        Assert.Contains(news, admin.Get("/admin/Com_New.aspx"));
+        Assert.DoesNotContain(news, admin.Get("/admin/ComNews_Manage.aspx?type=4"));
+        Assert.Contains("培训专业" + u, admin.Get("/admin/ZYManageP.aspx"));
+        Assert.Contains("培训课程" + u, admin.Get("/admin/CurriculaManageP.aspx?kindid=" + major));
     }
 
     [Fact]

@@ -15,22 +15,23 @@ public static class Members
     public static Browser RegisterInstitution(Site site, string name, int typeId = 1) => Activate(site, Register(site, 3, name, typeId), name, 3);
 
     /// <summary>Fills and posts the registration page of the member type (1 person, 2 company, 3 institution); the account then waits for activation.</summary>
-    public static Browser Register(Site site, int type, string name, int typeId = 1)
+    public static Browser Register(Site site, int type, string name, int typeId = 1, string email = null)
     {
+        email ??= Email(name);
         var b = site.Browser();
         b.Get("/tools/checkcode.aspx");
-        var f = type == 1 ? new Dictionary<string, string> { ["TextBox1"] = Email(name), ["TextBox2"] = name, ["TextBox3"] = Password, ["TextBox4"] = Password, ["ImageButton1.x"] = "5", ["ImageButton1.y"] = "5" }
+        var f = type == 1 ? new Dictionary<string, string> { ["TextBox1"] = email, ["TextBox2"] = name, ["TextBox3"] = Password, ["TextBox4"] = Password, ["ImageButton1.x"] = "5", ["ImageButton1.y"] = "5" }
             : type == 2 ? new()
             {
                 ["regUserName_text"] = name, ["regPassword_text"] = Password, ["regPasswordBak_text"] = Password, ["regComName_text"] = name + "公司",
                 ["prov"] = "1", ["city"] = "1", ["regAddr_text"] = "人民路1号", ["regPhone_text"] = "010-12345678", ["regLinkName_text"] = "张三",
-                ["regEmail_text"] = Email(name), ["regComBtn"] = "注册"
+                ["regEmail_text"] = email, ["regComBtn"] = "注册"
             }
             : new()
             {
                 ["regType"] = typeId.ToString(), ["txtUserName"] = name, ["txtPassword"] = Password, ["txtMem_Name"] = name + "学院",
                 ["prov"] = "1", ["city"] = "1", ["txtAddress"] = "人民路2号", ["txtPhone"] = "010-87654321", ["txtLinkManName"] = "李四",
-                ["txtEmail"] = Email(name), ["add"] = "注册"
+                ["txtEmail"] = email, ["add"] = "注册"
             };
         b.Get(type == 1 ? "/Individual/RegionGeRen.aspx" : type == 2 ? "/User/Company/Reg_Enterprise.aspx" : "/User/Organization/Inter_reg.aspx");
         f["txtCheckCode"] = b.Cookie("CheckCode");

@@ -37,14 +37,37 @@ public class PersonTests(Site site)
     [Fact]
     public void HomeShowsTheMenuAndTheCounters()
     {
-        var b = Members.RegisterPerson(site, "p" + Uid());
+        string name = "p" + Uid(), t = "计数" + Uid();
+        var b = Members.RegisterPerson(site, name);
+        var other = Members.RegisterPerson(site, "p" + Uid());
+        var com = Members.RegisterCompany(site, "c" + Uid());
+        int resume = AddResume(b, t);
+        foreach (int job in new[] { PublishJob(com, "岗" + Uid()), PublishJob(com, "岗" + Uid()) })
+        {
+            b.Get("/User/Person/AddShengQing.aspx?VanID=" + job);
+            b.Post(new() { ["HiddenField1"] = resume.ToString(), ["txtTitle"] = "应聘", ["txtInfor"] = "请考虑", ["btnSubmit"] = "提交申请" });
+        }
+        com.Get("/User/Company/JLManage.aspx");
+        com.Get("/User/Company/" + System.Net.WebUtility.HtmlDecode(Regex.Match(com.Html, "ViewSeachJL\\.aspx\\?[^\"]+").Value));
+        com.Post(new(), "sendFace");
+        com.Get("/User/Company/" + Regex.Match(com.Html, "SendFace\\.aspx\\?[^']+").Value);
+        com.Post(new() { ["title"] = "面试", ["content"] = "周一来面试", ["sendBtn"] = "发送" });
+        com.Get("/User/Company/IIAdd.aspx?userid=" + site.Scalar("select YX_ID from YX_GeRenInfo where YX_UserName=@n", ("@n", name)));
+        com.Post(new() { ["txtTitle"] = "邀请", ["txtContent"] = "欢迎来面试", ["btnSubmit"] = "发送邀请" });
+
+        b = Members.LogIn(site, name, 1);
         Assert.EndsWith("/User/Person/Index.aspx", b.Url);
+        Assert.Contains("面试通知：1", b.Html);
+        Assert.Contains("职位申请：2", b.Html);
         foreach (var page in new[] { "/User/Person/Index.aspx", "/Individual/Index.aspx", "/User/Person/GeRenHuiYuan.aspx" })
         {
             b.Get(page);
             Assert.Contains("JianLiLeiBiao.aspx\">我的简历", b.Html);
-            Assert.Contains("面试通知：0", b.Html);
-            Assert.Contains("职位申请：0", b.Html);
+            Assert.Contains("面试通知：1", b.Html);
+            Assert.Contains("职位申请：2", b.Html);
+            other.Get(page);
+            Assert.Contains("面试通知：0", other.Html);
+            Assert.Contains("职位申请：0", other.Html);
         }
     }
 
@@ -64,6 +87,12 @@ public class PersonTests(Site site)
         b.Get("/User/Person/JianLiZhong.aspx?YX_ID=" + id);
         Assert.Contains("value=\"张三\"", b.Html);
         Assert.Contains("你上传的简历附件", b.Html);
+        string attachment = Regex.Match(b.Html, "href='([^']*)'\\s+target='_blank'><Font color='blue'>附件").Groups[1].Value;
+        Assert.StartsWith(site.BaseUrl + "/", attachment);
+        Assert.StartsWith("GIF8", b.Get(attachment));
+        b.Get("/User/Person/JianLiZhong.aspx?YX_ID=" + id);
+        Assert.Contains("src=\"images/xiangxijieshao2_07.gif\"", b.Html);
+        Assert.StartsWith("GIF8", site.Browser().Get("/User/Person/images/xiangxijieshao2_07.gif"));
         b.Post(new() { ["TextBox19"] = t + "改", ["prov"] = "1", ["city"] = "2", ["Button1"] = "x" });
         Assert.Contains("修改成功", b.Html);
         b.Get("/User/Person/JianLiZhong.aspx?url=/" + file + "&action=del&YX_ID=" + id);
@@ -87,6 +116,9 @@ public class PersonTests(Site site)
         b.Post(new() { ["TextBox19"] = t, ["TextBox1"] = "Zhang San", ["TextBox2"] = "1990-01-02", ["TextBox12"] = "2026-02-01", ["prov"] = "2", ["city"] = "3", ["DropDownList1"] = "硕士", ["DropDownList15"] = "1", ["RadioButtonList1"] = "Full Time", ["Button1"] = "x" });
         Assert.Contains("Add success", b.Html);
         int id = ResumeId(t);
+        b.Get("/User/Person/JianLiEnglish.aspx?YX_ID=" + id);
+        b.PostFile(new() { ["prov"] = "2", ["city"] = "3", ["Button1"] = "x" }, "FileUpload1", "cv.exe", [1, 2, 3]);
+        Assert.Contains("window.location.href='JianLiEnglish.aspx?YX_ID=" + id + "'", b.Html);
         b.Get("/User/Person/JianLiEnglish.aspx?YX_ID=" + id);
         b.Post(new() { ["TextBox19"] = t + "b", ["prov"] = "2", ["city"] = "3", ["Button1"] = "x" });
         Assert.Contains("Laws success", b.Html);

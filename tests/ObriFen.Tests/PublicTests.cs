@@ -69,8 +69,12 @@ public class PublicTests(Site site)
         {
             SetOpen("2");
             Assert.Matches("^document.write\\('<table.*" + note, b.Get("/webOpenClose.ashx"));
+            foreach (var page in new[] { "/default.aspx", "/User/SearchResult.aspx", "/SearchAgencies.aspx?typeId=0", "/HrSearch.aspx" })
+                Assert.Contains("<script type=\"text/javascript\" src=\"/webOpenClose.ashx\"></script>", b.Get(page));
             SetOpen("0");
-            Assert.Matches("window.location.href=\\\\?\".*webCloseNote.ashx", b.Get("/webOpenClose.ashx"));
+            string go = Regex.Match(b.Get("/webOpenClose.ashx"), "window.location.href=\"([^\"]*)\"").Groups[1].Value;
+            Assert.Equal(site.BaseUrl + "/webCloseNote.ashx", go);
+            Assert.Contains(note, b.Get(go));
         }
         finally { SetOpen("1"); }
         Assert.Equal("", b.Get("/webOpenClose.ashx"));
@@ -91,6 +95,9 @@ public class PublicTests(Site site)
         b.Post(new() { ["prov"] = "2", ["city"] = "3", ["tradeClass"] = "1", ["tradeClassSec"] = "1" });
         Assert.Contains("开发" + u, b.Html);
         Assert.DoesNotContain("销售" + u, b.Html);
+        b.Post(new() { ["KeyWords"] = "无此职位" + u });
+        Assert.DoesNotContain("开发" + u, b.Html);
+        Assert.Contains("暂无你所搜索的相关信息", b.Html);
 
         var ids = Regex.Matches(b.Get("/User/SearchResult.aspx?KeyWords=" + u), "JobView.aspx\\?jobID=(\\d+)\">(\\S+?)</a>").ToDictionary(m => m.Groups[2].Value, m => m.Groups[1].Value);
         b.Get("/User/Person/JobView.aspx?jobID=" + ids["开发" + u]);
@@ -126,7 +133,12 @@ public class PublicTests(Site site)
         Assert.DoesNotContain("简历乙" + u, b.Html);
         Assert.DoesNotContain("简历丙" + u, b.Html);
         Assert.Contains("简历乙" + u, b.Get("/User/SearchCompany.aspx?tradeClass=3"));
-        Assert.DoesNotContain("简历甲" + u, b.Get("/User/SearchCompany.aspx?prov=4"));
+        b.Get("/User/SearchCompany.aspx");
+        b.Post(new() { ["prov"] = "2", ["city"] = "3", ["tradeClass"] = "1", ["tradeClassSec"] = "2" });
+        Assert.Contains("简历甲" + u, b.Html);
+        b.Post(new() { ["prov"] = "4", ["city"] = "0" });
+        Assert.DoesNotContain("简历甲" + u, b.Html);
+        Assert.Contains("暂无你所搜索的相关信息", b.Html);
     }
 
     [Fact]
@@ -227,6 +239,7 @@ public class PublicTests(Site site)
         string webName = site.Scalar("select webName from Velvilix_config").ToString();
         string title = site.Scalar("select webTitle from Velvilix_config").ToString();
         Assert.Equal("欢迎访问" + webName + "?" + title, site.Browser().Get("/ValroRex/Web/DoHtmlLabel.ashx?sendParam=" + Uri.EscapeDataString("欢迎访问[$WebName$]<Q>[$WebTitle$]")));
+        Assert.Equal("列表" + webName, site.Browser().Get("/ValroRex/Web/DoHtmlLabel.ashx?sendParam=" + Uri.EscapeDataString("列表<!--$[*Article*]{5}<li>[title]</li>$-->[$WebName$]")));
     }
 
     [Fact]
@@ -270,6 +283,8 @@ public class PublicTests(Site site)
         var again = Members.Register(site, type, name);
         Assert.Contains("该用户名称<font color='blue'>" + name + "</font>已经存在", again.Html);
         Assert.Equal(1L, Flag(type, name, true));
+        var sameMail = Members.Register(site, type, name + "b", email: Members.Email(name));
+        Assert.Contains("该邮箱：<font color='blue'>" + Members.Email(name) + "</font>已经存在", sameMail.Html);
     }
 
     [Fact]
@@ -285,6 +300,7 @@ public class PublicTests(Site site)
             Assert.Contains("用户名或电子邮箱有误", b.Html);
             b.Post(new() { ["ddltype"] = type.ToString(), ["txtUserName"] = name, ["txtEmail"] = Members.Email(name), ["btnSubmit"] = "找回密码" });
             Assert.Contains("密码已经重置", b.Html);
+            Assert.DoesNotContain("操作有误", b.Html);
             string pwd = Regex.Match(LastMailTo(site, Members.Email(name)), "你的新密码是：(\\S+)").Groups[1].Value;
             Assert.Matches("^[0-9a-f-]{36}$", pwd);
             Assert.Contains("/User/", Members.LogIn(site, name, type, pwd).Url);

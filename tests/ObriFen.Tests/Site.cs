@@ -23,6 +23,8 @@ public sealed class Site : IDisposable
         int sql = FreePort(), mail = FreePort(), web = FreePort(), fcgi = FreePort();
         string config = File.ReadAllText(Path.Combine(SiteDir, "web.config"));
         File.WriteAllText(Path.Combine(SiteDir, "web.config"), config.Replace("127.0.0.1,14330", "127.0.0.1," + sql).Replace("\"2525\"", "\"" + mail + "\""));
+        string schema = Path.Combine(SiteDir, "App_Data", "ObriFen.sql");
+        File.WriteAllText(schema, File.ReadAllText(schema).Replace("http://127.0.0.1:8080/", "http://127.0.0.1:" + web + "/"));
         var psi = new ProcessStartInfo("bash", "run.sh --fresh") { WorkingDirectory = Root, RedirectStandardOutput = true, RedirectStandardError = true };
         psi.Environment["SITE_DIR"] = SiteDir; psi.Environment["DATA_DIR"] = DataDir;
         psi.Environment["SQL_PORT"] = sql.ToString(); psi.Environment["MAIL_PORT"] = mail.ToString();

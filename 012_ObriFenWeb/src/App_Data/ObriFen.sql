@@ -529,9 +529,9 @@ ELSE IF @infoType = 'FoverNum'
   SELECT COUNT(*) FROM YX_Job WHERE YX_CompanyID = @YX_CompanyID AND YX_Type = 0 AND YX_Callback = 0
     AND DATEDIFF(day, getdate(), DATEADD(day, YX_Term, YX_AddTime)) < 0
 ELSE IF @infoType = 'jobTNum'
-  SELECT COUNT(*) FROM YX_JobTemplate WHERE YX_CompanyID = @YX_CompanyID AND YX_Type = 0
+  SELECT COUNT(*) FROM YX_Job WHERE YX_CompanyID = @YX_CompanyID AND YX_Type = 0 AND YX_Callback = 1
 ELSE IF @infoType = 'jobToNum'
-  SELECT COUNT(*) FROM YX_Job WHERE YX_CompanyID = @YX_CompanyID AND YX_Type = 0
+  SELECT COUNT(*) FROM YX_JobTemplate WHERE YX_CompanyID = @YX_CompanyID AND YX_Type = 0
 ELSE
   SELECT 0
 GO
@@ -825,15 +825,16 @@ GO
 
 -- Seed rows
 
--- The values of admin/InitializationDB.aspx.cs ("config")
+-- The values of admin/InitializationDB.aspx.cs ("config"), except webUrl, the address run.sh serves (readers append
+-- paths to it), and Is_EmailOneByOne 0, the value for which the registration pages refuse an e-mail already used
 INSERT INTO Velvilix_config(webName, webTitle, webUrl, installDir, logoUrl, copyRight, managerName, Email, metaKeywords,
   metaContent, isHtml, webfso, isOpen, closeRead, badWords, smtpServer, smtpUser, smtpPort, smtpPassword, templateDir,
   WebBannerAddress, Is_Reg, Is_EmailValidate, Is_Flag, Is_EmailOneByOne, Is_ValidateImg, Is_ValidateQ,
   Q_1, A_1, Q_2, A_2, Q_3, A_3, UserNameShort, UserNameLength, No_Reg_UserName)
-VALUES(N'人才网', N'人才网', 'http://www.talentsite.example', '/', 'Skins/Skin1/images/logo.jpg',
+VALUES(N'人才网', N'人才网', 'http://127.0.0.1:8080/', '/', 'Skins/Skin1/images/logo.jpg',
   N'<center>人才系统 &nbsp;&nbsp; 版权所有<br>copyright&copy;2008 &nbsp;www.talentsite.example, All Rights Reserved<br>&nbsp;蜀ICP备00000000</center>',
   'webmaster', 'webmaster@talentsite.example', N'人才', N'人才', 0, 'fso', 1, N'系统维护', N'法轮功', '163.com',
-  'webmaster', 0, 'YOUR_SMTP_PASSWORD', '/', 'Skins/Skin1/images/index_r2_c8.jpg', 1, 1, 1, 1, 1, 1,
+  'webmaster', 0, 'YOUR_SMTP_PASSWORD', '/', 'Skins/Skin1/images/index_r2_c8.jpg', 1, 1, 1, 0, 1, 1,
   N'问题一', N'答案一', N'问题二', N'答案二', N'问题三', N'答案三', 6, 20, 'administrator|admin')
 
 -- Administrator admin / admin888 (the upper-case MD5 hex that FormsAuthentication gives); roleList holds every
@@ -842,7 +843,8 @@ INSERT INTO Velvilix_admin(username, realName, Sex, Password, lastLoginIP, isMan
 VALUES('admin', 'admin', 1, '7FEF6171469E80D32C0559F88B377245', '127.0.0.1', 1,
   '|111|,|112|,|113|,|114|,|115|,|116|,|121|,|122|,|131|,|211|,|221|,|231|,|311|,|321|,|331|,|332|,|411|,|412|,|413|,|511|,||,')
 
--- Member types other than companies (TypeID 1-4), each allowed every function of SqlHelper.OtherTypeRoleList
+-- Member types other than companies, numbered as the code reads institution content (1 就业中心, 2 高等院校, 3 实训基地,
+-- 0 training), each allowed every function of SqlHelper.OtherTypeRoleList
 INSERT INTO YX_OtherComType(KindName, KindContent, TypeID, RoleList, IsReg, IsFlag, RegDesc)
 VALUES(N'就业中心', N'就业服务中心', 1, '|1|,|2|,|3|,|4|,|5|,|6|,|7|,', 1, 1, N'就业服务中心会员注册')
 INSERT INTO YX_OtherComType(KindName, KindContent, TypeID, RoleList, IsReg, IsFlag, RegDesc)
@@ -850,7 +852,7 @@ VALUES(N'高等院校', N'高等院校', 2, '|1|,|2|,|3|,|4|,|5|,|6|,|7|,', 1, 1
 INSERT INTO YX_OtherComType(KindName, KindContent, TypeID, RoleList, IsReg, IsFlag, RegDesc)
 VALUES(N'实训基地', N'实训基地', 3, '|1|,|2|,|3|,|4|,|5|,|6|,|7|,', 1, 1, N'实训基地会员注册')
 INSERT INTO YX_OtherComType(KindName, KindContent, TypeID, RoleList, IsReg, IsFlag, RegDesc)
-VALUES(N'培训机构', N'职业培训机构', 4, '|1|,|2|,|3|,|4|,|5|,|6|,|7|,', 1, 1, N'培训机构会员注册')
+VALUES(N'培训机构', N'职业培训机构', 0, '|1|,|2|,|3|,|4|,|5|,|6|,|7|,', 1, 1, N'培训机构会员注册')
 
 -- Provinces 1-4, cities 1-8
 INSERT INTO YX_Provice(ProviceName) VALUES(N'北京')

@@ -40,7 +40,7 @@ namespace ObriFen.Web.User
                 //市============
                 string city = Request["city"];
                 if (string.IsNullOrEmpty(city)) { city = "0"; }
-                string cityId = int.Parse(prov) + "," + int.Parse(city);
+                string cityId = int.Parse(prov) + "-" + int.Parse(city);
                 //行业============
                 string tradeClass = Request["tradeClass"];
                 if (string.IsNullOrEmpty(tradeClass)) { tradeClass = "0"; }

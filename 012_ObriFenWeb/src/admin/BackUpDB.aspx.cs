@@ -101,8 +101,10 @@ namespace ObriFen.Web.admin
                 str = str.Substring(str.LastIndexOf('>') + 1);
                 if (string.IsNullOrEmpty(Request.QueryString["dirPath"]))
                 {
-                    if (ObriFen.Common.TemplateCategory.Delete(Server.MapPath("~/App_Data/" +str )))
+                    string path = Server.MapPath("../App_Data"), file = path + "\\" + str;
+                    if (Path.GetFullPath(file).StartsWith(Path.GetFullPath(path + "\\"), StringComparison.OrdinalIgnoreCase) && File.Exists(file))
                     {
+                        File.Delete(file);
                         ObriFen.Common.alert.showAndGo("恭喜你，删除成功！", "BackUpDB.aspx");
                         Bind();
                     }

@@ -71,10 +71,10 @@ namespace ObriFen.Web.admin
                 hukou.Text = arc.ShowAreaName(j.YX_HuKouAddress.Split('-')[0], "prov") + "-" + arc.ShowAreaName(j.YX_HuKouAddress.Split('-')[1], "city");
 
 
-                qwhy.Text = trClass.ShowTradeClassName(j.YX_GongZuohangye, "1");
+                qwhy.Text = trClass.ShowTradeClassName(j.YX_GongZuohangye, "2");
 
                 //期望职业
-                qwzy.Text = trClass.ShowTradeClassName(j.YX_GongZuoZhiYe, "2");
+                qwzy.Text = trClass.ShowTradeClassName(j.YX_GongZuoZhiYe, "1");
 
                 //期望地区
                 qwdq.Text = arc.ShowAreaName(j.YX_GongZuoDiQu.Split('-')[0], "prov") + "-" + arc.ShowAreaName(j.YX_GongZuoDiQu.Split('-')[1], "city");

@@ -13,7 +13,7 @@ namespace ObriFen.Web.admin
 {
     [WebService(Namespace = "http://tempuri.org/")]
     [WebServiceBinding(ConformsTo = WsiProfiles.BasicProfile1_1)]
-    public class Handler1 : IHttpHandler
+    public class Handler1 : IHttpHandler, System.Web.SessionState.IRequiresSessionState
     {
 
         public void ProcessRequest(HttpContext context)

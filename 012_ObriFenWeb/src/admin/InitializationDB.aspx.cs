@@ -50,7 +50,7 @@ namespace ObriFen.Web.admin
             string sqlStr_admin = "insert Velvilix_admin(username,Password,Sex,roleList) values(@username,@password,@sex,@roleList)";
             SqlParameter[] adminParams = {
                 new SqlParameter("@username", "admin"),
-                new SqlParameter("@password", "218F60A4646382DF68F2993D74C3FB8C"),
+                new SqlParameter("@password", "7FEF6171469E80D32C0559F88B377245"),
                 new SqlParameter("@sex", "1"),
                 new SqlParameter("@roleList", roleLists)
             };
@@ -144,7 +144,7 @@ namespace ObriFen.Web.admin
                                     string sqlStr_admin = "insert Velvilix_admin(username,Password,Sex,realName,lastLoginIP,IsManyUserLogin,roleList) values(@username,@password,@sex,@realName,@lastLoginIP,@isManyUserLogin,@roleList)";
                                     SqlParameter[] adminParams = {
                                         new SqlParameter("@username", "admin"),
-                                        new SqlParameter("@password", "218F60A4646382DF68F2993D74C3FB8C"),
+                                        new SqlParameter("@password", "7FEF6171469E80D32C0559F88B377245"),
                                         new SqlParameter("@sex", "1"),
                                         new SqlParameter("@realName", "admin"),
                                         new SqlParameter("@lastLoginIP", "127.0.0.1"),

@@ -11,8 +11,8 @@
 已过期：<asp:Label ID="FendNum" runat="server" /><br />
 暂停：<asp:Label ID="FpauseNum" runat="server" /><br />
 关闭：<asp:Label ID="FoverNum" runat="server" /><br />
-置顶：<asp:Label ID="jobTNum" runat="server" /><br />
-普通：<asp:Label ID="jobToNum" runat="server" />
+职位回收站：<asp:Label ID="jobTNum" runat="server" /><br />
+职位模板：<asp:Label ID="jobToNum" runat="server" />
 </form>
 </body>
 </html>

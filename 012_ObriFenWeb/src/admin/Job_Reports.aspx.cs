@@ -43,8 +43,8 @@ namespace ObriFen.Web.admin
             FendNum.Text = p.JobReport(_comId, "FendNum").ToString();//已过期
             FpauseNum.Text = p.JobReport(_comId, "FpauseNum").ToString();//暂停
             FoverNum.Text = p.JobReport(_comId, "FoverNum").ToString();//关闭
-            jobTNum.Text = p.JobReport(_comId, "jobTNum").ToString();//置顶
-            jobToNum.Text = p.JobReport(_comId, "jobToNum").ToString();//普通
+            jobTNum.Text = p.JobReport(_comId, "jobTNum").ToString();//职位回收站
+            jobToNum.Text = p.JobReport(_comId, "jobToNum").ToString();//职位模板
         }
        
     }

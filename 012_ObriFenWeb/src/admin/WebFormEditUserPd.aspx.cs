@@ -23,7 +23,7 @@ namespace ObriFen.Web.admin
             }
             if (!IsPostBack)
             {
-                OrganInfo model = new InterRegInfo().GetAllOrganInfo(int.Parse(Request.QueryString["clientId"]), int.Parse(Request.QueryString["userTypeId"]));
+                OrganInfo model = new InterRegInfo().GetOneOrganInfo(int.Parse(Request.QueryString["clientId"]));
                 txtusername.Text = model.YX_UserName;
             }
 

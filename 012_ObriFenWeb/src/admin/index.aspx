@@ -31,7 +31,10 @@
 <a href="EmploymentMangent.aspx" target="rightframe">机构人才</a> |
 <a href="InterJobManager.aspx" target="rightframe">机构职位</a> |
 <a href="ZYManage.aspx" target="rightframe">专业</a> |
+<a href="ZYManageP.aspx" target="rightframe">培训专业</a> |
+<a href="ProfessionalForEdit.aspx" target="rightframe">专业修改</a> |
 <a href="CurriculaManage.aspx" target="rightframe">课程</a> |
+<a href="CurriculaManageP.aspx" target="rightframe">培训机构课程</a> |
 <a href="ProfessionalAdmin.aspx" target="rightframe">培训信息</a> |
 <a href="AdminStudentInfo.aspx" target="rightframe">学员信息</a> |
 <a href="CourseAdmin.aspx" target="rightframe">培训课程</a>

@@ -9,7 +9,7 @@
 <asp:BoundField DataField="YX_JobName" HeaderText="职位名称" />
 <asp:BoundField DataField="YX_Address" HeaderText="工作地点" />
 <asp:BoundField DataField="YX_AddTime" HeaderText="发布时间" DataFormatString="{0:yyyy-MM-dd}" />
-<asp:TemplateField><ItemTemplate><asp:HyperLink ID="lnkEdit" runat="server" Text="修改" Visible='<%# Page is ObriFen.Web.admin.InterJobManager %>' NavigateUrl='<%# "EditEmployResume.aspx?jobID=" + Eval("YX_ID") + "&userTypeId=" + Eval("YX_Type") %>' /></ItemTemplate></asp:TemplateField>
+<asp:TemplateField><ItemTemplate><asp:HyperLink ID="lnkEdit" runat="server" Text="修改" Visible='<%# Page is ObriFen.Web.admin.InterJobManager %>' NavigateUrl='<%# "~/admin/EditEmployResume.aspx?jobID=" + Eval("YX_ID") + "&userTypeId=" + Eval("YX_Type") %>' /></ItemTemplate></asp:TemplateField>
 <asp:CommandField ShowDeleteButton="true" DeleteText="删除" />
 </Columns>
 </asp:GridView>

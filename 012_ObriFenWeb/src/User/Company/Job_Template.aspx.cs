@@ -60,9 +60,9 @@ namespace ObriFen.Web.User.Company
             jModel.YX_Language = rdlLage.SelectedValue.ToString();
             jModel.YX_LanguageNL = ddlLevel.SelectedValue.ToString();
             jModel.YX_onoff_Address = cbLlink.Items[0].Selected ? 1 : 0;
-            jModel.YX_onoff_Email = cbLlink.Items[1].Selected ? 1 : 0;
+            jModel.YX_onoff_Email = cbLlink.Items[3].Selected ? 1 : 0;
             jModel.YX_onoff_Fax = cbLlink.Items[2].Selected ? 1 : 0;
-            jModel.YX_onoff_Phone = cbLlink.Items[3].Selected ? 1 : 0;
+            jModel.YX_onoff_Phone = cbLlink.Items[1].Selected ? 1 : 0;
             jModel.YX_onoff_sendEmail = CheckBox1.Checked ? 1 : 0;
             jModel.YX_Incept = rblWay.Items[0].Selected ? 1 : 0;//接收方式
             jModel.YX_Falg = 0;

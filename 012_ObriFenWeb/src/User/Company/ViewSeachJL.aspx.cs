@@ -99,8 +99,8 @@ namespace ObriFen.Web.User.Company
                 nowaddr.Text = BArea.ShowAreaName(model.YX_NowAddress.Split('-')[0], "prov") + "-" + BArea.ShowAreaName(model.YX_NowAddress.Split('-')[1], "city");
                 //意向行业 、职业
                 ObriFen.BLL.Trade_Class tradclass = new ObriFen.BLL.Trade_Class();
-                qwhy.Text = tradclass.ShowTradeClassName(model.YX_GongZuohangye, "1");
-                qwzy.Text = tradclass.ShowTradeClassName(model.YX_GongZuoZhiYe, "2");
+                qwhy.Text = tradclass.ShowTradeClassName(model.YX_GongZuohangye, "2");
+                qwzy.Text = tradclass.ShowTradeClassName(model.YX_GongZuoZhiYe, "1");
                 qwdq.Text = BArea.ShowAreaName(model.YX_GongZuoDiQu.Split('-')[0], "prov") + "-" + BArea.ShowAreaName(model.YX_GongZuoDiQu.Split('-')[1], "city");
             }
             catch

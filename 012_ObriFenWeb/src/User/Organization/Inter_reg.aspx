@@ -1,7 +1,7 @@
 <%@ Page Language="C#" AutoEventWireup="true" Inherits="ObriFen.Web.User.Organization.Inter_reg" %>
 <html><head><title>机构会员注册</title></head><body>
 <form id="form1" runat="server">
-<p>会员类型：<select name="regType"><option value="1">就业中心</option><option value="2">高等院校</option><option value="3">实训基地</option><option value="4">培训机构</option></select></p>
+<p>会员类型：<select name="regType"><option value="1">就业中心</option><option value="2">高等院校</option><option value="3">实训基地</option><option value="0">培训机构</option></select></p>
 <p>用户名：<input type="text" name="txtUserName" /> <asp:Label ID="errMsg" runat="server" /></p>
 <p>密码：<input type="password" name="txtPassword" /></p>
 <p>机构名称：<input type="text" name="txtMem_Name" /></p>

@@ -111,6 +111,17 @@ namespace ObriFen.Web.User.Person
                 Label tmepid = (Label)rptJobList.Items[i].FindControl("lblID");
                 T_Model.YX_JobID = int.Parse(tmepid.Text);
                 T_Bll.Add(T_Model);
+                //个人的职位申请记录
+                ObriFen.Model.JobInfo job = bll.Job_Select(tmepid.Text);
+                ObriFen.Model.YX_WorkShenQing shenQing = new ObriFen.Model.YX_WorkShenQing();
+                shenQing.YX_JobID = T_Model.YX_JobID;
+                shenQing.YX_ZhiWeiName = job.YX_JobName;
+                shenQing.YX_CompanyName = new ObriFen.BLL.Enterprise().EnterpriseInfo_Select(job.YX_CompanyID.ToString()).Name;
+                shenQing.YX_ShengQingTime = T_Model.YX_AddTime;
+                shenQing.YX_FaBu = job.YX_AddTime;
+                shenQing.YX_UserName = username;
+                shenQing.YX_Type = 1;
+                new ObriFen.BLL.YX_WorkShenQing().Add(shenQing);
             }
             ClientScript.RegisterStartupScript(this.GetType(), "OK", "alert('申请成功');location.href='ShenQingQi2.aspx';", true);
         }

@@ -13,7 +13,7 @@ using System.Data.SqlClient;
 
 namespace ObriFen.Web.User.Person
 {
-    public partial class GeRenHuiYuan : System.Web.UI.Page
+    public partial class GeRenHuiYuan : PageBase
     { 
         public string shu = "";
         public string tongzhi = "";

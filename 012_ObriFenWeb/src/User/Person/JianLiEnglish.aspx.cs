@@ -329,7 +329,7 @@ namespace ObriFen.Web.User.Person
                             }
                             else
                             {
-                                alert.showAndGo("上传失败！" + filename, @"JianLiZhong.aspx?YX_ID=" + Request["YX_ID"]);
+                                alert.showAndGo("上传失败！" + filename, @"JianLiEnglish.aspx?YX_ID=" + Request["YX_ID"]);
                             }
                         }
                         model.YX_FuJian = fujian;

@@ -59,7 +59,7 @@ namespace ObriFen.Web.admin.Other
                         try
                         {
                             InterRegInfo t = new InterRegInfo();
-                            if(t.UserCount((long)_id)>0)
+                            if(t.UserCount(model.GetModel(_id).TypeID)>0)
                             { 
                             ClientScript.RegisterStartupScript(this.GetType(), "DelOk", "alert('改类型下含有用户，请先删除用户后在删除类型')", true);
                                 return;
