@@ -59,7 +59,7 @@ public class CompanyTests(Site site)
         return p;
     }
 
-    static void Apply(Browser person, Site site, int job, string resumeTitle)
+    public static void Apply(Browser person, Site site, int job, string resumeTitle)
     {
         person.Get("/User/Person/AddShengQing.aspx?VanID=" + job);
         person.Post(new() { ["HiddenField1"] = site.Scalar("select YX_ID from YX_Jianli where YX_MingCheng=@a", ("@a", resumeTitle)).ToString(), ["txtTitle"] = "应聘", ["txtInfor"] = "请考虑", ["btnSubmit"] = "提交申请" });

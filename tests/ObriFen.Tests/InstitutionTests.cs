@@ -32,6 +32,13 @@ public class InstitutionTests(Site site)
     static void AddCourse(Browser b, string course) =>
         Add(b, "Curricula.aspx", new() { ["kcName"] = course, ["kcPrice"] = "100", ["kcDes"] = "介绍", ["kcDate"] = "2026-03-01", ["UpdatePwd"] = "添加" });
 
+    /// <summary>Follows the major's 课程管理 link on WebFormProM.aspx.</summary>
+    static void OpenCourses(Browser b, object major)
+    {
+        b.Get(Org + "WebFormProM.aspx");
+        b.Get(new Uri(new Uri(b.Url), System.Net.WebUtility.HtmlDecode(Regex.Match(b.Html, "href=\"([^\"]*kindid=" + major + ")\"[^>]*>课程管理").Groups[1].Value)).PathAndQuery);
+    }
+
     static void AddNews(Browser b, string title) =>
         Add(b, "AddNews.aspx", new() { ["TextBox1"] = title, ["TextBox2"] = "关键字", ["TextBox3"] = "作者", ["FCKeditor1"] = "正文", ["TextBox4"] = "2026-06-01", ["UpdatePwd"] = "发布" });
 
@@ -140,8 +147,7 @@ public class InstitutionTests(Site site)
         AddCourse(b, "C语言");
         AddCourse(b, "数据结构");
         var major = site.Scalar("select YX_ID from YX_ZhuanYeManage where YX_ShoolID=@i", ("@i", Id(name)));
-        b.Get(Org + "WebFormProM.aspx");
-        b.Get(new Uri(new Uri(b.Url), System.Net.WebUtility.HtmlDecode(Regex.Match(b.Html, "href=\"([^\"]*kindid=" + major + ")\"[^>]*>课程管理").Groups[1].Value)).PathAndQuery);
+        OpenCourses(b, major);
         Assert.Contains("C语言 100 计算机", b.Html);
         Assert.Contains("数据结构 100 计算机", b.Html);
         b.Get(Org + "CurriculaManage.aspx?action=del&newsId=" + Regex.Match(b.Html, "action=del&newsId=(\\d+)").Groups[1].Value);
@@ -195,8 +201,7 @@ public class InstitutionTests(Site site)
         string news = "newsId=" + site.Scalar("select YX_ID from YX_News where YX_Title=@t", ("@t", "培训新闻" + u)) + "\"";
         b.Get(Org + "CenterNews.aspx");
         Assert.Contains("0_ModiNews.aspx?" + news, b.Html);
-        b.Get(Org + "WebFormProM.aspx");
-        b.Get(new Uri(new Uri(b.Url), System.Net.WebUtility.HtmlDecode(Regex.Match(b.Html, "href=\"([^\"]*kindid=" + major + ")\"[^>]*>课程管理").Groups[1].Value)).PathAndQuery);
+        OpenCourses(b, major);
         Assert.Contains("培训课程" + u + " 100 培训专业" + u, b.Html);
 
         var admin = AdminTests.LogIn(site);

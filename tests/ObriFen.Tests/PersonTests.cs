@@ -41,12 +41,8 @@ public class PersonTests(Site site)
         var b = Members.RegisterPerson(site, name);
         var other = Members.RegisterPerson(site, "p" + Uid());
         var com = Members.RegisterCompany(site, "c" + Uid());
-        int resume = AddResume(b, t);
-        foreach (int job in new[] { PublishJob(com, "岗" + Uid()), PublishJob(com, "岗" + Uid()) })
-        {
-            b.Get("/User/Person/AddShengQing.aspx?VanID=" + job);
-            b.Post(new() { ["HiddenField1"] = resume.ToString(), ["txtTitle"] = "应聘", ["txtInfor"] = "请考虑", ["btnSubmit"] = "提交申请" });
-        }
+        AddResume(b, t);
+        foreach (int job in new[] { PublishJob(com, "岗" + Uid()), PublishJob(com, "岗" + Uid()) }) CompanyTests.Apply(b, site, job, t);
         com.Get("/User/Company/JLManage.aspx");
         com.Get("/User/Company/" + System.Net.WebUtility.HtmlDecode(Regex.Match(com.Html, "ViewSeachJL\\.aspx\\?[^\"]+").Value));
         com.Post(new(), "sendFace");

@@ -27,8 +27,7 @@ namespace ObriFen.Web.admin
                     string backFileName = txtBackFileName.Text.Trim() + ".bak";
                     string path = Server.MapPath("../App_Data");
                     string DestinationPath = path + "\\" + backFileName;
-                    string basePath = Path.GetFullPath(path + "\\");
-                    if (!Path.GetFullPath(DestinationPath).StartsWith(basePath, StringComparison.OrdinalIgnoreCase))
+                    if (!InFolder(path, DestinationPath))
                     {
                         Bind();
                         alert.showAndGo("对不起，创建备份设备失败，请重试！", "BackUpDB.aspx");
@@ -63,6 +62,13 @@ namespace ObriFen.Web.admin
             catch
             { 
             }
+        }
+        /// <summary>
+        /// 文件是否在目录之下（备份文件名不能带出 App_Data）
+        /// </summary>
+        private static bool InFolder(string folder, string file)
+        {
+            return Path.GetFullPath(file).StartsWith(Path.GetFullPath(folder + "\\"), StringComparison.OrdinalIgnoreCase);
         }
         /// <summary>
         /// 绑定文件
@@ -102,7 +108,7 @@ namespace ObriFen.Web.admin
                 if (string.IsNullOrEmpty(Request.QueryString["dirPath"]))
                 {
                     string path = Server.MapPath("../App_Data"), file = path + "\\" + str;
-                    if (Path.GetFullPath(file).StartsWith(Path.GetFullPath(path + "\\"), StringComparison.OrdinalIgnoreCase) && File.Exists(file))
+                    if (InFolder(path, file) && File.Exists(file))
                     {
                         File.Delete(file);
                         ObriFen.Common.alert.showAndGo("恭喜你，删除成功！", "BackUpDB.aspx");
