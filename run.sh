@@ -39,6 +39,7 @@ http {
     rewrite ^/Admin/(.*)\$ /admin/\$1 last;
     location / {
       include /etc/nginx/fastcgi_params;
+      fastcgi_param HTTP_HOST \$http_host;
       fastcgi_param PATH_INFO "";
       fastcgi_param SCRIPT_FILENAME \$document_root\$fastcgi_script_name;
       fastcgi_pass 127.0.0.1:$FCGI_PORT;

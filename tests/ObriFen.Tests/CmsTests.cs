@@ -66,6 +66,7 @@ public class CmsTests(Site site)
         Assert.Contains("内容页模板/Template/Default/content.htm", b.Html);
         Assert.Contains("外部链接地址:http://example.org/", b.Html);
         Assert.Contains("href=\"" + site.BaseUrl + "/" + dir + "\"", b.Html);
+        Assert.Contains("<title>", site.Browser().Get(site.BaseUrl + "/" + dir));
         int id = Int(Scalar("select ID from Velvilix_channel where channelName=@a", name));
         b.Get("/admin/Edit_Channel.aspx?channelID=" + id);
         b.Post(new() { ["isOpen"] = null, ["channelNote"] = "新说明", ["chnEdit"] = "修改" });

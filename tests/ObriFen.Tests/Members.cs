@@ -51,12 +51,12 @@ public static class Members
         return b;
     }
 
-    /// <summary>The activation link mailed for the user name (as path and query; the mail names the host without port).</summary>
+    /// <summary>The activation link mailed for the user name, as the mail holds it (the site's host and port, then path and query),
+    /// opened with http:// as a browser opens it when pasted.</summary>
     public static string ActivationLink(Site site, string name)
     {
-        string log = Regex.Replace(site.MailLog(), "=\r?\n", "").Replace("=3D", "=").Replace("&amp;", "&");
-        var m = Regex.Match(log, "/(User|Center)/Reg_OK\\.aspx\\?type=\\w+&(name=" + name + "&value=\\w+|value=\\w+&name=" + name + "(?![\\w-]))");
-        return m.Success ? m.Value : null;
+        var m = Regex.Match(site.MailLog(), Regex.Escape(new Uri(site.BaseUrl).Authority) + "/(User|Center)/Reg_OK\\.aspx\\?type=\\w+&(name=" + name + "&value=\\w+|value=\\w+&name=" + name + "(?![\\w-]))");
+        return m.Success ? "http://" + m.Value : null;
     }
 
     /// <summary>Follows the mailed activation link, then logs in.</summary>

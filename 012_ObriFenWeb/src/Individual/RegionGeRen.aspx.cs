@@ -160,7 +160,7 @@ namespace ObriFen.Web.Individual
                     if (EmaiLValidate=="1")
                     {
                         string _md5=FormsAuthentication.HashPasswordForStoringInConfigFile(bll.GetReg_Date(pk),"MD5");
-                        ObriFen.Common.SendEmail.Send(TxtEmail,"恭喜你注册成功",Request.Url.Host+"/User/Reg_OK.aspx?type=person&name="+TxtUserName+"&value="+_md5);
+                        ObriFen.Common.SendEmail.Send(TxtEmail,"恭喜你注册成功",Request.Url.Authority+"/User/Reg_OK.aspx?type=person&name="+TxtUserName+"&value="+_md5);
                         Response.Redirect("../Reg_OK.htm");
                     }
                     else

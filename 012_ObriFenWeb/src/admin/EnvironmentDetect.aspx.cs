@@ -31,8 +31,8 @@ namespace ObriFen.Web.admin
                 str = Request.ServerVariables["HTTP_USER_AGENT"].ToString();
                 tempstr = str.Split(splitChar);
                 runtime.Text = tempstr[tempstr.Length - 1].Replace(")", " ");
-                OS.Text = tempstr[2];
-                ServerView.Text = tempstr[1];
+                OS.Text = tempstr.Length > 2 ? tempstr[2] : "";
+                ServerView.Text = tempstr.Length > 1 ? tempstr[1] : "";
                 netV.Text = Environment.Version.ToString();
 
                 WebUtility.checkResult(access, "ADODB.RecordSet");

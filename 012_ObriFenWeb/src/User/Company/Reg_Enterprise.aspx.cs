@@ -212,7 +212,7 @@ namespace ObriFen.Web.User.Company
                                     int comId = Convert.ToInt32(sdr1["YX_id"]);
                                     
                                     string emailFlag = FormsAuthentication.HashPasswordForStoringInConfigFile(bll.GetReg_Date(comId), "MD5");
-                                    SendEmail.Send(email, "恭喜你注册成功", Request.Url.Host + "/Center/Reg_OK.aspx?type=com&value=" + emailFlag + "&name=" + usern);
+                                    SendEmail.Send(email, "恭喜你注册成功", Request.Url.Authority + "/Center/Reg_OK.aspx?type=com&value=" + emailFlag + "&name=" + usern);
                                     Response.Redirect("../Reg_OK.htm");
                                 }
                                 else { return false; }

@@ -190,7 +190,7 @@ namespace ObriFen.Web.User.Organization
                             {
                                 string V_Email = System.Web.Security.FormsAuthentication.HashPasswordForStoringInConfigFile(UserName, "MD5");
                                 string V_Code = System.Web.Security.FormsAuthentication.HashPasswordForStoringInConfigFile(new InterRegInfo().GetReg_Date(int.Parse(iD)), "MD5");
-                                ObriFen.Common.SendEmail.Send(Email, "恭喜你注册成功", Request.Url.Host + "/Center/Reg_OK.aspx?type=other&value=" + V_Code + "&name=" + UserName + "");
+                                ObriFen.Common.SendEmail.Send(Email, "恭喜你注册成功", Request.Url.Authority + "/Center/Reg_OK.aspx?type=other&value=" + V_Code + "&name=" + UserName + "");
                                 Response.Redirect("../Reg_OK.htm");
                             }
                             else
