@@ -176,14 +176,11 @@ public class AdminSiteTests(Site site)
         Assert.EndsWith("/admin/index.aspx", AdminTests.LogIn(site).Url);
         Assert.NotEqual(0L, site.Scalar("select count(*) from YX_Provice"));
 
-        var client = new HttpClient(new HttpClientHandler { CookieContainer = b.Cookies });
-        b.Url = site.BaseUrl + "/admin/EnvironmentDetect.aspx";
-        client.DefaultRequestHeaders.UserAgent.ParseAdd("Mozilla/5.0 (X11; Linux x86_64) AppleWebKit/537.36 (KHTML, like Gecko) Chrome/131.0.0.0 Safari/537.36");
-        Assert.Contains("Chrome/131.0.0.0", client.GetStringAsync(b.Url).Result);
-        client.DefaultRequestHeaders.UserAgent.Clear();
-        client.DefaultRequestHeaders.UserAgent.ParseAdd("Mozilla/5.0 (X11; Linux x86_64; rv:128.0) Gecko/20100101 Firefox/128.0");
-        b.Html = client.GetStringAsync(b.Url).Result;
-        Assert.Contains("Linux x86_64", b.Html);
+        b.Headers.UserAgent.ParseAdd("Mozilla/5.0 (X11; Linux x86_64) AppleWebKit/537.36 (KHTML, like Gecko) Chrome/131.0.0.0 Safari/537.36");
+        Assert.Contains("Chrome/131.0.0.0", b.Get("/admin/EnvironmentDetect.aspx"));
+        b.Headers.UserAgent.Clear();
+        b.Headers.UserAgent.ParseAdd("Mozilla/5.0 (X11; Linux x86_64; rv:128.0) Gecko/20100101 Firefox/128.0");
+        Assert.Contains("Linux x86_64", b.Get("/admin/EnvironmentDetect.aspx"));
         Click(b, "checkBtn", new() { ["other"] = "Scripting.FileSystemObject" });
         Assert.Contains("Scripting.FileSystemObject 组件不存在", b.Html);
     }

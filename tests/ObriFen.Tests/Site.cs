@@ -98,6 +98,8 @@ public sealed class Browser
         client = new HttpClient(new HttpClientHandler { CookieContainer = Cookies }) { BaseAddress = new Uri(baseUrl), Timeout = TimeSpan.FromSeconds(120) };
     }
 
+    public System.Net.Http.Headers.HttpRequestHeaders Headers => client.DefaultRequestHeaders;
+
     public string Get(string path)
     {
         string referrer = Url;
@@ -109,15 +111,20 @@ public sealed class Browser
         });
     }
 
-    /// <summary>Sends a request and reads the page. Mono's FastCGI host now and then fails a request with
-    /// "Unable to reset abort" before the page runs (a runtime fault, not the site's); like a user, the test reloads once.</summary>
+    /// <summary>Sends a request and reads the page. Under Mono 6.8 a page's Response.End thread abort now and then reaches a
+    /// later request, which then fails with "Unable to reset abort" or ends as a blank .aspx page (a runtime fault, not the
+    /// site's); like a user, the test reloads the page that failed, up to twice: after a redirect, the address it was sent to.</summary>
     string Send(Func<HttpRequestMessage> make)
     {
         var r = client.SendAsync(make()).Result;
         string html = r.Content.ReadAsStringAsync().Result;
-        if (r.StatusCode == HttpStatusCode.InternalServerError && html.Contains("Unable to reset abort"))
+        for (int i = 0; i < 2 && (r.StatusCode == HttpStatusCode.InternalServerError && html.Contains("Unable to reset abort")
+            || r.StatusCode == HttpStatusCode.OK && html == "" && r.RequestMessage.RequestUri.AbsolutePath.EndsWith(".aspx", StringComparison.OrdinalIgnoreCase)); i++)
         {
-            r = client.SendAsync(make()).Result;
+            var failed = r.RequestMessage;
+            var again = failed.Method == HttpMethod.Get ? new HttpRequestMessage(HttpMethod.Get, failed.RequestUri) : make();
+            again.Headers.Referrer = failed.Headers.Referrer;
+            r = client.SendAsync(again).Result;
             html = r.Content.ReadAsStringAsync().Result;
         }
         Url = r.RequestMessage.RequestUri.ToString();
