@@ -3,6 +3,7 @@ using System.Data;
 using ObriFen.Model;
 using System.Collections.Generic;
 using System.Text;
+using System.Web;
 namespace ObriFen.BLL
 {
     public class PublishJobs
@@ -129,8 +130,8 @@ namespace ObriFen.BLL
                     case 1:
                         if (dr != null)
                         {
-                            sb.Append("<td>" + dr["YX_JobName"] + "</td>");
-                            sb.Append("<td>" + dr["ComName"] + "</td>");
+                            sb.Append("<td>" + HttpUtility.HtmlEncode(dr["YX_JobName"].ToString()) + "</td>");
+                            sb.Append("<td>" + HttpUtility.HtmlEncode(dr["ComName"].ToString()) + "</td>");
                             sb.Append("<td>"+Convert.ToDateTime(dr["YX_AddTime"]).AddDays(Convert.ToInt32(dr["YX_Term"])).ToShortDateString() + "</td>");
                             switch (Convert.ToInt32(dr["YX_Type"]))
                             {
@@ -150,8 +151,8 @@ namespace ObriFen.BLL
                     case 2:
                         if (dr != null)
                         {
-                            sb.Append("<td style=\"text-align:left\">" + dr["YX_JobName"] + "</td>");
-                            sb.Append("<td>" + dr["ComName"] + "</td>");
+                            sb.Append("<td style=\"text-align:left\">" + HttpUtility.HtmlEncode(dr["YX_JobName"].ToString()) + "</td>");
+                            sb.Append("<td>" + HttpUtility.HtmlEncode(dr["ComName"].ToString()) + "</td>");
                             string[] str = dr["YX_Address"].ToString().Split(',');
                             Area ar = new Area();
                             string proName = ar.ShowAreaName(str[0], "province");
@@ -175,7 +176,7 @@ namespace ObriFen.BLL
                     case 3:
                         if (dr != null)
                         {
-                            sb.Append(" <td><a href=\"/Company/CompanyInfo.aspx?id=" + dr["YX_CompanyID"] + "\" target=\"_blank\">" + dr["ComName"] + "</a></td>");
+                            sb.Append(" <td><a href=\"/Company/CompanyInfo.aspx?id=" + dr["YX_CompanyID"] + "\" target=\"_blank\">" + HttpUtility.HtmlEncode(dr["ComName"].ToString()) + "</a></td>");
                         }
                         else
                         {
