@@ -75,17 +75,16 @@ namespace ObriFen.Model
         #endregion Model
         private string _classURL;
         /// <summary>
-        /// Every read builds the name from the current date and Class_ID; _classURL is not read.
-        /// Example: Class_ID 12 gives "List" + the current short date + "-12.html".
+        /// Every read builds the name from Class_ID; _classURL is not read.
+        /// Example: Class_ID 12 gives "List-12.html".
         /// </summary>
         public string ClassURL
         {
             set { _classURL = value; }
             get
             {
-                // The date part follows the current culture's short date format, so the name
-                // changes from day to day and between cultures.
-                return String.Format("{0}.html", "List" + DateTime.Now.ToShortDateString() + "-" + Class_ID);
+                // The name depends only on Class_ID, so it stays the same across days and cultures.
+                return String.Format("{0}.html", "List" + "-" + Class_ID);
             }
         }
     }
