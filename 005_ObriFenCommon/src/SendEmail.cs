@@ -84,7 +84,7 @@ namespace ObriFen.Common
 			}
 			catch (Exception ex)
 			{
-				// Every exception is caught and discarded, so the caller cannot tell that the send
+				// Every exception is caught and rethrown, so the caller can tell that the send
 				// failed.
 				if (ex is SmtpException)
 				{
@@ -93,6 +93,7 @@ namespace ObriFen.Common
 				else
 				{
 				}
+				throw;
 			}
 		}
 
