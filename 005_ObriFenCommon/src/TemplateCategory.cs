@@ -11,12 +11,6 @@ namespace ObriFen.Common
 		{ }
 
 		/// <summary>
-		/// Static and never reset, so a search that finds nothing returns the result of an earlier
-		/// search, shared across all requests.
-		/// </summary>
-		private static string fullpath = string.Empty;
-
-		/// <summary>
 		/// 获取指定路径下的所有文件夹
 		/// </summary>
 		/// <param name="path"></param>
@@ -91,9 +85,9 @@ namespace ObriFen.Common
 			{
 				DataRow dr = dt.NewRow();
 				dr[0] = prefix + dir.Name;
-				// CategorySize returns bytes, yet the KB label is appended without division; only
+				// CategorySize returns bytes, divided by 1024 before the KB label is appended; only
 				// top-level files are counted.
-				dr[1] = string.Format("{0}{1}",new TemplateCategory().CategorySize(path + @"\" + dir.Name).ToString(), fileUnit);
+				dr[1] = string.Format("{0}{1}",(new TemplateCategory().CategorySize(path + @"\" + dir.Name) / 1024).ToString(), fileUnit);
 				dr[2] = dir.LastWriteTime;
 				dr[3] = prefix;
 				dt.Rows.Add(dr);
@@ -133,7 +127,7 @@ namespace ObriFen.Common
 			{
 				DataRow dr = dt.NewRow();
 				dr[0] = prefix + dir.Name;
-				dr[1] = string.Format("{0}{1}", new TemplateCategory().CategorySize(path + @"\" + dir.Name).ToString(), fileUnit);
+				dr[1] = string.Format("{0}{1}", (new TemplateCategory().CategorySize(path + @"\" + dir.Name) / 1024).ToString(), fileUnit);
 				dr[2] = dir.LastWriteTime;
 				dr[3] = prefix;
 				dr[4] = string.Empty;
@@ -294,19 +288,24 @@ namespace ObriFen.Common
 			DirectoryInfo[] dirInfo = new TemplateCategory().GetDirectorys(path);
 			// Depth-first; when several folders share the name, the last one visited wins, and
 			// matched folders are not searched further.
+			string found = string.Empty;
 			foreach (DirectoryInfo item in dirInfo)
 			{
 				if (item.Name == _dirName)
 				{
-					fullpath = item.FullName;
+					found = item.FullName;
 				}
 				else
 				{
-					TraversingCategorys(item.FullName, _dirName);
+					string sub = TraversingCategorys(item.FullName, _dirName);
+					if (sub.Length > 0)
+					{
+						found = sub;
+					}
 				}
 			}
 
-			return fullpath;
+			return found;
 		}
 
 
