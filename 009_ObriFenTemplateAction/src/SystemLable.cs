@@ -120,17 +120,17 @@ namespace ObriFen.TemplateAction
 
             if (!string.IsNullOrEmpty(BLL.Cookie.getCookie(1, "userid")))
             {
-                _loginInfo = "&nbsp;[<a href='" + _url + "User/Person/Index.aspx'>" + "<Font color='red'>" + BLL.Cookie.getCookie(1, "username") + "</font>" + "个人求职管理中心</a>]&nbsp;";
+                _loginInfo = "&nbsp;[<a href='" + _url + "User/Person/Index.aspx'>" + "<Font color='red'>" + HttpUtility.HtmlEncode(BLL.Cookie.getCookie(1, "username")) + "</font>" + "个人求职管理中心</a>]&nbsp;";
             }
 
             if (!string.IsNullOrEmpty(BLL.Cookie.getCookie(2, "userid")))
             {
-                _loginInfo = _loginInfo + "&nbsp;[<a href='" + _url + "User/Company/Index.aspx'>" + "<Font color='red'>" + BLL.Cookie.getCookie(2, "username") + "</font>" + "企业管理中心</a>]&nbsp;";
+                _loginInfo = _loginInfo + "&nbsp;[<a href='" + _url + "User/Company/Index.aspx'>" + "<Font color='red'>" + HttpUtility.HtmlEncode(BLL.Cookie.getCookie(2, "username")) + "</font>" + "企业管理中心</a>]&nbsp;";
             }
 
             if (!string.IsNullOrEmpty(BLL.Cookie.getCookie(3, "userid")))
             {
-                _loginInfo = _loginInfo + "&nbsp;[<a href='" + _url + "User/Organization/Admin_Index.aspx'>" + "<Font color='red'>" + BLL.Cookie.getCookie(3, "username") + "</font>" + "机构管理中心</a>]&nbsp;";
+                _loginInfo = _loginInfo + "&nbsp;[<a href='" + _url + "User/Organization/Admin_Index.aspx'>" + "<Font color='red'>" + HttpUtility.HtmlEncode(BLL.Cookie.getCookie(3, "username")) + "</font>" + "机构管理中心</a>]&nbsp;";
             }
 
             if (!string.IsNullOrEmpty(_loginInfo))
