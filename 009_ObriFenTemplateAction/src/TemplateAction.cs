@@ -252,7 +252,7 @@ namespace ObriFen.TemplateAction
                             #region 替换
                             try
                             {
-                                _wval = FillQueryParam(_wval, val1, val2.Split('=')[1]);
+                                _wval = FillQueryParam(_wval, val1, HttpUtility.UrlDecode(val2.Split('=')[1], HttpContext.Current.Request.ContentEncoding));
                             }
                             catch
                             { }
