@@ -118,6 +118,8 @@ namespace ObriFen.DAL
 
 					SqlDataReader sqlDataReader = null;
 					sqlDataReader = SqlHelper.ExecuteReader(SqlHelper.ConnectionStringLocalTransactionHr, CommandType.StoredProcedure, "sp_EnterpriseInfo_Select", parameter);
+					try
+					{
 					while (sqlDataReader.Read())
 					{
 						com.YX_UserName = sqlDataReader["YX_UserName"].ToString();
@@ -141,7 +143,11 @@ namespace ObriFen.DAL
 						com.YX_SendEmail = sqlDataReader["YX_SendEmail"].ToString();
 						com.YX_SendEmailBody = sqlDataReader["YX_SendEmailBody"].ToString();
 					}
-					sqlDataReader.Close();
+					}
+					finally
+					{
+						sqlDataReader.Close();
+					}
 					return com;
 				}
 				return com;
