@@ -200,6 +200,8 @@ namespace ObriFen.DAL
                     parameter.Value = _jobTemplateId;
                     SqlDataReader dr = null;
                     dr = SqlHelper.ExecuteReader(SqlHelper.ConnectionStringLocalTransactionHr, CommandType.StoredProcedure, "sp_JobTemplate_Select", parameter);
+                    try
+                    {
                     while (dr.Read())
                     {
                         Info.YX_TempName = dr["YX_TempName"].ToString();
@@ -230,7 +232,11 @@ namespace ObriFen.DAL
                         Info.YX_Trade = Convert.ToInt32(dr["YX_Trade"].ToString());
                         Info.YX_TradeSec = Convert.ToInt32(dr["YX_TradeSec"].ToString());
                     }
-                    dr.Close();
+                    }
+                    finally
+                    {
+                        dr.Close();
+                    }
                     return Info;
                 }
                 else
