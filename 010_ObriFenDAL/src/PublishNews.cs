@@ -37,11 +37,11 @@ namespace ObriFen.DAL
                 cmdtext[3].Value = __info.YX_AddNewTime;
 			    cmdtext[4].Value = __info.YX_Hit;
 			    cmdtext[5].Value = __info.YX_IsCommend;
-			    cmdtext[6].Value = __info.YX_Title;
-			    cmdtext[7].Value = __info.YX_Writer;
+			    cmdtext[6].Value = __info.YX_Title ?? "";
+			    cmdtext[7].Value = __info.YX_Writer ?? "";
 			    cmdtext[8].Value = __info.YX_OnTop;
 			    cmdtext[9].Value = __info.YX_CurrentStatus;
-                cmdtext[10].Value = __info.YX_KeyWord;
+                cmdtext[10].Value = __info.YX_KeyWord ?? "";
                 // Returns the rows affected, which is 1 for a successful insert.
                 return SqlHelper.ExecuteNonQuery(SqlHelper.ConnectionStringLocalTransactionHr, CommandType.Text, INSERT,cmdtext);
             }
