@@ -12,7 +12,7 @@ namespace ObriFen.DAL
         #region 变量申明
         private const string INSERT = @" insert into YX_Training(YX_TypeID,YX_Curricula,YX_teachers,yx_RegWay,yx_Suitablefor,yx_userId,yx_Details,ProveiceId,city,yx_Price,yx_status,YX_addtime)"
                                      + "values(@YX_TypeID,@YX_Curricula,@YX_teachers,@yx_RegWay,@yx_Suitablefor,@yx_userId,@yx_Details,@ProveiceId,@city,@yx_Price,@yx_status,@addtime)";
-        private const string UPDATE = @"update YX_Training set YX_TypeID=@YX_TypeID,YX_Curricula=@YX_Curricula,YX_teachers=@YX_teachers,yx_RegWay=@yx_RegWay,yx_Suitablefor=@yx_Suitablefor,city=@city,yx_Price=@yx_Price,yx_status=@yx_status where yx_id={0}";
+        private const string UPDATE = @"update YX_Training set YX_TypeID=@YX_TypeID,YX_Curricula=@YX_Curricula,YX_teachers=@YX_teachers,yx_RegWay=@yx_RegWay,yx_Suitablefor=@yx_Suitablefor,yx_Details=@yx_Details,ProveiceId=@ProveiceId,city=@city,yx_Price=@yx_Price,yx_status=@yx_status where yx_id={0}";
         #endregion
         /// <summary>
         /// 发布一条培训单位信息
@@ -151,6 +151,7 @@ namespace ObriFen.DAL
                         info.yx_Details=GetSafeData.ValidateDataReader_S(dr,"yx_Details");
                         info.CityId=int.Parse(dr["city"].ToString());
                         info.YX_Status=GetSafeData.ValidateDataReader_N(dr,"yx_status");
+                        info.YX_Price=decimal.Parse(dr["yx_Price"].ToString());
                     }
                 }
             }

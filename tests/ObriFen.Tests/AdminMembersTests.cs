@@ -313,7 +313,7 @@ public class AdminMembersTests(Site site)
         // Institution jobs and training courses: nothing in the site writes them, so they are put in directly.
         site.Scalar("insert into YX_Job(YX_CompanyID, YX_JobName, YX_Type, YX_AddTime, YX_Kind, YX_Address, YX_Schoolage, YX_Language, YX_LanguageNL) values(@a, @b, 1, '2026-12-01', '全职', '1,2', '本科', '中文', '一般')",
             ("@a", school), ("@b", "岗" + i));
-        site.Scalar("insert into YX_Training(YX_Curricula, yx_userId, yx_status, YX_addtime) values(@b, @a, 0, '2026-12-01')", ("@a", school), ("@b", "训练" + i));
+        site.Scalar("insert into YX_Training(YX_Curricula, yx_userId, yx_status, YX_addtime, yx_Price) values(@b, @a, 0, '2026-12-01', 120)", ("@a", school), ("@b", "训练" + i));
         b.Get("/admin/InterJobManager.aspx?type=1");
         var edit = Regex.Match(b.Html, "href=\"([^\"]*)\">修改<").Groups[1].Value;
         b.Get(new Uri(new Uri(b.Url), System.Net.WebUtility.HtmlDecode(edit)).PathAndQuery);
@@ -322,6 +322,12 @@ public class AdminMembersTests(Site site)
         b.Get("/admin/" + System.Net.WebUtility.HtmlDecode(Regex.Match(b.Html, "训练" + i + "</td>.*?href=\"(Handler1\\.ashx[^\"]*)\"", RegexOptions.Singleline).Groups[1].Value));
         Assert.Equal(1L, S("select yx_status from YX_Training where YX_Curricula=@a", "训练" + i));
         Assert.Matches("(?s)训练" + i + "</td>.*?已审核", b.Html);
+        int tr = Id("select yx_id from YX_Training where YX_Curricula=@a", "训练" + i);
+        b.Get("/admin/CouseModify.aspx?yx_id=" + tr);
+        b.Post(new() { ["FCKeditor5"] = "详细" + i, ["prov"] = "1", ["city"] = "2", ["Button2"] = "修改" });
+        Assert.Equal("详细" + i, S("select yx_Details from YX_Training where yx_id=@a", tr));
+        Assert.Equal(120m, Convert.ToDecimal(S("select yx_Price from YX_Training where yx_id=@a", tr)));
+        Assert.Equal(1L, Convert.ToInt64(S("select ProveiceId from YX_Training where yx_id=@a", tr)));
         b.Get("/admin/AdminStudentInfoEdit.aspx?YX_ID=" + Id("select YX_ID from YX_SchoolInfo where yx_schoolId=@a", school) + "&url=AdminStudentInfo.aspx");
         b.Post(new() { ["txtStudentInfo"] = "学员" + i + "改", ["btnSubmit"] = "修改" });
         Assert.Equal("学员" + i + "改", S("select yx_studentInfo from YX_SchoolInfo where yx_schoolId=@a", school));
