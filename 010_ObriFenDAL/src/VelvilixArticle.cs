@@ -215,7 +215,8 @@ namespace ObriFen.DAL
                 parms[2].Value = topItem;
 
                 // topItem is passed as @topID and is expected to limit how many rows come back.
-                SqlDataReader Dr = SqlHelper.ExecuteReader(SqlHelper.ConnectionStringLocalTransaction, CommandType.StoredProcedure, "sql_getArticleList", parms);
+                using (SqlDataReader Dr = SqlHelper.ExecuteReader(SqlHelper.ConnectionStringLocalTransaction, CommandType.StoredProcedure, "sql_getArticleList", parms))
+                {
 
                 while (Dr.Read())
                 {
@@ -226,8 +227,9 @@ namespace ObriFen.DAL
                     ListArticle.Add(article);
                 }
 
-                // The reader is closed only on the normal path.
+                // The reader is disposed on every path, including when an exception is thrown.
                 Dr.Close();
+                }
             }
             catch { }
             return ListArticle;
@@ -263,7 +265,8 @@ namespace ObriFen.DAL
                     // A non-numeric id throws here, and the catch returns the blank article.
                     paras1.Value = Convert.ToInt32(_articleID);
                     SqlParameter[] paras = { paras1 };
-                    SqlDataReader dr = SqlHelper.ExecuteReader(SqlHelper.ConnectionStringLocalTransaction, CommandType.StoredProcedure, "sp_Article_SingleSelect", paras);
+                    using (SqlDataReader dr = SqlHelper.ExecuteReader(SqlHelper.ConnectionStringLocalTransaction, CommandType.StoredProcedure, "sp_Article_SingleSelect", paras))
+                    {
                     // If several rows come back, the last one wins.
                     while (dr.Read())
                     {
@@ -272,6 +275,7 @@ namespace ObriFen.DAL
                         mr = new Velvilix_Article(GetSafeData.ValidateDataReader_N(dr, "articleID"), GetSafeData.ValidateDataReader_N(dr, "channelID"), GetSafeData.ValidateDataReader_N(dr, "classID"), GetSafeData.ValidateDataReader_S(dr, "title"), GetSafeData.ValidateDataReader_S(dr, "subTitle"), GetSafeData.ValidateDataReader_S(dr, "author"), GetSafeData.ValidateDataReader_S(dr, "copyFrom"), GetSafeData.ValidateDataReader_S(dr, "linkUrl"), GetSafeData.ValidateDataReader_S(dr, "inputer"), GetSafeData.ValidateDataReader_S(dr, "editor"), GetSafeData.ValidateDataReader_S(dr, "keyWord"), GetSafeData.ValidateDataReader_N(dr, "hits"), GetSafeData.ValidateDataReader_S(dr, "articleInstr"), GetSafeData.ValidateDataReader_T(dr, "createTime"), GetSafeData.ValidateDataReader_T(dr, "updateTime"), (bool)dr["onTop"], (bool)dr["elite"], GetSafeData.ValidateDataReader_S(dr, "content"), (bool)dr["isPic"], (bool)dr["isPageType"], GetSafeData.ValidateDataReader_N(dr, "maxCharPerPage"), GetSafeData.ValidateDataReader_N(dr, "stateNow"), GetSafeData.ValidateDataReader_S(dr, "picPath"));
                     }
                     dr.Close();
+                    }
                 }
             }
             catch { }
