@@ -97,7 +97,7 @@ namespace ObriFen.DAL
                     new SqlParameter("@tryPWD", model.tryPWD ?? ""),
                     new SqlParameter("@operate", model.operate ?? "")};
 
-                SqlHelper.ExecuteNonQuery(SqlHelper.ConnectionStringLocalTransactionHr, CommandType.Text, strSql.ToString(), parameters);
+                SqlHelper.ExecuteNonQuery(SqlHelper.ConnectionStringLocalTransaction, CommandType.Text, strSql.ToString(), parameters);
                 alert.showAndGo("模版修改成功！", "managerTemplate.aspx");
             }
 			catch{
