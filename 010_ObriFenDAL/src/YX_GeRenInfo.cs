@@ -137,7 +137,7 @@ namespace ObriFen.DAL {
                                                 new SqlParameter("@YX_Name", SafeText(model.YX_Name)),
                                                 new SqlParameter("@YX_Sex", model.YX_Sex),
                                                 new SqlParameter("@YX_JieHun", SafeText(model.YX_JieHun)),
-                                                new SqlParameter("@YX_ShengRi", Convert.ToDateTime(model.YX_ShengRi).Date),
+                                                new SqlParameter("@YX_ShengRi", model.YX_ShengRi != DateTime.MinValue ? (object)model.YX_ShengRi.Date : DBNull.Value),
                                                 new SqlParameter("@YX_GuoJi", SafeText(model.YX_GuoJi)),
                                                 new SqlParameter("@YX_MingZhu", SafeText(model.YX_MingZhu)),
                                                 new SqlParameter("@YX_NowAddress", SafeText(model.YX_NowAddress)),
@@ -232,7 +232,7 @@ namespace ObriFen.DAL {
                                                 new SqlParameter("@AddDate", SqlDbType.DateTime)
                                             };
                 // These values are not passed through SafeText, unlike the other methods, so a
-                // null field is passed on as it is.
+                // null field is sent as a database NULL.
                 parameters[0].Value = model.YX_ID;
                 parameters[1].Value = model.YX_UserName;
                 parameters[2].Value = model.YX_IsJieShou;
@@ -259,6 +259,11 @@ namespace ObriFen.DAL {
                 parameters[23].Value = model.Flag;
                 parameters[24].Value = model.InforShow;
                 parameters[25].Value = model.AddDate;
+                foreach (var parameter in parameters) {
+                    if (parameter.Value == null) {
+                        parameter.Value = DBNull.Value;
+                    }
+                }
 
                 return SqlHelper.ExecuteNonQuery(SqlHelper.ConnectionStringLocalTransactionHr, CommandType.Text,
                     strSql.ToString(),
