@@ -48,6 +48,7 @@ namespace ObriFen.DAL
             }
             catch
             {
+                throw;
             }
 
             
@@ -82,6 +83,7 @@ namespace ObriFen.DAL
             }
             catch
             {
+                throw;
             }
 
         }
@@ -105,6 +107,7 @@ namespace ObriFen.DAL
             }
             catch
             {
+                throw;
             }
 
         }
