@@ -87,7 +87,7 @@ namespace ObriFen.DAL
             }
             catch
             {
-                ;
+                throw;
             }
         }
         public void Delete(int YX_II_ID)
@@ -105,7 +105,7 @@ namespace ObriFen.DAL
             }
             catch
             {
-                ;
+                throw;
             }
         }
         public ObriFen.Model.YX_InvitationInterview GetModel(int YX_II_ID)
