@@ -134,6 +134,7 @@ namespace ObriFen.DAL
             }
             catch
             {
+                throw;
 
             }
 		}
@@ -208,6 +209,7 @@ namespace ObriFen.DAL
             }
             catch
             {
+                throw;
 
             }
 	
