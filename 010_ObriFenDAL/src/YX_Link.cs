@@ -17,8 +17,8 @@ namespace ObriFen.DAL
 		/// </summary>
 		public void Add(ObriFen.Model.YX_Link model)
 		{
-            // Any exception while building or running the insert is caught and dropped, so the
-            // caller gets no sign of whether the row was added.
+            // Any exception while building or running the insert is passed on, so the
+            // caller can tell whether the row was added.
             try
             {
 			    StringBuilder strSql=new StringBuilder();
@@ -46,6 +46,7 @@ namespace ObriFen.DAL
             }
             catch(Exception ee)
             {
+                throw;
             }
         }
 		/// <summary>
@@ -78,6 +79,7 @@ namespace ObriFen.DAL
             }
             catch(Exception ee)
             {
+                throw;
             }
 		}
 
@@ -98,6 +100,7 @@ namespace ObriFen.DAL
             }
             catch(Exception Eee)
             {
+                throw;
             }
 		}
 		
@@ -106,8 +109,8 @@ namespace ObriFen.DAL
 		/// </summary>
 		public ObriFen.Model.YX_Link GetModel(int YX_LinkID)
 		{
-            // The model is created before the query, so the caller always gets an object back,
-            // even when the row is missing or the query throws.
+            // The model is created before the query, so the caller gets an object back
+            // even when the row is missing; an exception from the query is passed on.
             ObriFen.Model.YX_Link model = new ObriFen.Model.YX_Link();
             try
             {
@@ -140,6 +143,7 @@ namespace ObriFen.DAL
             }
             catch(Exception ee)
             {
+                throw;
             }
             return model;
 		}
