@@ -31,7 +31,7 @@ namespace ObriFen.DAL
             }
             catch
             {
-                return false;
+                throw;
             }
         }
 
@@ -150,6 +150,7 @@ namespace ObriFen.DAL
             }
             catch
             {
+                throw;
             }
             return model;
         }
