@@ -172,6 +172,7 @@ namespace ObriFen.DAL
             }
             catch
             {
+                throw;
             }
             return ds;
         }
