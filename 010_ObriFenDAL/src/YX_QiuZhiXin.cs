@@ -42,7 +42,7 @@ namespace ObriFen.DAL
             }
             catch
             {
-                ;
+                throw;
             }
 
         }
@@ -68,7 +68,7 @@ namespace ObriFen.DAL
             }
             catch
             {
-                ;
+                throw;
             }
         }
         public void Delete(int YX_ID)
@@ -114,7 +114,7 @@ namespace ObriFen.DAL
             }
             catch
             {
-                ;
+                throw;
             }
             return model;
         }
