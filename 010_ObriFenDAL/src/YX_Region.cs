@@ -37,7 +37,7 @@ namespace ObriFen.DAL
 			}
 			catch
 			{
-				return false;
+				throw;
 			}
 		}
 		/// <summary>
@@ -65,7 +65,7 @@ namespace ObriFen.DAL
 				SqlHelper.ExecuteNonQuery(SqlHelper.ConnectionStringLocalTransactionHr, CommandType.Text, strSql.ToString(), parameters);
 				
 			}
-			catch{}
+			catch{ throw; }
 		}
 		/// <summary>
 		/// 更新一条数据
@@ -85,7 +85,7 @@ namespace ObriFen.DAL
 				SqlHelper.ExecuteNonQuery(SqlHelper.ConnectionStringLocalTransactionHr, CommandType.Text, strSql.ToString(), parameters);
 
 			}
-			catch{}
+			catch{ throw; }
 		}
 		public void UpdateEmail(ObriFen.Model.YX_Region model)
 		{
@@ -146,7 +146,7 @@ namespace ObriFen.DAL
 					}
 				}
 			}
-			catch{}
+			catch{ throw; }
 			return model;
 		}
 		public ObriFen.Model.YX_Region GetModel(int YX_ID)
