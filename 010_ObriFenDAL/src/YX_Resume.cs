@@ -72,6 +72,7 @@ namespace ObriFen.DAL
             }
             catch
             {
+                throw;
             }
 		}
 
@@ -95,6 +96,7 @@ namespace ObriFen.DAL
             }
             catch
             {
+                throw;
             }
         }
         /// <summary>
