@@ -152,6 +152,10 @@ namespace ObriFen.DAL
                     }
                     model.YX_ZhiWeiName = ds.Tables[0].Rows[0]["YX_ZhiWeiName"].ToString();
                     model.YX_CompanyName = ds.Tables[0].Rows[0]["YX_CompanyName"].ToString();
+                    if (ds.Tables[0].Rows[0]["YX_ShengQingTime"].ToString() != "")
+                    {
+                        model.YX_ShengQingTime = DateTime.Parse(ds.Tables[0].Rows[0]["YX_ShengQingTime"].ToString());
+                    }
                     if (ds.Tables[0].Rows[0]["YX_FaBu"].ToString() != "")
                     {
                         model.YX_FaBu = DateTime.Parse(ds.Tables[0].Rows[0]["YX_FaBu"].ToString());
