@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Web;
 using System.Web.Security;
 using System.Security.Principal;
@@ -102,7 +103,7 @@ namespace ObriFen.Web
                     string[] anySqlStr = SqlStr.Split('|');
                     foreach (string ss in anySqlStr)
                     {
-                        if (Str.ToLower().IndexOf(ss) >= 0)
+                        if (Regex.IsMatch(Str.ToLower(), "(?<![a-z0-9_])" + Regex.Escape(ss) + "(?![a-z0-9_])"))
                         {
                             ReturnValue = false;
                             break;
