@@ -68,6 +68,7 @@ namespace ObriFen.Web.Individual
                     sdruser.Close();
                     return;
                 }
+                sdruser.Close();
 
                 //判断是否禁止注册用户名称
                 var noRegUserName = config.GetKey_Value("No_Reg_UserName");//获取禁止注册用户名称
