@@ -71,7 +71,7 @@ namespace ObriFen.Web
                 Pager pager = new Pager();
                 comList.DataSource = pager.PageSelect(SqlHelper.ConnectionStringLocalTransactionHr, "YX_Company", "YX_id,YX_CompanyName,YX_Kind,YX_Phone,YX_Post,YX_SendEmail,YX_Des", "YX_id", 15, pageIndexNow, 1, strWhere);
                 comList.DataBind();
-                ShowPageText = pager.PageText("SearchAgencies.aspx?keywords=" + Request["keywords"] + "&typeId=" + Request["typeId"]);
+                ShowPageText = pager.PageText("SearchAgencies.aspx?keywords=" + HttpUtility.UrlEncode(Request["keywords"]) + "&typeId=" + HttpUtility.UrlEncode(Request["typeId"]));
             }
             catch { }
         }
@@ -94,7 +94,7 @@ namespace ObriFen.Web
                 Pager pager = new Pager();
                 hihgList.DataSource = pager.PageSelect(SqlHelper.ConnectionStringLocalTransactionHr, "YX_OrganInfo", "YX_ID,yx_Interlinkman,YX_Count,yx_interTel,yx_interEmail,yx_InterName", "YX_ID", 15, pageIndexNow, 1, strWhere);
                 hihgList.DataBind();
-                ShowPageText = pager.PageText("SearchAgencies.aspx?keywords=" + Request["keywords"] + "&typeId=" + Request["typeId"]);
+                ShowPageText = pager.PageText("SearchAgencies.aspx?keywords=" + HttpUtility.UrlEncode(Request["keywords"]) + "&typeId=" + HttpUtility.UrlEncode(Request["typeId"]));
             }
             catch { }
         }
