@@ -26,7 +26,14 @@ namespace ObriFen.Web
                 else
                 {
                     string str = ObriFen.Common.TemplateCategory.TraversingCategorys(Request.QueryString["dirPath"]);
-                    BindOther(str);
+                    if (IsInTemplateFolder(str + "\\"))
+                    {
+                        BindOther(str);
+                    }
+                    else
+                    {
+                        Bind();
+                    }
                 }
 
                 if (!string.IsNullOrEmpty(HttpContext.Current.Request.QueryString["dirPath"]))
@@ -146,8 +153,15 @@ namespace ObriFen.Web
                     {
                         string fileName = Path.GetFileName(FileUpload1.PostedFile.FileName);
                         string path = Server.MapPath("/Template")+"\\"+fileName;
-                        FileUpload1.SaveAs(path);
-                        Bind();
+                        if (!IsServerExecutable(fileName))
+                        {
+                            FileUpload1.SaveAs(path);
+                            Bind();
+                        }
+                        else
+                        {
+                            alert.show("上传失败！");
+                        }
                     }
                 }
                 catch (Exception ex)
@@ -165,7 +179,7 @@ namespace ObriFen.Web
                         string fileName = Path.GetFileName(FileUpload1.PostedFile.FileName);
                         string path = ObriFen.Common.TemplateCategory.TraversingCategorys(dirpath);
                         string folder = path + "\\";
-                        if (IsInTemplateFolder(folder + fileName))
+                        if (IsInTemplateFolder(folder + fileName) && !IsServerExecutable(fileName))
                         {
                             FileUpload1.SaveAs(folder+fileName);
                             BindOther(path);
@@ -232,6 +246,14 @@ namespace ObriFen.Web
         {
             string root = Path.GetFullPath(Server.MapPath("~/Template")).TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar;
             return Path.GetFullPath(path).StartsWith(root, StringComparison.OrdinalIgnoreCase);
+        }
+
+        private static bool IsServerExecutable(string fileName)
+        {
+            if (fileName.IndexOf(':') >= 0) return true;
+            string ext = Path.GetExtension(fileName.TrimEnd('.', ' ')).ToLowerInvariant();
+            string[] blocked = { ".aspx", ".asp", ".ashx", ".asmx", ".asax", ".ascx", ".axd", ".asa", ".cer", ".cshtml", ".vbhtml", ".config", ".cs", ".vb", ".dll", ".exe", ".svc", ".soap", ".rem", ".master", ".php", ".jsp" };
+            return Array.IndexOf(blocked, ext) >= 0;
         }
         #endregion
     }
