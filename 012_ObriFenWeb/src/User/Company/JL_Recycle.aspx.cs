@@ -45,7 +45,7 @@ namespace ObriFen.Web.User.Company
                 Pager pager = new Pager();
                 JLList.DataSource = pager.PageSelect(SqlHelper.ConnectionStringLocalTransactionHr, "view_resume_job_jianli", "*", "YX_ID", 15, pageIndexNow, 1, strWhere);
                 JLList.DataBind();
-                ShowPageText = pager.PageText("JLManage.aspx");
+                ShowPageText = pager.PageText("JL_Recycle.aspx");
             }
             catch { }
         }
