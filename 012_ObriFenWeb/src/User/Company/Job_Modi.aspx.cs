@@ -143,8 +143,13 @@ namespace ObriFen.Web.User.Company
             model.YX_JobName = txtJobName.Text;
             model.YX_Kind = rl.SelectedValue;
 
-            model.YX_Term = int.Parse(TextBox1.Text);
-            model.YX_NumberPeople = int.Parse(txtNumber.Text);
+            int term, number;
+            if (!int.TryParse(TextBox1.Text, out term) || !int.TryParse(txtNumber.Text, out number))
+            {
+                return;
+            }
+            model.YX_Term = term;
+            model.YX_NumberPeople = number;
             model.YX_Address = Request["prov"] + "," + Request["city"];
             model.YX_Description = txtJobDes.Text;
             model.YX_Deal = TextBox2.Text;
