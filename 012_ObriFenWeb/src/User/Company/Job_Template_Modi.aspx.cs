@@ -72,6 +72,11 @@ namespace ObriFen.Web.User.Company
                 Mod = TempBLL.JobTmeplate_Select(_jobID);
             }
             catch { }
+            if (Mod == null || Mod.YX_CompanyID.ToString() != Convert.ToString(userid))
+            {
+                alert.showAndGo("参数传递错误！", "Enterprise_Manage.aspx");
+                return;
+            }
 
             jobTemplateName_text.Text = Mod.YX_TempName;
             txtJobName.Text = Mod.YX_JobName;
