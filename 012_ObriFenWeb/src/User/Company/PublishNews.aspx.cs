@@ -26,7 +26,13 @@ namespace ObriFen.Web.User.Company
                 model.YX_Count = this.FCKeditor1.Value;
                 model.YX_KeyWord = this.TextBox2.Text;
                 model.YX_Writer = this.TextBox3.Text;
-                model.YX_AddNewTime = DateTime.Parse(this.TextBox4.Text);
+                DateTime addTime;
+                if (!DateTime.TryParse(this.TextBox4.Text, out addTime))
+                {
+                    ClientScript.RegisterStartupScript(this.GetType(), "dateMsg", "alert('日期格式不正确！');", true);
+                    return;
+                }
+                model.YX_AddNewTime = addTime;
                 model.YX_Hit = string.IsNullOrEmpty(this.TextBox5.Text) ? 100 : int.Parse(this.TextBox5.Text);
                 model.YX_OnTop = this.CheckBox1.Checked ? 1 : 0;
                 model.YX_IsCommend = this.CheckBox2.Checked ? 1 : 0;
@@ -41,7 +47,10 @@ namespace ObriFen.Web.User.Company
                         alert.showAndGo("添加成功！", "ManageNews.aspx");
                     }
                 }
-                catch { }
+                catch
+                {
+                    ClientScript.RegisterStartupScript(this.GetType(), "saveMsg", "alert('添加失败！');", true);
+                }
 
             }
         }
