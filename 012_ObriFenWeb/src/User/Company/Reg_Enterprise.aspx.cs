@@ -102,6 +102,7 @@ namespace ObriFen.Web.User.Company
                     while (sdr.Read())
                     {
                         errMsg.Text = "【温馨提示：该用户名称<font color='blue'>" + username + "</font>已经存在!请另换一个!】";
+                        sdr.Close();
                         return false;
                     }
                     sdr.Close();
@@ -129,6 +130,7 @@ namespace ObriFen.Web.User.Company
                         if (sdr.Read())
                         {
                             emailVailDate.Text = "【温馨提示：该邮箱：<font color='blue'>" + email + "</font>已经存在!请另换一个!】";
+                            sdr.Close();
                             return false;
                         }
                         sdr.Close();
@@ -210,16 +212,18 @@ namespace ObriFen.Web.User.Company
                                 if (sdr1.Read())
                                 {
                                     int comId = Convert.ToInt32(sdr1["YX_id"]);
+                                    sdr1.Close();
                                     
                                     string emailFlag = FormsAuthentication.HashPasswordForStoringInConfigFile(bll.GetReg_Date(comId), "MD5");
                                     SendEmail.Send(email, "恭喜你注册成功", Request.Url.Authority + "/Center/Reg_OK.aspx?type=com&value=" + emailFlag + "&name=" + usern);
                                     Response.Redirect("../Reg_OK.htm");
                                 }
-                                else { return false; }
+                                else { sdr1.Close(); return false; }
                                 sdr1.Close();
                             }
                             catch
                             {
+                                return false;
                             }
                         }
                     }
