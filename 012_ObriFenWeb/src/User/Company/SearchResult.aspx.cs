@@ -54,7 +54,7 @@ namespace ObriFen.Web.User.Company
                 {
                     str = str + "  and  YX_Sex =" + sexValue + "";
                 }
-                if (Request["xueli"] != "" && Request["xueli"] != "0" )
+                if (!string.IsNullOrEmpty(Request["xueli"]) && Request["xueli"] != "0" )
                 {
                     str = str + "  and  YX_XueLi ='" + SqlText(Request["xueli"]) + "'";
                 }
@@ -147,7 +147,7 @@ namespace ObriFen.Web.User.Company
                 jobList.DataSource = page.PageSelect(SqlHelper.ConnectionStringLocalTransactionHr, "YX_Jianli", "*", "YX_ID", 15, pageIndexNow, 1, _strWhere);
                 jobList.DataBind();
 
-                string str = ("keywords=" + Request["keywords"] + "&uname=" + Request["uname"] + "&sex=" + Request["sex"] + "&xueli=" + Request["xueli"] + "&prov=" + Request["prov"] + "&city=" + Request["city"] + "&status=" + Request["status"] + "&xingzhi=" + Request["xingzhi"] + "&tradeClass=" + Request["tradeClass"] + "&tradeClassSec=" + Request["tradeClassSec"] + "&prov1=" + Request["prov1"] + "&city1=" + Request["city1"] + "&yuexin=" + Request["yuexin"] + "&workjy=" + Request["workjy"] + "&zyname=" + Request["zyname"] + "&yynl=" + Request["yynl"]+"&zwstatus="+Request["zwstatus"]+""); 
+                string str = ("keywords=" + HttpUtility.UrlEncode(Request["keywords"]) + "&uname=" + HttpUtility.UrlEncode(Request["uname"]) + "&sex=" + HttpUtility.UrlEncode(Request["sex"]) + "&xueli=" + HttpUtility.UrlEncode(Request["xueli"]) + "&prov=" + HttpUtility.UrlEncode(Request["prov"]) + "&city=" + HttpUtility.UrlEncode(Request["city"]) + "&status=" + HttpUtility.UrlEncode(Request["status"]) + "&xingzhi=" + HttpUtility.UrlEncode(Request["xingzhi"]) + "&tradeClass=" + HttpUtility.UrlEncode(Request["tradeClass"]) + "&tradeClassSec=" + HttpUtility.UrlEncode(Request["tradeClassSec"]) + "&prov1=" + HttpUtility.UrlEncode(Request["prov1"]) + "&city1=" + HttpUtility.UrlEncode(Request["city1"]) + "&yuexin=" + HttpUtility.UrlEncode(Request["yuexin"]) + "&workjy=" + HttpUtility.UrlEncode(Request["workjy"]) + "&zyname=" + HttpUtility.UrlEncode(Request["zyname"]) + "&yynl=" + HttpUtility.UrlEncode(Request["yynl"])+"&zwstatus="+HttpUtility.UrlEncode(Request["zwstatus"])+""); 
                 ShowPageText = page.PageText("SearchResult.aspx?" + str + "");
             }
             catch { }
@@ -210,7 +210,7 @@ namespace ObriFen.Web.User.Company
                     while (rd.Read())
                     {
                        uid= rd[0].ToString();
-                        str = "<a href='ViewSeachJL.aspx?JL_ID=" + _id + "&uid=" + uid + "&id=0&flag=User' target='_blank'>" + _name + "</a>";
+                        str = "<a href='ViewSeachJL.aspx?JL_ID=" + _id + "&uid=" + uid + "&id=0&flag=User' target='_blank'>" + HttpUtility.HtmlEncode(_name) + "</a>";
                     }
                 rd.Close();
             }
