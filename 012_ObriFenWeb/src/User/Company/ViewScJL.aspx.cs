@@ -74,9 +74,9 @@ namespace ObriFen.Web.User.Company
                 jlmodel = _enBll.GetModel(_jlId, Convert.ToString(Session["Enterprise_UserId"]), "0");
             }
             catch { }
-            userName.Text = jlmodel.YX_Name;
-            jlName.Text = jlmodel.YX_MingCheng;
-            xueli.Text = jlmodel.YX_XueLi;
+            userName.Text = HttpUtility.HtmlEncode(jlmodel.YX_Name);
+            jlName.Text = HttpUtility.HtmlEncode(jlmodel.YX_MingCheng);
+            xueli.Text = HttpUtility.HtmlEncode(jlmodel.YX_XueLi);
             Area areaBll = new Area();
             try
             {
@@ -85,7 +85,7 @@ namespace ObriFen.Web.User.Company
             }
             catch
             { }
-            mc.Text = jlmodel.YX_MingZhu;
+            mc.Text = HttpUtility.HtmlEncode(jlmodel.YX_MingZhu);
             ObriFen.Model.YX_GeRenInfo mdlInfo = new ObriFen.Model.YX_GeRenInfo();
             ObriFen.BLL.YX_GeRenInfo bllInfo = new ObriFen.BLL.YX_GeRenInfo();
             string zhaopian = "";
@@ -99,37 +99,37 @@ namespace ObriFen.Web.User.Company
             }
             sex.Text = jlmodel.YX_Sex == 1 ? "男" : "女";
             born.Text = Convert.ToDateTime(jlmodel.YX_ShengRi).ToShortDateString();
-            zzmm.Text = jlmodel.YX_ZhengZhiMao;
-            nowaddr.Text = jlmodel.YX_NowAddress;
-            contact.Text = jlmodel.YX_LinkTyPe1 + "&nbsp;" + jlmodel.YX_LinkTyPe2 + "&nbsp;" + jlmodel.YX_LinkTyPe3;
-            email.Text = jlmodel.YX_Mail;
-            ownpinjia.Text = jlmodel.YX_PingJia;
-            jinli.Text = jlmodel.YX_GongZuoJingLi;
-            eduDes.Text = jlmodel.YX_ZhuanYeMiaoShu;
-            qwhy.Text = jlmodel.YX_GongZuohangye;
-            qwzy.Text = jlmodel.YX_GongZuoZhiYe;
-            qwdq.Text = jlmodel.YX_GongZuoDiQu;
+            zzmm.Text = HttpUtility.HtmlEncode(jlmodel.YX_ZhengZhiMao);
+            nowaddr.Text = HttpUtility.HtmlEncode(jlmodel.YX_NowAddress);
+            contact.Text = HttpUtility.HtmlEncode(jlmodel.YX_LinkTyPe1) + "&nbsp;" + HttpUtility.HtmlEncode(jlmodel.YX_LinkTyPe2) + "&nbsp;" + HttpUtility.HtmlEncode(jlmodel.YX_LinkTyPe3);
+            email.Text = HttpUtility.HtmlEncode(jlmodel.YX_Mail);
+            ownpinjia.Text = HttpUtility.HtmlEncode(jlmodel.YX_PingJia);
+            jinli.Text = HttpUtility.HtmlEncode(jlmodel.YX_GongZuoJingLi);
+            eduDes.Text = HttpUtility.HtmlEncode(jlmodel.YX_ZhuanYeMiaoShu);
+            qwhy.Text = HttpUtility.HtmlEncode(jlmodel.YX_GongZuohangye);
+            qwzy.Text = HttpUtility.HtmlEncode(jlmodel.YX_GongZuoZhiYe);
+            qwdq.Text = HttpUtility.HtmlEncode(jlmodel.YX_GongZuoDiQu);
             try
             {
                 qwdgdate.Text = Convert.ToDateTime(jlmodel.YX_DaoGangShiJian).ToShortDateString();
             }
             catch { }
-            qwyx.Text = jlmodel.YX_YueXing;
-            studysch.Text = jlmodel.YX_BiYeXueXiao;
-            studylb.Text = jlmodel.YX_ZhuanYeLeiBie;
-            studystart.Text = jlmodel.YX_StartXueXi;
-            studyend.Text = jlmodel.YX_EndXueXi;
-            studyzy.Text = jlmodel.YX_ZhuanYeName;
-            studyEn.Text = jlmodel.YX_DengJiZong;
-            studyEnk.Text = jlmodel.YX_YingYUKouYu;
-            qzstatus.Text = jlmodel.YX_QiuZhiZhuangTai;
-            gerenjianli.Text = jlmodel.YX_Http;
+            qwyx.Text = HttpUtility.HtmlEncode(jlmodel.YX_YueXing);
+            studysch.Text = HttpUtility.HtmlEncode(jlmodel.YX_BiYeXueXiao);
+            studylb.Text = HttpUtility.HtmlEncode(jlmodel.YX_ZhuanYeLeiBie);
+            studystart.Text = HttpUtility.HtmlEncode(jlmodel.YX_StartXueXi);
+            studyend.Text = HttpUtility.HtmlEncode(jlmodel.YX_EndXueXi);
+            studyzy.Text = HttpUtility.HtmlEncode(jlmodel.YX_ZhuanYeName);
+            studyEn.Text = HttpUtility.HtmlEncode(jlmodel.YX_DengJiZong);
+            studyEnk.Text = HttpUtility.HtmlEncode(jlmodel.YX_YingYUKouYu);
+            qzstatus.Text = HttpUtility.HtmlEncode(jlmodel.YX_QiuZhiZhuangTai);
+            gerenjianli.Text = HttpUtility.HtmlEncode(jlmodel.YX_Http);
             if (!string.IsNullOrEmpty(jlmodel.YX_FuJian))
             {
                 try
                 {
                     VelvilixConfig ConfigBLL = new VelvilixConfig();
-                    jlfujian.Text = "<font color='red'>简历附件：</font><a href='" + ConfigBLL.GetBasicCofing().webUrl + "/" + jlmodel.YX_FuJian + "' target='_blank'><Font color='blue'>附件</font></a>";
+                    jlfujian.Text = "<font color='red'>简历附件：</font><a href='" + ConfigBLL.GetBasicCofing().webUrl + "/" + HttpUtility.HtmlEncode(jlmodel.YX_FuJian) + "' target='_blank'><Font color='blue'>附件</font></a>";
                 }
                 catch { }
             }
