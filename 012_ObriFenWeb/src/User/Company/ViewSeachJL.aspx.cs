@@ -68,14 +68,14 @@ namespace ObriFen.Web.User.Company
             }
             catch
             { }
-            userName.Text = model.YX_Name;
-            jlName.Text = model.YX_MingCheng;
+            userName.Text = HttpUtility.HtmlEncode(model.YX_Name);
+            jlName.Text = HttpUtility.HtmlEncode(model.YX_MingCheng);
 
-            xueli.Text = model.YX_XueLi;
+            xueli.Text = HttpUtility.HtmlEncode(model.YX_XueLi);
 
             ObriFen.BLL.Area BArea = new ObriFen.BLL.Area();
 
-            mc.Text = model.YX_MingZhu;
+            mc.Text = HttpUtility.HtmlEncode(model.YX_MingZhu);
 
             ObriFen.Model.YX_GeRenInfo mGeRenInfo = new ObriFen.Model.YX_GeRenInfo();
             ObriFen.BLL.YX_GeRenInfo bGeRenInfo = new ObriFen.BLL.YX_GeRenInfo();
@@ -105,30 +105,30 @@ namespace ObriFen.Web.User.Company
             }
             catch
             { }
-            zzmm.Text = model.YX_ZhengZhiMao;
+            zzmm.Text = HttpUtility.HtmlEncode(model.YX_ZhengZhiMao);
 
             //首选、次选、其他
-            contact.Text = model.YX_LinkTyPe1 + "&nbsp;" + model.YX_LinkTyPe2 + "&nbsp;" + model.YX_LinkTyPe3;
+            contact.Text = HttpUtility.HtmlEncode(model.YX_LinkTyPe1) + "&nbsp;" + HttpUtility.HtmlEncode(model.YX_LinkTyPe2) + "&nbsp;" + HttpUtility.HtmlEncode(model.YX_LinkTyPe3);
             //email
-            email.Text = model.YX_Mail;
-            ownpinjia.Text = model.YX_PingJia;
-            jinli.Text = model.YX_GongZuoJingLi;
+            email.Text = HttpUtility.HtmlEncode(model.YX_Mail);
+            ownpinjia.Text = HttpUtility.HtmlEncode(model.YX_PingJia);
+            jinli.Text = HttpUtility.HtmlEncode(model.YX_GongZuoJingLi);
 
-            eduDes.Text = model.YX_ZhuanYeMiaoShu;
+            eduDes.Text = HttpUtility.HtmlEncode(model.YX_ZhuanYeMiaoShu);
             qwdgdate.Text = Convert.ToDateTime(model.YX_DaoGangShiJian).ToShortDateString();
-            qwyx.Text = model.YX_YueXing;
+            qwyx.Text = HttpUtility.HtmlEncode(model.YX_YueXing);
 
 
-            studysch.Text = model.YX_BiYeXueXiao;
-            studylb.Text = model.YX_ZhuanYeLeiBie;
-            studystart.Text = model.YX_StartXueXi;
-            studyend.Text = model.YX_EndXueXi;
-            studyzy.Text = model.YX_ZhuanYeName;
-            studyEn.Text = model.YX_DengJiZong;
-            studyEnk.Text = model.YX_YingYUKouYu;
-            qzstatus.Text = model.YX_QiuZhiZhuangTai;
+            studysch.Text = HttpUtility.HtmlEncode(model.YX_BiYeXueXiao);
+            studylb.Text = HttpUtility.HtmlEncode(model.YX_ZhuanYeLeiBie);
+            studystart.Text = HttpUtility.HtmlEncode(model.YX_StartXueXi);
+            studyend.Text = HttpUtility.HtmlEncode(model.YX_EndXueXi);
+            studyzy.Text = HttpUtility.HtmlEncode(model.YX_ZhuanYeName);
+            studyEn.Text = HttpUtility.HtmlEncode(model.YX_DengJiZong);
+            studyEnk.Text = HttpUtility.HtmlEncode(model.YX_YingYUKouYu);
+            qzstatus.Text = HttpUtility.HtmlEncode(model.YX_QiuZhiZhuangTai);
 
-            gerenjianli.Text = model.YX_Http;
+            gerenjianli.Text = HttpUtility.HtmlEncode(model.YX_Http);
 
             //jlfujian
             if (!string.IsNullOrEmpty(model.YX_FuJian))
