@@ -208,8 +208,10 @@ namespace ObriFen.Web.User.Company
             model.YX_JobName = txtJobName.Text;
             model.YX_Kind = rl.SelectedValue;
 
-            model.YX_Term = int.Parse(TextBox1.Text);
-            model.YX_NumberPeople = int.Parse(txtNumber.Text);
+            int term, number;
+            bool numbersValid = int.TryParse(TextBox1.Text, out term) & int.TryParse(txtNumber.Text, out number);
+            model.YX_Term = term;
+            model.YX_NumberPeople = number;
             model.YX_Address = Request["prov"] + "," + Request["city"];
             model.YX_Description = txtJobDes.Text;
             model.YX_Deal = TextBox2.Text;
@@ -239,7 +241,7 @@ namespace ObriFen.Web.User.Company
             model.YX_TradeSec = int.Parse(Request["tradeClassSec"]);
 
 
-            if (!string.IsNullOrEmpty(txtJobName.Text) && !string.IsNullOrEmpty(TextBox1.Text) && !string.IsNullOrEmpty(txtNumber.Text) && !string.IsNullOrEmpty(txtJobDes.Text))
+            if (numbersValid && !string.IsNullOrEmpty(txtJobName.Text) && !string.IsNullOrEmpty(TextBox1.Text) && !string.IsNullOrEmpty(txtNumber.Text) && !string.IsNullOrEmpty(txtJobDes.Text))
             {
                 ObriFen.BLL.PublishJobs bll = new ObriFen.BLL.PublishJobs();
                 try
