@@ -105,9 +105,19 @@ namespace ObriFen.Web.User.Organization// 会员管理-企业-修改信息发布
                                 {
                                     Common.alert.showAndGo("修改成功！", "CenterNews.aspx");
                                 }
+                                else
+                                {
+                                    ClientScript.RegisterStartupScript(GetType(), "modiNewsErr", "alert('修改失败！');", true);
+                                }
+                            }
+                            catch (System.Threading.ThreadAbortException)
+                            {
+                                throw;
                             }
                             catch
-                            { }
+                            {
+                                ClientScript.RegisterStartupScript(GetType(), "modiNewsErr", "alert('修改失败，请检查日期和浏览次数格式！');", true);
+                            }
                         }
                     }
                 }
