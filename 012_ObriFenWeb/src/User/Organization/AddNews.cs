@@ -36,7 +36,10 @@ namespace ObriFen.Web.User.Organization
                     ni.YX_AddNewTime = DateTime.Parse(TextBox4.Text);
                 }
                 catch
-                { }
+                {
+                    ClientScript.RegisterStartupScript(GetType(), "dateError", "alert('日期格式不正确！');", true);
+                    return;
+                }
                 try
                 {
                     ni.YX_Hit = string.IsNullOrEmpty(TextBox5.Text) ? 100 : int.Parse(TextBox5.Text);
@@ -71,7 +74,10 @@ namespace ObriFen.Web.User.Organization
                     }
 
                 }
-                catch { }
+                catch
+                {
+                    ClientScript.RegisterStartupScript(GetType(), "publishError", "alert('添加失败！');", true);
+                }
             }
         }
     }
