@@ -47,7 +47,7 @@ namespace ObriFen.Web.User.Organization
                 if (abc > 0)
                 { alert.showAndGo("添加成功", "AddProfessional.aspx"); }
             }
-            catch { }
+            catch { ClientScript.RegisterStartupScript(GetType(), "error", "alert('添加失败');", true); }
         }
     }
 }
