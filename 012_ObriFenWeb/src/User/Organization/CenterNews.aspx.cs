@@ -72,6 +72,7 @@ namespace ObriFen.Web.User.Organization
             ObriFen.BLL.AddNews ss = new ObriFen.BLL.AddNews();
             try
             {
+                if (Convert.ToInt32(SqlHelper.ExecuteScalar(SqlHelper.ConnectionStringLocalTransactionHr, System.Data.CommandType.Text, "select count(*) from YX_News where YX_ID=@id and YX_UserID=@uid", new SqlParameter("@id", newsid), new SqlParameter("@uid", _com))) == 0) return;
                 ss.DeleteNews(newsid);
                 BindData(_com);
             }
