@@ -52,7 +52,13 @@ namespace ObriFen.Web.User.Organization
             if (RadioButton1.Checked) { yx_jl.YX_Sex = 1; }
             else { yx_jl.YX_Sex = 0; }
             // 生日
-            yx_jl.YX_ShengRi = DateTime.Parse(TextBox2.Text);
+            DateTime shengRi;
+            if (!DateTime.TryParse(TextBox2.Text, out shengRi))
+            {
+                alert.showAndGo("生日格式不正确！", "JianLiZhong.aspx?YX_ID=" + Request["YX_ID"]);
+                return;
+            }
+            yx_jl.YX_ShengRi = shengRi;
             //学历
             yx_jl.YX_XueLi = DropDownList1.SelectedValue.ToString();
             //国籍
@@ -189,7 +195,13 @@ namespace ObriFen.Web.User.Organization
                 yx_jl.YX_ID = Convert.ToInt32(Request["YX_ID"]);
             }
             catch { }
-            yx_jl.YX_GongZuoAge = Convert.ToInt32(TextBox21.Text.ToString());
+            int gongZuoAge;
+            if (!int.TryParse(TextBox21.Text.ToString(), out gongZuoAge))
+            {
+                alert.showAndGo("工作年限格式不正确！", "JianLiZhong.aspx?YX_ID=" + Request["YX_ID"]);
+                return;
+            }
+            yx_jl.YX_GongZuoAge = gongZuoAge;
             try
             {
                 yx_jl.YX_UserID = int.Parse(userid);
@@ -207,7 +219,14 @@ namespace ObriFen.Web.User.Organization
                     alert.showAndGo("添加成功！", "JianLiLeiBiao.aspx");
                 }
             }
-            catch { }
+            catch (System.Threading.ThreadAbortException)
+            {
+                throw;
+            }
+            catch
+            {
+                alert.showAndGo("添加失败！", "JianLiZhong.aspx?YX_ID=" + Request["YX_ID"]);
+            }
         }
     }
 }
