@@ -111,7 +111,10 @@ namespace ObriFen.Web.User.Organization
                     {
                         string uploadRoot = System.IO.Path.GetFullPath(Server.MapPath("/Center/Individual/Upphoto")).TrimEnd(System.IO.Path.DirectorySeparatorChar) + System.IO.Path.DirectorySeparatorChar;
                         string target = System.IO.Path.GetFullPath(Server.MapPath(Request["url"]));
-                        if (target.StartsWith(uploadRoot, StringComparison.OrdinalIgnoreCase))
+                        ObriFen.Model.YX_Jianli owned = new ObriFen.BLL.YX_Jianli().GetModel(Convert.ToInt32(_id));
+                        if (owned != null && owned.YX_UserID == int.Parse(userid) && !string.IsNullOrEmpty(owned.YX_FuJian)
+                            && string.Equals(target, System.IO.Path.GetFullPath(Server.MapPath("/" + owned.YX_FuJian)), StringComparison.OrdinalIgnoreCase)
+                            && target.StartsWith(uploadRoot, StringComparison.OrdinalIgnoreCase))
                         {
                             file.Delete(target);
                             SqlHelper.ExecuteNonQuery(SqlHelper.ConnectionStringLocalTransactionHr, CommandType.Text, "update YX_Jianli set YX_FuJian='' where YX_ID=@YX_ID", new SqlParameter("@YX_ID", Convert.ToInt32(Request["YX_ID"])));
@@ -128,6 +131,11 @@ namespace ObriFen.Web.User.Organization
 
                 ObriFen.BLL.YX_Jianli _bll = new ObriFen.BLL.YX_Jianli();
                 ObriFen.Model.YX_Jianli _model = _bll.GetModel(Convert.ToInt32(_id));
+                if (_model == null || _model.YX_UserID != int.Parse(userid))
+                {
+                    alert.showAndGo("参数传递错误！", "JianLiLeiBiao.aspx");
+                    return;
+                }
                 TextBox1.Text = _model.YX_Name;
                 if(_model.YX_Sex==0)
                 {
