@@ -62,7 +62,7 @@ namespace ObriFen.Web.User.Organization
             }
             catch
             {
-                
+                ClientScript.RegisterStartupScript(GetType(), "addError", "alert('添加失败!');", true);
             }
         }
         protected void Button2_Click(object sender, EventArgs e)
@@ -82,7 +82,7 @@ namespace ObriFen.Web.User.Organization
             }
             catch
             {
-
+                ClientScript.RegisterStartupScript(GetType(), "editError", "alert('修改失败!');", true);
             }
         }
     }
