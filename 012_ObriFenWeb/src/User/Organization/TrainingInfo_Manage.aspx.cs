@@ -69,7 +69,7 @@ namespace ObriFen.Web.User.Organization
         {
             try
             {
-                SqlHelper.ExecuteNonQuery(SqlHelper.ConnectionStringLocalTransactionHr, CommandType.Text, "delete from YX_TrainingInfo where YX_ID=@YX_ID", new SqlParameter("@YX_ID", (object)newsid ?? DBNull.Value));
+                SqlHelper.ExecuteNonQuery(SqlHelper.ConnectionStringLocalTransactionHr, CommandType.Text, "delete from YX_TrainingInfo where YX_ID=@YX_ID and schoolID=@schoolID and ComType=@ComType", new SqlParameter("@YX_ID", (object)newsid ?? DBNull.Value), new SqlParameter("@schoolID", (object)userid ?? DBNull.Value), new SqlParameter("@ComType", (object)usertype ?? DBNull.Value));
                 BindData();
             }
             catch { }
