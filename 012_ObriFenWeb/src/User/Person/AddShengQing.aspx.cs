@@ -100,7 +100,13 @@ namespace ObriFen.Web.User.Person
             T_Model.PersonlDel = 0;
             T_Model.FaceTitle = "";
             T_Model.FaceContent = "";
-            T_Model.JL_ID = System.Convert.ToInt32(HiddenField1.Value);
+            int jlId;
+            if (!int.TryParse(HiddenField1.Value, out jlId))
+            {
+                ClientScript.RegisterStartupScript(this.GetType(), "NoJL", "alert('请选择简历');", true);
+                return;
+            }
+            T_Model.JL_ID = jlId;
             T_Model.QiuZhiTitle = WebUtility.StringToHtml(txtTitle.Text);
             T_Model.QiuZhiContent = WebUtility.StringToHtml(txtInfor.Text);
 
