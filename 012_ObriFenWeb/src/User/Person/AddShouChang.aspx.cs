@@ -15,7 +15,7 @@ namespace ObriFen.Web.User.Person
         protected void Page_Load(object sender, EventArgs e)
         {
             string VanID = Request["VanID"];
-            if (IsIDList(VanID))
+            if (VanID != null && IsIDList(VanID))
             {
                 string[] VanIname = VanID.Split(new char[] { ',' });
                 ObriFen.BLL.JobBookmark Res = new ObriFen.BLL.JobBookmark();
