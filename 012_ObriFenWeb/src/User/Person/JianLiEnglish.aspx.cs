@@ -18,6 +18,7 @@ namespace ObriFen.Web.User.Person
 {
     public partial class JianLiEnglish : PageBase
     {
+        private bool notOwner = false;
         protected void Page_Load(object sender, EventArgs e)
         {
             if (Request.QueryString["YX_ID"] == null)
@@ -40,12 +41,14 @@ namespace ObriFen.Web.User.Person
                 {
                     if (Convert.ToInt32(SqlHelper.ExecuteScalar(SqlHelper.ConnectionStringLocalTransactionHr, CommandType.Text, strCount, countParms)) < 1)
                     {
+                        notOwner = true;
                         ClientScript.RegisterStartupScript(GetType(), "CountOverflow", "alert('你的参数错误');location.href='JianLiLeiBiao.aspx'", true);
                         return;
                     }
                 }
                 catch
                 {
+                    notOwner = true;
                     ClientScript.RegisterStartupScript(GetType(), "CountOverflow", "alert('你的参数错误');location.href='JianLiLeiBiao.aspx'", true);
                     return;
                 }
@@ -257,6 +260,10 @@ namespace ObriFen.Web.User.Person
         #region 提交数据
         protected void Button1_Click(object sender, EventArgs e)
         {
+            if (notOwner)
+            {
+                return;
+            }
             ObriFen.Model.YX_Jianli model = new ObriFen.Model.YX_Jianli();
 
                 model.YX_Pic = Image1.ImageUrl.ToString();
@@ -426,6 +433,7 @@ namespace ObriFen.Web.User.Person
                 }
                 catch
                 {
+                    ClientScript.RegisterStartupScript(GetType(), "SaveError", "alert('Save failed！');", true);
                 }
 
         }
