@@ -379,7 +379,13 @@ namespace ObriFen.Web.User.Person
             else
                 jlModel.YX_Sex = 0;
 
-            jlModel.YX_ShengRi = Convert.ToDateTime(TextBox2.Text.ToString());
+            DateTime shengRi;
+            if (!DateTime.TryParse(TextBox2.Text.ToString(), out shengRi))
+            {
+                alert.showAndGo("出生日期格式不正确！", "JianLiZhong.aspx?YX_ID=" + Request["YX_ID"]);
+                return;
+            }
+            jlModel.YX_ShengRi = shengRi;
 
             jlModel.YX_XueLi = this.DropDownList1.SelectedValue.ToString();
             jlModel.YX_GuoJi = this.TextBox5.Text.ToString();
@@ -542,7 +548,7 @@ namespace ObriFen.Web.User.Person
 
             if (!string.IsNullOrEmpty(Request["YX_ID"]))
             {
-                strYX_ID = "select YX_ID from YX_Jianli where YX_ID=" + Convert.ToInt32(Request["YX_ID"]);
+                strYX_ID = "select YX_ID from YX_Jianli where YX_ID=" + Convert.ToInt32(Request["YX_ID"]) + " and YX_UserID=" + Convert.ToInt32(userid);
             }
             else
             {
@@ -560,18 +566,26 @@ namespace ObriFen.Web.User.Person
                 try
                 {
                     bjl.Update(jlModel);
-                    alert.showAndGo("修改成功！", "JianLiZhong.aspx?YX_ID=" + Request["YX_ID"]);
                 }
-                catch { }
+                catch
+                {
+                    alert.showAndGo("修改失败！", "JianLiZhong.aspx?YX_ID=" + Request["YX_ID"]);
+                    return;
+                }
+                alert.showAndGo("修改成功！", "JianLiZhong.aspx?YX_ID=" + Request["YX_ID"]);
             }
             else
             {
                 try
                 {
                     bjl.Add(jlModel);
-                    alert.showAndGo("添加成功！ ", "JianLiLeiBiao.aspx");
                 }
-                catch { }
+                catch
+                {
+                    alert.showAndGo("添加失败！", "JianLiLeiBiao.aspx");
+                    return;
+                }
+                alert.showAndGo("添加成功！ ", "JianLiLeiBiao.aspx");
             }
         }
     }
