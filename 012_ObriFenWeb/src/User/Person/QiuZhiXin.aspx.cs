@@ -54,7 +54,9 @@ namespace ObriFen.Web.User.Person
                 qzManger.Add(yxqzx);
             }
             catch
-            { }
+            {
+                ClientScript.RegisterStartupScript(this.GetType(), "AddQiuZhiXinError", "alert('添加失败！');", true);
+            }
         }
     }
 }
