@@ -100,7 +100,7 @@ namespace ObriFen.Web.User
 
                     Repeater1.DataSource = ds;
                     Repeater1.DataBind();
-                    ShowPageText = _page.PageText("SearchResult.aspx?KeyWords=" + Request["KeyWords"] + "&prov=" + Request["prov"] + "&city=" + Request["city"] + "&tradeClass=" + Request["tradeClass"] + "&tradeClassSec=" + Request["tradeClassSec"] + "&ddlExp=" + Request["ddlExp"] + "&ddlEduExp=" + Request["ddlEduExp"] + "&ddlLevel=" + Request["ddlLevel"] + "&TextBox1=" + Request["TextBox1"] + "&rl=" + Request["rl"]);
+                    ShowPageText = _page.PageText("SearchResult.aspx?KeyWords=" + HttpUtility.UrlEncode(Request["KeyWords"]) + "&prov=" + HttpUtility.UrlEncode(Request["prov"]) + "&city=" + HttpUtility.UrlEncode(Request["city"]) + "&tradeClass=" + HttpUtility.UrlEncode(Request["tradeClass"]) + "&tradeClassSec=" + HttpUtility.UrlEncode(Request["tradeClassSec"]) + "&ddlExp=" + HttpUtility.UrlEncode(Request["ddlExp"]) + "&ddlEduExp=" + HttpUtility.UrlEncode(Request["ddlEduExp"]) + "&ddlLevel=" + HttpUtility.UrlEncode(Request["ddlLevel"]) + "&TextBox1=" + HttpUtility.UrlEncode(Request["TextBox1"]) + "&rl=" + HttpUtility.UrlEncode(Request["rl"]));
                 }
                 else
                 {
