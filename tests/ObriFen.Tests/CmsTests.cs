@@ -186,7 +186,12 @@ public class CmsTests(Site site)
         b.PostFile(art, "FileUpload1", "a.png", [0x89, 0x50, 0x4E, 0x47]);
         Assert.Contains("添加文章成功", b.Html);
         Assert.True(File.Exists(Path.Combine(site.SiteDir, (string)Scalar("select picPath from Velvilix_Article where title=@a", t1))));
-        art["title_text"] = t2; art["isPic_text"] = null;
+        art["title_text"] = t2;
+        b.Get($"/admin/Add_Article.aspx?channelID={ch}");
+        b.Post(art);
+        Assert.Contains("尚未选择所要上传的图片", b.Html);
+        Assert.Equal(0L, Scalar("select count(*) from Velvilix_Article where title=@a", t2));
+        art["isPic_text"] = null;
         b.Get($"/admin/Add_Article.aspx?channelID={ch}");
         b.Post(art);
         art["FCKeditor1"] = "";

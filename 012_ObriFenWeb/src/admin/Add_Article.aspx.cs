@@ -144,6 +144,7 @@ namespace ObriFen.Web.admin
                             else
                             {
                                 alert.show("上传失败！" + result);
+                                return;
                             }
 
                         }
@@ -153,6 +154,7 @@ namespace ObriFen.Web.admin
                             if (string.IsNullOrEmpty(picPath.Text.ToString()))
                             {
                                 alert.show("你设置该文章为：包含缩略图片，但你当前尚未选择所要上传的图片或直接在 [缩略图片路径]中输入指定图片路径，请检查！");
+                                return;
 
                             }
                         }
