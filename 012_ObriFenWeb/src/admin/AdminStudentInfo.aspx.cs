@@ -89,7 +89,7 @@ namespace ObriFen.Web.admin
                 ObriFen.DBUtility.Pager pager = new Pager();
                 rptStudent.DataSource = pager.PageSelect(SqlHelper.ConnectionStringLocalTransactionHr, "YX_SchoolInfo", "*", "YX_ID", 25, pageIndexNow, 1, ViewState["condition"].ToString());
                 rptStudent.DataBind();
-                ShowPageText = pager.PageText("AdminStudentInfo.aspx?type=" + Request.QueryString["type"] + "&field=" + Server.UrlEncode(Request.QueryString["field"]) + "&key=" + Server.UrlEncode(Request.QueryString["key"]));
+                ShowPageText = pager.PageText("AdminStudentInfo.aspx?type=" + Server.UrlEncode(Request.QueryString["type"]) + "&field=" + Server.UrlEncode(Request.QueryString["field"]) + "&key=" + Server.UrlEncode(Request.QueryString["key"]));
             }
             catch
             { }
