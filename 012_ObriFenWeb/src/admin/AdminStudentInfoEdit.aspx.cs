@@ -45,17 +45,34 @@ namespace ObriFen.Web.admin
                 model.YX_StudentInfo = WebUtility.InputText(txtStudentInfo.Value);
                 int result = new Student().EditorForCurrentInfo(model);
                 if (result > 0)
-                    ClientScript.RegisterStartupScript(this.GetType(), "OK", string.Format("alert('修改成功');location.href='{0}';", Request.QueryString["url"]), true);
+                    ClientScript.RegisterStartupScript(this.GetType(), "OK", string.Format("alert('修改成功');location.href='{0}';", HttpUtility.JavaScriptStringEncode(GetLocalReturnUrl() ?? "")), true);
                 else
-                    ClientScript.RegisterStartupScript(this.GetType(), "OK", string.Format("alert('修改失败');location.href='{0}';", Request.QueryString["url"]), true);
+                    ClientScript.RegisterStartupScript(this.GetType(), "OK", string.Format("alert('修改失败');location.href='{0}';", HttpUtility.JavaScriptStringEncode(GetLocalReturnUrl() ?? "")), true);
 
             }
-            catch { }
+            catch
+            {
+                ClientScript.RegisterStartupScript(this.GetType(), "OK", "alert('修改失败');", true);
+            }
  
         }
         protected void back_Click(object sender, EventArgs e)
         {
-            Response.Redirect(Request.QueryString["url"]);
+            string url = GetLocalReturnUrl();
+            if (url != null)
+                Response.Redirect(url);
+        }
+
+        private string GetLocalReturnUrl()
+        {
+            string url = Request.QueryString["url"];
+            if (string.IsNullOrEmpty(url))
+                return null;
+            url = url.Trim();
+            Uri uri;
+            if (url.StartsWith("//") || url.Contains("\\") || !Uri.TryCreate(url, UriKind.Relative, out uri))
+                return null;
+            return url;
         }
     }
 }
