@@ -220,8 +220,13 @@ namespace ObriFen.Web.admin
                     }
                 }
             }
+            catch (System.Threading.ThreadAbortException)
+            {
+                throw;
+            }
             catch
             {
+                alert.show("出现异常！修改文章失败！");
             }
         }
     }
