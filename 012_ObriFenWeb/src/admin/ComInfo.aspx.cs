@@ -142,7 +142,7 @@ namespace ObriFen.Web.admin
             {
                 alert.RedirectUrl("Default.aspx");
             }
-            if (base.Request["comid"] != "")
+            if (!string.IsNullOrEmpty(base.Request["comid"]))
             {
                 this._comId = base.Request["comid"].ToString();
             }
