@@ -95,7 +95,7 @@ namespace ObriFen.Web.admin
             dr = SqlHelper.ExecuteReader(SqlHelper.ConnectionStringLocalTransactionHr, CommandType.Text, "select YX_ID,YX_Name from YX_Jianli where YX_UserName=(select YX_UserName from YX_Region where YX_ID=@UID) and YX_IsShiYong=1", new SqlParameter("@UID", _uid));
             while (dr.Read())
             {
-                username = "<a href='ComViewJL.aspx?JL_ID=" + dr[0] + "' target='_blank'>" + dr[1] + "</a>";
+                username = "<a href='ComViewJL.aspx?JL_ID=" + HttpUtility.UrlEncode(dr[0].ToString()) + "' target='_blank'>" + HttpUtility.HtmlEncode(dr[1].ToString()) + "</a>";
             }
             dr.Close();
             return username;
