@@ -50,7 +50,7 @@ namespace ObriFen.Web.admin
             Pager pages = new Pager();
             NewsList.DataSource = pages.PageSelect(SqlHelper.ConnectionStringLocalTransactionHr, "YX_News", "*", "YX_ID", 15, pageIndexNow, 1, where);
             NewsList.DataBind();
-            ShowPageText = pages.PageText("ComNews_Manage.aspx");
+            ShowPageText = pages.PageText("Com_New.aspx");
         }
 
         ///<summary>
