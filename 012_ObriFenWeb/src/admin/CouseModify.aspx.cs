@@ -24,7 +24,7 @@ namespace ObriFen.Web.admin
             {
                 Model.Training model = new ObriFen.BLL.Training().ObtainInstance(int.Parse(Request.QueryString["yx_id"]));
                 TextBox2.Text = model.YX_Curricula;
-                DropDownList1.SelectedItem.Text = model.YX_TypeID;
+                DropDownList1.SelectedIndex = DropDownList1.Items.IndexOf(DropDownList1.Items.FindByText(model.YX_TypeID));
                 TextBox3.Text = model.YX_Price.ToString();
 
                 FCKeditor5.Value = model.yx_Details;
