@@ -81,7 +81,7 @@ namespace ObriFen.Web.admin
                 NewsList.DataSource = p.PageSelect(SqlHelper.ConnectionStringLocalTransactionHr, "YX_Curricula", "*", "YX_ID", 15, pageIndexNow, 1, strTerm);
                 NewsList.DataBind();
                 //输出分页控件的文字
-                ShowPageText = p.PageText("CurriculaManage.aspx?type=" + Request.QueryString["type"] + "&condition=" + Server.UrlEncode(Request.QueryString["condition"]));
+                ShowPageText = p.PageText("CurriculaManage.aspx?type=" + Server.UrlEncode(Request.QueryString["type"]) + (string.IsNullOrEmpty(_kindid) ? "" : "&kindid=" + Server.UrlEncode(_kindid)) + "&condition=" + Server.UrlEncode(Request.QueryString["condition"]));
             }
             catch
             {
