@@ -21,7 +21,7 @@ namespace ObriFen.Web.admin
             {
                 ObriFen.Common.alert.RedirectUrl("Default.aspx");
             }
-            if (Request["jobID"] != "")
+            if (!string.IsNullOrEmpty(Request["jobID"]))
             {
                 _jobId = Request["jobID"].ToString();
             }
@@ -59,6 +59,7 @@ namespace ObriFen.Web.admin
 
             //以下为公司的联系信息
             Session["ID"] = jobModel.YX_CompanyID;
+            ViewState["ID"] = jobModel.YX_CompanyID;
 
             ObriFen.Model.OrganInfo org = new ObriFen.BLL.InterRegInfo().GetAllOrganInfo(jobModel.YX_CompanyID, 1);
             cbLlink.Items.Add(new ListItem(string.Format("地址：{0}<br/>&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;邮编：{1}", org.yx_interAddress, org.yx_interZip), "0"));
@@ -146,7 +147,7 @@ namespace ObriFen.Web.admin
             jobModel.YX_Issuance = 0;
             jobModel.YX_Callback = 0;
             jobModel.YX_AddTime = DateTime.Parse(System.DateTime.Now.ToShortDateString());
-            jobModel.YX_CompanyID = int.Parse(Session["ID"].ToString());
+            jobModel.YX_CompanyID = int.Parse(ViewState["ID"].ToString());
 
             try
             {
