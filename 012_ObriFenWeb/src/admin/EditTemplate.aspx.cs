@@ -22,6 +22,7 @@ namespace ObriFen.Web.admin
                 if (!string.IsNullOrEmpty(Request.QueryString["TemplateName"]))
                 {
                     string TemplateName = Server.UrlDecode(Request.QueryString["TemplateName"]);
+                    if (!IsTemplateFile(TemplateName)) return;
                     FCKeditor1.Value = FileAccessHelper.ReadTextFile(Server.MapPath("~/" + TemplateName), encoding);
                 }
             }
@@ -32,14 +33,23 @@ namespace ObriFen.Web.admin
         {
             //获取传递过来的模板名
             string TemplateName = Server.UrlDecode(Request.QueryString["TemplateName"]);
+            if (!IsTemplateFile(TemplateName)) return;
             //保存后台编辑的内容到文件
             string SaveFileName = Server.MapPath("~/" + TemplateName);
             FileAccessHelper.WriteTextFile(string.Format("{0}", SaveFileName), FCKeditor1.Value, false, false, encoding);
         }
 
+        private static bool IsTemplateFile(string name)
+        {
+            if (string.IsNullOrEmpty(name) || name.Contains("..")) return false;
+            string ext = System.IO.Path.GetExtension(name).ToLowerInvariant();
+            return ext == ".htm" || ext == ".html";
+        }
+
         protected void RestoreTemplate_Click(object sender, EventArgs e)
         {
             string TemplateName = Server.UrlDecode(Request.QueryString["TemplateName"]);
+            if (!IsTemplateFile(TemplateName)) return;
             FCKeditor1.Value = FileAccessHelper.ReadTextFile(Server.MapPath("~/" + TemplateName), encoding);
         }
     }
