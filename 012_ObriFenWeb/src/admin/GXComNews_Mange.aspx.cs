@@ -52,7 +52,7 @@ namespace ObriFen.Web.admin
                 NewsList.DataSource = pager.PageSelect(SqlHelper.ConnectionStringLocalTransactionHr, "YX_News", "*", "YX_ID", 15, pageIndexNow, 1, "  YX_TypeId=2 ");
                 NewsList.DataBind();
 
-                ShowPageText = pager.PageText("CenterComNews_Manage.aspx");
+                ShowPageText = pager.PageText("GXComNews_Manage.aspx");
    
 
             
