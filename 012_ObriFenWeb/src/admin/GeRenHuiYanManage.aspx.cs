@@ -159,7 +159,7 @@ namespace ObriFen.Web.admin
                     gb.Delete(Convert.ToInt32(ID));
                     break;
                 case "TJ":
-                    gb.UpdateIsTJ(Convert.ToInt16(ID));
+                    gb.UpdateIsTJ(Convert.ToInt32(ID));
                     break;
             }
             Response.Redirect(Request.Url.ToString());
