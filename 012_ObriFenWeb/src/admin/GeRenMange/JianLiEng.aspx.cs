@@ -415,7 +415,10 @@ namespace ObriFen.Web.admin.GeRenMange
 
       }
       catch
-      { }
+      {
+        ClientScript.RegisterStartupScript(this.GetType(), "error", "alert('Save Error')", true);
+        return;
+      }
       alert.showAndGo("Laws success！", "JianliGuanLi.aspx");
     }
   }
