@@ -327,6 +327,8 @@ namespace ObriFen.Web.admin.GeRenMange
                 }
              catch
              {
+                 ClientScript.RegisterStartupScript(GetType(), "error", "alert('保存失败！')", true);
+                 return;
                 }
             Common.alert.showAndGo("保存成功！", "JianliGuanLi.aspx");
 
