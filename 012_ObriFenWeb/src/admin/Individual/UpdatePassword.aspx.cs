@@ -27,7 +27,7 @@ namespace ObriFen.Web.admin.Individual
             {
                 string old = FormsAuthentication.HashPasswordForStoringInConfigFile(TextBox1.Text.ToString(), "MD5");
                 string neww = FormsAuthentication.HashPasswordForStoringInConfigFile(TextBox2.Text.ToString(), "MD5");
-                string selectsql = string.Format("Select YX_UserName from YX_GeRenInfo where YX_UserName='{0}' and YX_Pwd='{1}' and Flag={2}", username, old, 1);
+                string selectsql = string.Format("Select YX_UserName from YX_GeRenInfo where YX_UserName='{0}' and YX_Pwd='{1}' and Flag={2}", username.Replace("'", "''"), old, 1);
                 ObriFen.BLL.YX_GeRenInfo Gdal = new ObriFen.BLL.YX_GeRenInfo();
                 bool flag = Gdal.Exists(selectsql);//判断原始密码是否正确
                 ObriFen.Model.YX_GeRenInfo Gmodel = new ObriFen.Model.YX_GeRenInfo();
