@@ -105,6 +105,11 @@ public class CmsTests(Site site)
         Assert.False(Directory.Exists(Path.Combine(site.SiteDir, dir)));
         Assert.Equal(0L, Scalar("select count(*) from Class where Channel_ID=@a", id));
         Assert.Equal(0L, Scalar("select count(*) from Velvilix_Article where channelID=@a", id));
+        AddInfoChannel(b, "无目录" + name, "");
+        b.Get("/admin/InforChannel/ChannelManage.aspx");
+        b.Post(new(), Target(b, ">无目录" + name + "<", "lbDel"));
+        Assert.Contains("删除成功", b.Html);
+        Assert.True(File.Exists(Path.Combine(site.SiteDir, "web.config")));
     }
 
     [Fact]

@@ -48,8 +48,10 @@ namespace ObriFen.Web.admin.InforChannel
                                 break;
                             }
                             string ShenSerach = "Select YX_DirName from YX_InforChannel where YX_ID=@id";
-                            string DirName = Server.MapPath("~/" + SqlHelper.ExecuteScalar(SqlHelper.ConnectionStringLocalTransactionHr, CommandType.Text, ShenSerach, new SqlParameter[] { new SqlParameter("@id", id) }).ToString());
-                            Directory.Delete(DirName, true);
+                            string ShenName = SqlHelper.ExecuteScalar(SqlHelper.ConnectionStringLocalTransactionHr, CommandType.Text, ShenSerach, new SqlParameter[] { new SqlParameter("@id", id) }).ToString();
+                            string DirName = Server.MapPath("~/" + ShenName);
+                            if (ShenName.Trim() != "")
+                                Directory.Delete(DirName, true);
                             Del(id);
                         }
                         break;
@@ -77,7 +79,8 @@ namespace ObriFen.Web.admin.InforChannel
                         if (Del(commands[0]))
                         {
                             string DirName = Server.MapPath("~/" + commands[1]);
-                            Directory.Delete(DirName, true);
+                            if (commands[1].Trim() != "")
+                                Directory.Delete(DirName, true);
                             ClientScript.RegisterStartupScript(this.GetType(), "OK", "alert('删除成功');location.href='ChannelManage.aspx'", true);
                         }
                         else
