@@ -55,7 +55,7 @@ namespace ObriFen.Web.admin.InforChannel
                         {
                             if (this.Use(commandArgument))
                             {
-                                base.ClientScript.RegisterStartupScript(base.GetType(), "OK", "alert('设置成功');location.href='" + base.Request.Url.AbsoluteUri + "'", true);
+                                base.ClientScript.RegisterStartupScript(base.GetType(), "OK", "alert('设置成功');location.href='" + HttpUtility.JavaScriptStringEncode(base.Request.Url.AbsoluteUri) + "'", true);
                             }
                             else
                             {
@@ -65,7 +65,7 @@ namespace ObriFen.Web.admin.InforChannel
                     }
                     else if (this.Del(commandArgument))
                     {
-                        base.ClientScript.RegisterStartupScript(base.GetType(), "OK", "alert('删除成功');location.href='" + base.Request.Url.AbsoluteUri + "'", true);
+                        base.ClientScript.RegisterStartupScript(base.GetType(), "OK", "alert('删除成功');location.href='" + HttpUtility.JavaScriptStringEncode(base.Request.Url.AbsoluteUri) + "'", true);
                     }
                     else
                     {
