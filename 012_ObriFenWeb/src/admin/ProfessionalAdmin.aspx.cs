@@ -70,13 +70,19 @@ namespace ObriFen.Web.admin
             catch { }
             if (!string.IsNullOrEmpty(Request.QueryString["condition"]))
             {
-                condition = condition + " and " + ObriFen.DBUtility.WebUtility.replaceStr(Request.QueryString["condition"]);
+                string cond = Request.QueryString["condition"];
+                int likeAt = cond.IndexOf(" like '%");
+                if (likeAt > 0 && cond.Length >= likeAt + 10 && cond.EndsWith("%'") && ddlType.Items.FindByValue(cond.Substring(0, likeAt)) != null)
+                {
+                    string key = cond.Substring(likeAt + 8, cond.Length - likeAt - 10);
+                    condition = condition + " and " + cond.Substring(0, likeAt) + " like '%" + ObriFen.DBUtility.WebUtility.replaceStr(key).Replace("'", "''") + "%'";
+                }
             }
 
             Pager p = new Pager();
             NewsList.DataSource = p.PageSelect(ObriFen.DBUtility.SqlHelper.ConnectionStringLocalTransactionHr, "YX_TrainingInfo", "*", "YX_ID", 15, pageIndexNow, 1, condition);
             NewsList.DataBind();
-            ShowPageText = p.PageText("ProfessionalAdmin.aspx?type=" + Request.QueryString["type"] + "&condition=" + Server.UrlEncode(Request.QueryString["condition"]));
+            ShowPageText = p.PageText("ProfessionalAdmin.aspx?type=" + Server.UrlEncode(Request.QueryString["type"]) + "&condition=" + Server.UrlEncode(Request.QueryString["condition"]));
         }
         public void DelData(string newsid)
         {
