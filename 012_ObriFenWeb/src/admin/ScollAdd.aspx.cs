@@ -44,6 +44,7 @@ namespace ObriFen.Web.admin
                             else
                             {
                                 alert.show("上传失败！" + FileInfo);
+                                return;
                             }
                         }
                         else
@@ -51,6 +52,7 @@ namespace ObriFen.Web.admin
                             if (string.IsNullOrEmpty(picPath.Text.ToString()))
                             {
                                 alert.show("你当前尚未选择所要上传的图片或直接在 [图片路径]中输入指定图片路径，请检查！");
+                                return;
                             }
                         }
 
