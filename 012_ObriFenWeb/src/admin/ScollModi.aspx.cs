@@ -88,6 +88,7 @@ namespace ObriFen.Web.admin
                             else
                             {
                                 alert.show("上传失败！" + picName);                                
+                                return;
                             }
                         }
                         else
