@@ -73,7 +73,7 @@ namespace ObriFen.Web.admin.Templates
                 CusLabel_List.DataSource = pager.PageSelect(SqlHelper.ConnectionStringLocalTransaction, "YX_CusLabels", "CusLabel_ID,CusLabel_Name,CusLabel_Des,CusLabel_Content,CusLabel_Date,CusLabel_Kind", "CusLabel_ID", 20, pageIndexNow, 1, where);
                 CusLabel_List.DataBind();
                 //下方页码显示
-                ShowPageText = pager.PageText("Mo_CusLabelManage.aspx??LabelKindID="+Request["LabelKindID"]);
+                ShowPageText = pager.PageText("Mo_CusLabelManage.aspx?LabelKindID="+Request["LabelKindID"]);
             }
             catch
             {
