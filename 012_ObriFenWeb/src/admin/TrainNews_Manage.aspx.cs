@@ -22,7 +22,7 @@ namespace ObriFen.Web.admin
             Pager pager = new Pager();
             this.NewsList.DataSource = pager.PageSelect(SqlHelper.ConnectionStringLocalTransactionHr, "YX_News", "*", "YX_ID", 0xf, this.pageIndexNow, 1, "  YX_TypeId=0 ");
             this.NewsList.DataBind();
-            this.ShowPageText = pager.PageText("ComNews_Manage.aspx");
+            this.ShowPageText = pager.PageText("TrainNews_Manage.aspx");
         }
 
         public void DelData(string newsid)
