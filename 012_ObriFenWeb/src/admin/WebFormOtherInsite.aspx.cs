@@ -73,7 +73,12 @@ namespace ObriFen.Web.admin
 
               if (!string.IsNullOrEmpty(Request.QueryString["condition"]))
               {
-                  ViewState["condition"] = ViewState["condition"].ToString() + " and " + ObriFen.DBUtility.WebUtility.replaceStr(Server.UrlDecode(Request.QueryString["condition"]));
+                  string cond = Server.UrlDecode(Request.QueryString["condition"]);
+                  Match cm = Regex.Match(cond, "^(\\w+)='(?:[^']|'')*'$");
+                  if (Regex.IsMatch(cond, "^YX_Flag=[012]$") || (cm.Success && ddlType.Items.FindByValue(cm.Groups[1].Value) != null))
+                  {
+                      ViewState["condition"] = ViewState["condition"].ToString() + " and " + ObriFen.DBUtility.WebUtility.replaceStr(cond);
+                  }
               }
 
               bind();
@@ -92,7 +97,7 @@ namespace ObriFen.Web.admin
       GridView1.DataSource = p.PageSelect(SqlHelper.ConnectionStringLocalTransactionHr, "YX_OrganInfo", "*", "YX_id", 15, pageIndexNow, 1, ViewState["condition"].ToString());
       GridView1.DataKeyNames = new string[] { "YX_ID" };
       GridView1.DataBind();
-      ShowPageText = p.PageText("WebFormOtherInsite.aspx?userType=" + Request.QueryString["userType"]);
+      ShowPageText = p.PageText("WebFormOtherInsite.aspx?userType=" + Request.QueryString["userType"] + "&condition=" + Server.UrlEncode(Request.QueryString["condition"]));
     }
 
     protected void GridView1_RowDeleting(object sender, GridViewDeleteEventArgs e)
