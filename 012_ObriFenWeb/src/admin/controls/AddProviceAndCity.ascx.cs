@@ -45,9 +45,12 @@ namespace ObriFen.Web.admin.controls
         {
             try
             {
-                GridView1.DataSource = SqlHelper.ExecuteReader(SqlHelper.ConnectionStringLocalTransactionHr, CommandType.Text, "select * from YX_Provice");
-                GridView1.DataKeyNames = new string[] { "ProviceId"};
-                GridView1.DataBind();
+                using (SqlDataReader gdr = SqlHelper.ExecuteReader(SqlHelper.ConnectionStringLocalTransactionHr, CommandType.Text, "select * from YX_Provice"))
+                {
+                    GridView1.DataSource = gdr;
+                    GridView1.DataKeyNames = new string[] { "ProviceId"};
+                    GridView1.DataBind();
+                }
             }
             catch
             {
