@@ -22,7 +22,7 @@ namespace ObriFen.Web.admin
             }
             if (!IsPostBack)
             {
-                uname.Text = Request["uname"];
+                uname.Text = HttpUtility.HtmlEncode(Request["uname"]);
                 BindData();
             }
         }
