@@ -15,7 +15,7 @@ namespace ObriFen.Web.controls
         {
             if (!IsPostBack)
             {
-                NewsInfo news=new AddNews().GetCurrentNews("1");
+                NewsInfo news=new AddNews().GetCurrentNews(Request.QueryString["yx_id"]);
                 TextBox1.Text=news.YX_Title;
                 TextBox3.Text = news.YX_Writer;
                 TextBox2.Text = news.YX_KeyWord;
