@@ -138,6 +138,11 @@ namespace ObriFen.Web.controls
                         //文件存放路径
                         string filename = this.FileUpload1.PostedFile.FileName.
                             Substring(FileUpload1.PostedFile.FileName.LastIndexOf('\\') + 1);
+                        if (!IsAllowedLabelFileName(filename))
+                        {
+                            alert.show("对不起，不允许上传该类型的文件！");
+                            return;
+                        }
                         string filepath = Server.MapPath("../Template/UserLabel") + "\\" + filename;
                         this.FileUpload1.SaveAs(filepath);
                         Bind();
@@ -160,6 +165,11 @@ namespace ObriFen.Web.controls
                         //文件存放路径
                         string filename = this.FileUpload1.PostedFile.FileName.
                             Substring(FileUpload1.PostedFile.FileName.LastIndexOf('\\') + 1);
+                        if (!IsAllowedLabelFileName(filename))
+                        {
+                            alert.show("对不起，不允许上传该类型的文件！");
+                            return;
+                        }
                         string path =
                             TemplateCategory.TraversingCategorys(category);
                         string filepath = path + "\\";
@@ -216,6 +226,21 @@ namespace ObriFen.Web.controls
         public string cutString(string value)
         {
             return value.Substring(value.LastIndexOf('>') + 1);
+        }
+
+        private static readonly string[] BlockedExtensions = {
+            ".aspx", ".asp", ".ascx", ".ashx", ".asmx", ".asa", ".asax", ".axd", ".cer", ".cdx",
+            ".config", ".cs", ".vb", ".master", ".svc", ".soap", ".rem", ".shtml", ".shtm", ".stm",
+            ".php", ".jsp", ".exe", ".dll", ".bat", ".cmd", ".cshtml", ".vbhtml", ".resx", ".browser",
+            ".skin", ".sitemap", ".compiled", ".licx", ".xamlx", ".xoml", ".rules", ".idc", ".htr",
+            ".printer", ".pl", ".cgi" };
+
+        private static bool IsAllowedLabelFileName(string filename)
+        {
+            if (string.IsNullOrEmpty(filename) || filename.IndexOfAny(new char[] { ';', ':', '/', '\\' }) >= 0)
+                return false;
+            string ext = Path.GetExtension(filename.TrimEnd('.', ' ')).ToLowerInvariant();
+            return Array.IndexOf(BlockedExtensions, ext) < 0;
         }
     }
 }
