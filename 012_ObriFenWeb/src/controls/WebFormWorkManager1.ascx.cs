@@ -76,7 +76,7 @@ namespace ObriFen.Web.controls
             GridView1.DataSource = myPager.PageSelect(SqlHelper.ConnectionStringLocalTransactionHr, "YX_Job", "*", "YX_id", 3, pageIndexNow, 1, sql);
             GridView1.DataKeyNames = new string[] { "YX_ID" };
             GridView1.DataBind();
-            ShowPageText = myPager.PageText("InterJobManager.aspx?type=" + Request.QueryString["type"] + "&condition=" + Server.UrlEncode(Request.QueryString["condition"]));
+            ShowPageText = myPager.PageText("InterJobManager.aspx?type=" + Server.UrlEncode(Request.QueryString["type"]) + "&condition=" + Server.UrlEncode(Request.QueryString["condition"]));
             
         }
 
