@@ -28,7 +28,8 @@ namespace ObriFen.Web.controls
             model.YX_Count = FCKeditor1.Value;
             model.YX_KeyWord = TextBox2.Text;
             model.YX_Writer = TextBox3.Text;
-            model.YX_AddNewTime = DateTime.Parse(TextBox4.Text);
+            DateTime addNewTime;
+            model.YX_AddNewTime = DateTime.TryParse(TextBox4.Text, out addNewTime) ? addNewTime : DateTime.Now;
             model.YX_Hit = string.IsNullOrEmpty(TextBox5.Text) ? 100 : int.Parse(TextBox5.Text);
             model.YX_OnTop = CheckBox1.Checked ? 1 : 0;
             model.YX_IsCommend = CheckBox2.Checked ? 1 : 0;
