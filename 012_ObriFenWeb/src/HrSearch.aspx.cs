@@ -69,7 +69,7 @@ namespace ObriFen.Web
                 Pager p = new Pager();
                 NewsList.DataSource = p.PageSelect(ObriFen.DBUtility.SqlHelper.ConnectionStringLocalTransactionHr, "Velvilix_Article", "articleID,title,copyFrom,articleInstr,keyWord,updateTime", "articleID", 15, pageIndexNow, 1, condition);
                 NewsList.DataBind();
-                ShowPageText = p.PageText("hrsearch.aspx?keyword=" + Request["keyword"] + "&hrSearch=" + Request["hrSearch"]);
+                ShowPageText = p.PageText("hrsearch.aspx?keyword=" + Server.UrlEncode(Request["keyword"]) + "&hrSearch=" + Server.UrlEncode(Request["hrSearch"]));
             }
             catch
             {
