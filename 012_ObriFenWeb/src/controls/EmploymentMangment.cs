@@ -67,7 +67,7 @@ namespace ObriFen.Web.controls
             GridView1.DataSource = p.PageSelect(SqlHelper.ConnectionStringLocalTransactionHr, "YX_Jianli", "*", "YX_id", 15, pageIndexNow, 1,where);
             GridView1.DataKeyNames = new string[] { "YX_ID" };
             GridView1.DataBind();
-            ShowPageText = p.PageText("EmploymentMangent.aspx?type=" + Request.QueryString["type"] + "&condition=" + Server.UrlEncode(Request.QueryString["condition"]));
+            ShowPageText = p.PageText("EmploymentMangent.aspx?type=" + Server.UrlEncode(Request.QueryString["type"]) + "&condition=" + Server.UrlEncode(Request.QueryString["condition"]));
         }
         protected void GridView1_RowDeleted(object sender, GridViewDeletedEventArgs e)
         {
