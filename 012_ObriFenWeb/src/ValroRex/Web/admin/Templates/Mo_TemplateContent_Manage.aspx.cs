@@ -81,7 +81,7 @@ namespace ValroRex.Web.admin.Templates
       {
         Templates_List.DataSource = select.GetData("YX_Templates", pageIndexNow, 20, "Mo_ID,Mo_Name,Mo_Tp,Mo_Channel,Mo_Type,Mo_Content,Mo_IsDefault", "Mo_ID", condition, orderByFiled);
         Templates_List.DataBind();
-        ShowPageText = select.PageText("?TP_ID=" + Request["TP_ID"] + "&Channel_ID=" + Request["Channel_ID"] + "&Type_ID=" + Request["Type_ID"] + "&IsDefault=" + Request["IsDefault"]);
+        ShowPageText = select.PageText("?TP_ID=" + Request["TP_ID"] + "&Channel_ID=" + Request["Channel_ID"] + "&Type_ID=" + Request["Type_ID"] + "&IsDefault=" + Server.UrlEncode(Request["IsDefault"]));
       }
       catch
       {
