@@ -26,7 +26,7 @@ namespace ObriFen.Web.admin
             if (!Page.IsPostBack)
             {
                
-                if (Request["provid"] != "")
+                if (!string.IsNullOrEmpty(Request["provid"]))
                 {
                     BindData(Request["provid"].ToString());
                 }

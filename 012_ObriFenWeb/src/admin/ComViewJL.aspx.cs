@@ -17,7 +17,7 @@ namespace ObriFen.Web.admin
                 Common.alert.RedirectUrl("Default.aspx");
             }
             //传入的参数判断
-            if (Request.QueryString["JL_ID"] != "")
+            if (!string.IsNullOrEmpty(Request.QueryString["JL_ID"]))
             {
                 _JL_ID = Request.QueryString["JL_ID"].ToString();
             }

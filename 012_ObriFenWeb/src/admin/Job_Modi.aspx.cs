@@ -16,7 +16,7 @@ namespace ObriFen.Web.admin
             {
                 Common.alert.RedirectUrl("Default.aspx");
             }
-            if (Request["jobID"] != "")
+            if (!string.IsNullOrEmpty(Request["jobID"]))
             {
                 _jobId = Request["jobID"].ToString();
             }

@@ -19,7 +19,7 @@ namespace ObriFen.Web.admin
             {
                 alert.RedirectUrl("Default.aspx");
             }
-            if (Request["comid"] != "")
+            if (!string.IsNullOrEmpty(Request["comid"]))
             {
                 comID = Request["comid"].ToString();
             }

@@ -31,7 +31,7 @@ namespace ObriFen.Web.admin
         public String Id = "0";
         protected void Page_Load(object sender, EventArgs e)
         {
-            if (Request["id"] != "")
+            if (!string.IsNullOrEmpty(Request["id"]))
             {
                 Id = Request["id"].ToString();
             }

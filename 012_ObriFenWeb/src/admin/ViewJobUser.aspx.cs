@@ -16,7 +16,7 @@ namespace ObriFen.Web.admin
         public string _userId = "";
         protected void Page_Load(object sender, EventArgs e)
         {
-            if (Request.QueryString["UserId"] != "")
+            if (!string.IsNullOrEmpty(Request.QueryString["UserId"]))
             {
                 _userId = Request.QueryString["UserId"].ToString();
             }

@@ -24,7 +24,7 @@ namespace ObriFen.Web.admin
         public string channelBar="";
         protected void Page_Load(object sender, EventArgs e)
         {
-            if (Request["channelID"] != "")
+            if (!string.IsNullOrEmpty(Request["channelID"]))
             {
                 channelID = Request["channelID"].ToString();
             }

@@ -17,7 +17,7 @@ namespace ObriFen.Web.User.Company
         public string _YX_ID = "";
         protected void Page_Load(object sender, EventArgs e)
         {
-            if (Request["Face_ID"] != "")
+            if (!string.IsNullOrEmpty(Request["Face_ID"]))
             {
                 _YX_ID = Request["Face_ID"].ToString();
             }
