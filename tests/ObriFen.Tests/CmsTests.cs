@@ -3,7 +3,7 @@ using Xunit;
 
 namespace ObriFen.Tests;
 
-/// <summary>Admin CMS (issue 13): channels, information channels and their pages, channel templates, article classes,
+/// <summary>Admin CMS: channels, information channels and their pages, channel templates, article classes,
 /// articles, template programmes and contents, custom labels, dynamic pages, CSS styles, template and label files.</summary>
 [Collection("site")]
 public class CmsTests(Site site)

@@ -4,7 +4,7 @@ using Xunit;
 
 namespace ObriFen.Tests;
 
-/// <summary>Employer area (issue 9): home and statistics, profile and password, jobs and their life, job templates,
+/// <summary>Employer area: home and statistics, profile and password, jobs and their life, job templates,
 /// received applications, resume search, saved resumes, interview notices and invitations, company news, side menu.</summary>
 [Collection("site")]
 public class CompanyTests(Site site)

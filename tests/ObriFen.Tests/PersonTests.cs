@@ -3,7 +3,7 @@ using Xunit;
 
 namespace ObriFen.Tests;
 
-/// <summary>Job seeker area (issue 8): home and counters, resumes, switching them on, job search, bookmarks,
+/// <summary>Job seeker area: home and counters, resumes, switching them on, job search, bookmarks,
 /// applications, cover letters, e-mail and password, logout.</summary>
 [Collection("site")]
 public class PersonTests(Site site)

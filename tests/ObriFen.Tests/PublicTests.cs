@@ -4,7 +4,7 @@ using Xunit;
 
 namespace ObriFen.Tests;
 
-/// <summary>Public site and member accounts (issue 7): header/footer, open/closed notice, searches, guestbook, login probe,
+/// <summary>Public site and member accounts: header/footer, open/closed notice, searches, guestbook, login probe,
 /// request filter, label handler, login, registration with activation, lost password.</summary>
 [Collection("site")]
 public class PublicTests(Site site)
