@@ -62,7 +62,7 @@ namespace ObriFen.Web.admin
                     this.jobJY.Text = "8-10年及以上";
                     break;
 
-                case 0xff:
+                case 255:
                     this.jobJY.Text = "不限";
                     break;
 

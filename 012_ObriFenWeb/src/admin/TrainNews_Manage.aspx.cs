@@ -20,7 +20,7 @@ namespace ObriFen.Web.admin
         public void BindData()
         {
             Pager pager = new Pager();
-            this.NewsList.DataSource = pager.PageSelect(SqlHelper.ConnectionStringLocalTransactionHr, "YX_News", "*", "YX_ID", 0xf, this.pageIndexNow, 1, "  YX_TypeId=0 ");
+            this.NewsList.DataSource = pager.PageSelect(SqlHelper.ConnectionStringLocalTransactionHr, "YX_News", "*", "YX_ID", 15, this.pageIndexNow, 1, "  YX_TypeId=0 ");
             this.NewsList.DataBind();
             this.ShowPageText = pager.PageText("TrainNews_Manage.aspx");
         }

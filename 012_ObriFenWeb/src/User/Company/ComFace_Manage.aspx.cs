@@ -28,7 +28,7 @@ namespace ObriFen.Web.User.Company
             long companyId;
             long.TryParse(comId, out companyId);
             strWhere = " YX_CompanyID=" + companyId + " and YX_ISFace=1";
-            this.jobList.DataSource = pager.PageSelect(SqlHelper.ConnectionStringLocalTransactionHr, "view_resume_job_jianli", "*", "YX_ID", 0xf, this.pageIndexNow, 1, strWhere);
+            this.jobList.DataSource = pager.PageSelect(SqlHelper.ConnectionStringLocalTransactionHr, "view_resume_job_jianli", "*", "YX_ID", 15, this.pageIndexNow, 1, strWhere);
             this.jobList.DataBind();
             this.ShowPageText = pager.PageText("ComFace_Manage.aspx");
         }
