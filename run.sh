@@ -1,17 +1,17 @@
 #!/bin/bash
 # Starts the site: the SQL Server stand-in (the schema loaded into a fresh database on first start, or with
-# --fresh), the mail sink, and Mono's FastCGI server behind nginx serving 012_ObriFenWeb/src on 127.0.0.1.
+# --fresh), the mail sink, and Mono's FastCGI server behind nginx serving ObriFen.Web/src on 127.0.0.1.
 # Ports, folders and the site folder can be set through the environment (the tests do so).
 cd "$(dirname "$0")"
 ROOT=$PWD
-SITE_DIR=${SITE_DIR:-$ROOT/012_ObriFenWeb/src}
+SITE_DIR=${SITE_DIR:-$ROOT/ObriFen.Web/src}
 DATA_DIR=${DATA_DIR:-$ROOT/data}
 SQL_PORT=${SQL_PORT:-14330}
 MAIL_PORT=${MAIL_PORT:-2525}
 WEB_PORT=${WEB_PORT:-8080}
 FCGI_PORT=${FCGI_PORT:-9000}
 mkdir -p "$DATA_DIR/nginx"
-[ -f 012_ObriFenWeb/src/bin/ObriFen.Web.dll ] && [ -f stubs/SqlServer/bin/SqlServer.dll ] || dotnet build ObriFen.slnx -nologo -v q || exit 1
+[ -f ObriFen.Web/src/bin/ObriFen.Web.dll ] && [ -f stubs/SqlServer/bin/SqlServer.dll ] || dotnet build ObriFen.slnx -nologo -v q || exit 1
 SQLSERVER="dotnet $ROOT/stubs/SqlServer/bin/SqlServer.dll"
 if [ "$1" = "--fresh" ] || [ ! -f "$DATA_DIR/ObriFen.db" ]; then
   rm -f "$DATA_DIR/ObriFen.db"

@@ -19,7 +19,7 @@ public sealed class Site : IDisposable
         string tmp = Path.Combine(Path.GetTempPath(), "obrifen-test-" + Guid.NewGuid().ToString("N")[..8]);
         SiteDir = Path.Combine(tmp, "site");
         DataDir = Path.Combine(tmp, "data");
-        Copy(Path.Combine(Root, "012_ObriFenWeb", "src"), SiteDir);
+        Copy(Path.Combine(Root, "ObriFen.Web", "src"), SiteDir);
         int sql = FreePort(), mail = FreePort(), web = FreePort(), fcgi = FreePort();
         string config = File.ReadAllText(Path.Combine(SiteDir, "web.config"));
         File.WriteAllText(Path.Combine(SiteDir, "web.config"), config.Replace("127.0.0.1,14330", "127.0.0.1," + sql).Replace("\"2525\"", "\"" + mail + "\""));
