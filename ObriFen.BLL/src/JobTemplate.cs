@@ -37,8 +37,8 @@ namespace ObriFen.BLL
             return dal.PublishJobTemplate_Modi(Info);
         }
 
-        public YX_JobTemplate JobTmeplate_Select(string _jobTemplateId) {
-            return dal.JobTmeplate_Select(_jobTemplateId);
+        public YX_JobTemplate JobTemplate_Select(string _jobTemplateId) {
+            return dal.JobTemplate_Select(_jobTemplateId);
         }
 
         /// <summary>

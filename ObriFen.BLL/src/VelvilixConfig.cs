@@ -25,7 +25,7 @@ namespace ObriFen.BLL
             }
         }
 
-        public ObriFen.Model.Velvilix_config GetBasicCofing()
+        public ObriFen.Model.Velvilix_config GetBasicConfig()
         {
             return IDAL.GetBaseConfig();
         }

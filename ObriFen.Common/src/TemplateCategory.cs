@@ -57,7 +57,7 @@ namespace ObriFen.Common
 		/// Read once when the type is first used; needs an active HTTP request at that moment or
 		/// type initialisation fails.
 		/// </summary>
-		protected static char[] RemoeArray = HttpContext.Current.Request.PhysicalApplicationPath.ToCharArray();//待移除的字符数组,用于编辑文件(如：C:\WWwroot\web1")
+		protected static char[] RemoveArray = HttpContext.Current.Request.PhysicalApplicationPath.ToCharArray();//待移除的字符数组,用于编辑文件(如：C:\WWwroot\web1")
 		/// <summary>
 		/// Root that limits Delete and is the default start of folder searches.
 		/// </summary>
@@ -134,7 +134,7 @@ namespace ObriFen.Common
 				dt.Rows.Add(dr);
 			}
 
-			string appPath = new string(RemoeArray);
+			string appPath = new string(RemoveArray);
 			foreach (FileInfo file in AllFile)
 			{
 				DataRow dr = dt.NewRow();
@@ -159,14 +159,14 @@ namespace ObriFen.Common
 		/// <returns>目录大小</returns>
 		protected long CategorySize(string directory)
 		{
-			long Catagorysize = 0;
+			long categorySize = 0;
 			// Only files directly in the folder; subfolders are not included.
 			FileInfo[] fileinfo = new DirectoryInfo(directory).GetFiles();
 			foreach (FileInfo file in fileinfo)
 			{
-				Catagorysize += file.Length;
+				categorySize += file.Length;
 			}
-			return Catagorysize;
+			return categorySize;
 		}
 
 

@@ -189,7 +189,7 @@ namespace ObriFen.DAL
         /// 获取一个模板实体
         /// </summary>
         ///<param name="_jobTemplateId">模板ID</param>
-        public YX_JobTemplate JobTmeplate_Select(string _jobTemplateId)
+        public YX_JobTemplate JobTemplate_Select(string _jobTemplateId)
         {
             YX_JobTemplate Info = new YX_JobTemplate();
             try

@@ -113,7 +113,7 @@ namespace ObriFen.DBUtility
         /// <summary>
         /// 备份数据库到指定目录，成功返回"1"，否则返回错误信息
         /// </summary>
-        public static string BcakUpDataBase(string fileName, string destPath)
+        public static string BackUpDataBase(string fileName, string destPath)
         {
             try
             {

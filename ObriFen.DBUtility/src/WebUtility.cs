@@ -47,7 +47,7 @@ namespace ObriFen.DBUtility
         }
 
         /// <summary>按字节长度截取（汉字计 2）</summary>
-        public static string GetLenghtAll(string str, int length)
+        public static string GetLengthAll(string str, int length)
         {
             if (string.IsNullOrEmpty(str))
                 return string.Empty;

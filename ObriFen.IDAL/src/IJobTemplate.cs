@@ -27,7 +27,7 @@ namespace ObriFen.IDAL
         /// </summary>
         /// <param name="_jobTemplateId"></param>
         /// <returns></returns>
-        YX_JobTemplate JobTmeplate_Select(string _jobTemplateId);
+        YX_JobTemplate JobTemplate_Select(string _jobTemplateId);
         /// <summary>
         /// 查询发布者的所有职位名称模板的信息
         /// </summary>

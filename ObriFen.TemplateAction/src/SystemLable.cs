@@ -23,7 +23,7 @@ namespace ObriFen.TemplateAction
             {
                 ObriFen.BLL.VelvilixConfig yxConfigBLL = new ObriFen.BLL.VelvilixConfig();
                 ObriFen.Model.Velvilix_config yxConfigObj = new ObriFen.Model.Velvilix_config();
-                yxConfigObj = yxConfigBLL.GetBasicCofing();
+                yxConfigObj = yxConfigBLL.GetBasicConfig();
                 try
                 {
                     _source = _source.Replace("[$WebName$]", yxConfigObj.webName);

@@ -19,7 +19,7 @@ namespace ObriFen.Web
             WebUtility.WebControlOnblur(WebEamilServer);
             if (!IsPostBack)
             {
-                ObriFen.Model.Velvilix_config model = new ObriFen.BLL.VelvilixConfig().GetBasicCofing();
+                ObriFen.Model.Velvilix_config model = new ObriFen.BLL.VelvilixConfig().GetBasicConfig();
                 WebName.Text = model.webName;
                 WebTitle.Text = model.webTitle;
                 WebAddress.Text = model.webUrl;

@@ -140,7 +140,7 @@ namespace ObriFen.Web
             //获取网站路径
             VelvilixConfig webSite = new VelvilixConfig();
             Velvilix_config model = new Velvilix_config();
-            model = webSite.GetBasicCofing();
+            model = webSite.GetBasicConfig();
             return String.Format("{0}{1}",model.webUrl,subdir);
         }
     }

@@ -81,7 +81,7 @@ namespace ObriFen.Web.admin
                     }
                 }
                 #region 初始化
-                artFrom_text.Text = new VelvilixConfig().GetBasicCofing().webName.ToString();
+                artFrom_text.Text = new VelvilixConfig().GetBasicConfig().webName.ToString();
                 hits_text.Text = "0";
                 createDate_text.Text = DateTime.Now.ToShortDateString();
                 modiDate_text.Text = DateTime.Now.ToShortDateString();

@@ -40,7 +40,7 @@ namespace ObriFen.Web.admin
                     {
                         try
                         {
-                            if (SqlHelper.BcakUpDataBase(backFileName, DestinationPath) == "1")
+                            if (SqlHelper.BackUpDataBase(backFileName, DestinationPath) == "1")
                             {
                                 txtBackFileName.Text = "";
                                 Bind();

@@ -114,7 +114,7 @@ namespace ObriFen.Web.admin
         /// <returns></returns>
         public string ShowTitle(string str)
         {
-            return WebUtility.GetLenghtAll(str, 6);
+            return WebUtility.GetLengthAll(str, 6);
         }
     }
 }

@@ -50,7 +50,7 @@ namespace ObriFen.Web.admin
         {
             ObriFen.BLL.VelvilixChannelClass chclass = new ObriFen.BLL.VelvilixChannelClass();
             string className = WebUtility.InputText(this.ClassName_Text.Text.ToString(), this.ClassName_Text.Text.ToString().Length);
-            string classdes = WebUtility.GetLenghtAll(WebUtility.InputText(this.ClassDes_Text.Text.ToString(), this.ClassDes_Text.Text.ToString().Length), 800);
+            string classdes = WebUtility.GetLengthAll(WebUtility.InputText(this.ClassDes_Text.Text.ToString(), this.ClassDes_Text.Text.ToString().Length), 800);
             if (this.ParentID_List.SelectedIndex != -1)
             {
                 int n = chclass.AddChannelClass(className, Convert.ToInt32(this.ParentID_List.SelectedValue.ToString()), classdes, Convert.ToInt32(this.channelID));

@@ -60,7 +60,7 @@ namespace ObriFen.Web.admin
 
         public string ShowStr(string str)
         {
-            return WebUtility.GetLenghtAll(WebUtility.InputText(str, str.Length), 11);
+            return WebUtility.GetLengthAll(WebUtility.InputText(str, str.Length), 11);
         }
 
         public string ShowUser(string _userId)

@@ -127,7 +127,7 @@ namespace ObriFen.Web.admin
         /// <param name="str">截取的字符串</param>
         public string ShowTitle(string str)
         {
-            return WebUtility.GetLenghtAll(str, 6) + "..";
+            return WebUtility.GetLengthAll(str, 6) + "..";
         }
 
         //批量操作

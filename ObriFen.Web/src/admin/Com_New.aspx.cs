@@ -103,7 +103,7 @@ namespace ObriFen.Web.admin
         /// <returns></returns>
         public string ShowTitle(string str)
         {
-            return WebUtility.GetLenghtAll(str, 6) + "..";
+            return WebUtility.GetLengthAll(str, 6) + "..";
         }
 
         protected void BatchOperation_OnClick(object sender, EventArgs e)

@@ -68,7 +68,7 @@ namespace ObriFen.Web.admin
         #region 字符截取
         public string CutString(string str)
         {
-            return WebUtility.GetLenghtAll(str, 22) + "...";
+            return WebUtility.GetLengthAll(str, 22) + "...";
         }
         #endregion
 

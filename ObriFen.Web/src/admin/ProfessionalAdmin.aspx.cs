@@ -92,7 +92,7 @@ namespace ObriFen.Web.admin
 
         public string ShowTitle(string str)
         {
-            return WebUtility.GetLenghtAll(str, 6);
+            return WebUtility.GetLengthAll(str, 6);
         }
         protected void BatchOperation_OnClick(object sender, System.EventArgs e)
         {

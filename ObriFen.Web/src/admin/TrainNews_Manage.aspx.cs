@@ -57,7 +57,7 @@ namespace ObriFen.Web.admin
 
         public string ShowTitle(string str)
         {
-            return WebUtility.GetLenghtAll(str, 6);
+            return WebUtility.GetLengthAll(str, 6);
         }
 
         public string Status(string _val, string _type)

@@ -68,7 +68,7 @@ namespace ObriFen.Web.admin
         protected void modiBtn_Click(object sender, EventArgs e)
         {
             string txtClass_Name = WebUtility.InputText(Class_Name.Text.ToString(), Class_Name.Text.ToString().Length);
-            string txtClass_Des = WebUtility.GetLenghtAll(WebUtility.InputText(Class_Des.Text.ToString(), Class_Des.Text.ToString().Length), 800);
+            string txtClass_Des = WebUtility.GetLengthAll(WebUtility.InputText(Class_Des.Text.ToString(), Class_Des.Text.ToString().Length), 800);
             string txtFrontClass_ID = WebUtility.InputText(Parent_ID.Text.ToString(), Parent_ID.Text.ToString().Length);
             string txtClass_ID = WebUtility.InputText(Class_Id.Text.ToString(), Class_Id.Text.ToString().Length);
 

@@ -48,7 +48,7 @@ namespace ObriFen.Web.User.Company
 
         public string ShowStr(string str)
         {
-            return WebUtility.GetLenghtAll(WebUtility.InputText(str,str.Length), 11);
+            return WebUtility.GetLengthAll(WebUtility.InputText(str,str.Length), 11);
         }
     }
 }

@@ -69,7 +69,7 @@ namespace ObriFen.Web.User.Company
             YX_JobTemplate Mod = new YX_JobTemplate();
             try
             {
-                Mod = TempBLL.JobTmeplate_Select(_jobID);
+                Mod = TempBLL.JobTemplate_Select(_jobID);
             }
             catch { }
             if (Mod == null || Mod.YX_CompanyID.ToString() != Convert.ToString(userid))

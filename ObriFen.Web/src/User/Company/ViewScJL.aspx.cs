@@ -129,7 +129,7 @@ namespace ObriFen.Web.User.Company
                 try
                 {
                     VelvilixConfig ConfigBLL = new VelvilixConfig();
-                    jlfujian.Text = "<font color='red'>简历附件：</font><a href='" + ConfigBLL.GetBasicCofing().webUrl + "/" + HttpUtility.HtmlEncode(jlmodel.YX_FuJian) + "' target='_blank'><Font color='blue'>附件</font></a>";
+                    jlfujian.Text = "<font color='red'>简历附件：</font><a href='" + ConfigBLL.GetBasicConfig().webUrl + "/" + HttpUtility.HtmlEncode(jlmodel.YX_FuJian) + "' target='_blank'><Font color='blue'>附件</font></a>";
                 }
                 catch { }
             }

@@ -91,7 +91,7 @@ namespace ObriFen.Web.User.Company
             ObriFen.Model.YX_JobTemplate model_jobTemp = new ObriFen.Model.YX_JobTemplate();
             try
             {
-                model_jobTemp = bll_jobTemp.JobTmeplate_Select(_jobID);
+                model_jobTemp = bll_jobTemp.JobTemplate_Select(_jobID);
             }
             catch
             { }

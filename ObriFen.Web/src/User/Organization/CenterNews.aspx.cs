@@ -116,7 +116,7 @@ namespace ObriFen.Web.User.Organization
         /// <returns>返回截取长度的字符串</returns>
         public string ShowTitle(string str)
         {
-            return WebUtility.GetLenghtAll(str, 6);
+            return WebUtility.GetLengthAll(str, 6);
         }
     }
 }

@@ -152,7 +152,7 @@ namespace ObriFen.Web.User.Organization
                     FileUpload1.Visible = false;
                     fabuMsg.Visible = false;
                     VelvilixConfig webConfig9 = new VelvilixConfig();
-                    fujian.Text = "<font color='red'>你上传的简历附件：</font><a href='" + webConfig9.GetBasicCofing().webUrl + "/" + _model.YX_FuJian + "'  target='_blank'><Font color='blue'>附件</font></a>&nbsp;&nbsp;<a href='ModifyResume.aspx?url=/" + _model.YX_FuJian + "&action=del&YX_ID=" + Request["YX_ID"] + "' onclick='return isAlert(\"你确定要删除吗？\");'>删除</a>";
+                    fujian.Text = "<font color='red'>你上传的简历附件：</font><a href='" + webConfig9.GetBasicConfig().webUrl + "/" + _model.YX_FuJian + "'  target='_blank'><Font color='blue'>附件</font></a>&nbsp;&nbsp;<a href='ModifyResume.aspx?url=/" + _model.YX_FuJian + "&action=del&YX_ID=" + Request["YX_ID"] + "' onclick='return isAlert(\"你确定要删除吗？\");'>删除</a>";
                 }
 
 

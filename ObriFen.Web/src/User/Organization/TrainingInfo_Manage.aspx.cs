@@ -76,7 +76,7 @@ namespace ObriFen.Web.User.Organization
         }
         public string ShowTitle(string str)
         {
-            return WebUtility.GetLenghtAll(str, 6);
+            return WebUtility.GetLengthAll(str, 6);
         }
     }
 }

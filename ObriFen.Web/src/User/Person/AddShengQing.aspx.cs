@@ -114,11 +114,11 @@ namespace ObriFen.Web.User.Person
 
             for (int i = 0; i < rptJobList.Items.Count; i++)
             {
-                Label tmepid = (Label)rptJobList.Items[i].FindControl("lblID");
-                T_Model.YX_JobID = int.Parse(tmepid.Text);
+                Label tempid = (Label)rptJobList.Items[i].FindControl("lblID");
+                T_Model.YX_JobID = int.Parse(tempid.Text);
                 T_Bll.Add(T_Model);
                 //个人的职位申请记录
-                ObriFen.Model.JobInfo job = bll.Job_Select(tmepid.Text);
+                ObriFen.Model.JobInfo job = bll.Job_Select(tempid.Text);
                 ObriFen.Model.YX_WorkShenQing shenQing = new ObriFen.Model.YX_WorkShenQing();
                 shenQing.YX_JobID = T_Model.YX_JobID;
                 shenQing.YX_ZhiWeiName = job.YX_JobName;

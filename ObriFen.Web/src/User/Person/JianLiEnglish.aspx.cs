@@ -124,7 +124,7 @@ namespace ObriFen.Web.User.Person
                             FileUpload1.Visible = false;
                             fabuMsg.Visible = false;
                             VelvilixConfig config = new VelvilixConfig();
-                            fujian.Text = "<font color='red'>你上传的简历附件：</font><a href='"+config .GetBasicCofing ().webUrl +"/" + model.YX_FuJian + "'  target='_blank'><Font color='blue'>附件</font></a>&nbsp;&nbsp;<a href='JianLiEnglish.aspx?url=/" + model.YX_FuJian + "&action=del&YX_ID="+Request["YX_ID"]+"' onclick='return isAlert(\"你确定要删除吗？\");'>删除</a>";
+                            fujian.Text = "<font color='red'>你上传的简历附件：</font><a href='"+config .GetBasicConfig ().webUrl +"/" + model.YX_FuJian + "'  target='_blank'><Font color='blue'>附件</font></a>&nbsp;&nbsp;<a href='JianLiEnglish.aspx?url=/" + model.YX_FuJian + "&action=del&YX_ID="+Request["YX_ID"]+"' onclick='return isAlert(\"你确定要删除吗？\");'>删除</a>";
                         }
                         catch { }
                     }

@@ -164,7 +164,7 @@ namespace ObriFen.Web.User.Person
 
                         VelvilixConfig yc = new VelvilixConfig();
 
-                        fujian.Text = "<font color='red'>你上传的简历附件：</font><a href='" + yc.GetBasicCofing().webUrl + "/" + jlModel.YX_FuJian.ToString() + "'  target='_blank'><Font color='blue'>附件</font></a>&nbsp;&nbsp;<a href='JianLiZhong.aspx?url=/" + jlModel.YX_FuJian.ToString() + "&action=del&YX_ID=" + Request["YX_ID"] + "' onclick='return isAlert(\"你确定要删除吗？\");'>删除</a>";
+                        fujian.Text = "<font color='red'>你上传的简历附件：</font><a href='" + yc.GetBasicConfig().webUrl + "/" + jlModel.YX_FuJian.ToString() + "'  target='_blank'><Font color='blue'>附件</font></a>&nbsp;&nbsp;<a href='JianLiZhong.aspx?url=/" + jlModel.YX_FuJian.ToString() + "&action=del&YX_ID=" + Request["YX_ID"] + "' onclick='return isAlert(\"你确定要删除吗？\");'>删除</a>";
                     }
                     //毕业年月
                     this.DropDownList6.SelectedValue = jlModel.YX_BiYeYear.ToString();

@@ -11,7 +11,7 @@ namespace ValroRex.Web
         public string GetStr()
         {
             VelvilixConfig config = new VelvilixConfig();
-            string str = "<html><head><title>" + config.GetBasicCofing().webName + "网站信息提示!</title><body><table border=1 bgcolor=#E7E7E7 bordercolor=#DDDDDD style=border-collapse:collapse  align=center cellpadding=0 cellspacing=0 width=\"100%\" valign=top><tr><td valign=top>" + this.ReplaceStr(config.GetBasicCofing().closeRead + "</td></tr></table></body></html>");
+            string str = "<html><head><title>" + config.GetBasicConfig().webName + "网站信息提示!</title><body><table border=1 bgcolor=#E7E7E7 bordercolor=#DDDDDD style=border-collapse:collapse  align=center cellpadding=0 cellspacing=0 width=\"100%\" valign=top><tr><td valign=top>" + this.ReplaceStr(config.GetBasicConfig().closeRead + "</td></tr></table></body></html>");
             return str;
         }
 

@@ -22,9 +22,9 @@ namespace ValroRex.Web
         {
             string WebInfo = "";
             ObriFen.BLL.VelvilixConfig bll = new ObriFen.BLL.VelvilixConfig();
-            int isOpen = bll.GetBasicCofing().isOpen;
-            string closeReadStr = ReplaceStr(bll.GetBasicCofing().closeRead);
-            string webUr = bll.GetBasicCofing().webUrl;
+            int isOpen = bll.GetBasicConfig().isOpen;
+            string closeReadStr = ReplaceStr(bll.GetBasicConfig().closeRead);
+            string webUr = bll.GetBasicConfig().webUrl;
 
             switch (isOpen)
             {

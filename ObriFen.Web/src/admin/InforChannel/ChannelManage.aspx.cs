@@ -47,8 +47,8 @@ namespace ObriFen.Web.admin.InforChannel
                             {
                                 break;
                             }
-                            string ShenSerach = "Select YX_DirName from YX_InforChannel where YX_ID=@id";
-                            string ShenName = SqlHelper.ExecuteScalar(SqlHelper.ConnectionStringLocalTransactionHr, CommandType.Text, ShenSerach, new SqlParameter[] { new SqlParameter("@id", id) }).ToString();
+                            string ShenSearch = "Select YX_DirName from YX_InforChannel where YX_ID=@id";
+                            string ShenName = SqlHelper.ExecuteScalar(SqlHelper.ConnectionStringLocalTransactionHr, CommandType.Text, ShenSearch, new SqlParameter[] { new SqlParameter("@id", id) }).ToString();
                             string DirName = Server.MapPath("~/" + ShenName);
                             if (ShenName.Trim() != "")
                                 Directory.Delete(DirName, true);

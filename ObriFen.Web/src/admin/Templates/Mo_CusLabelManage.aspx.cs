@@ -84,7 +84,7 @@ namespace ObriFen.Web.admin.Templates
         //截字
         public string CutString(string str)
         {
-            return WebUtility.GetLenghtAll(str, 12) + "..";
+            return WebUtility.GetLengthAll(str, 12) + "..";
         }
 
         public string GetKindName(string _kindId)
