@@ -136,7 +136,7 @@ namespace ObriFen.Web.User.Company
                 try
                 {
                     ObriFen.BLL.VelvilixConfig basicPage = new ObriFen.BLL.VelvilixConfig();
-                    jlfujian.Text = "<font color='red'>简历附件：</font><a href='" + basicPage.GetBasicConfig().webUrl + "/" + model.YX_FuJian + "' target='_blank'><Font color='blue'>附件</font></a>";
+                    jlfujian.Text = "<font color='red'>简历附件：</font><a href='" + basicPage.GetBasicConfig().webUrl + "/" + HttpUtility.HtmlEncode(model.YX_FuJian) + "' target='_blank'><Font color='blue'>附件</font></a>";
                 }
                 catch { }
             }
