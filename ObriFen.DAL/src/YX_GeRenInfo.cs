@@ -232,7 +232,7 @@ namespace ObriFen.DAL {
                                                 new SqlParameter("@AddDate", SqlDbType.DateTime)
                                             };
                 // These values are not passed through SafeText, unlike the other methods, so a
-                // null field is sent as a database NULL.
+                // null field is sent as a database NULL (SqlHelper.PrepareCommand turns it into DBNull).
                 parameters[0].Value = model.YX_ID;
                 parameters[1].Value = model.YX_UserName;
                 parameters[2].Value = model.YX_IsJieShou;
@@ -259,11 +259,6 @@ namespace ObriFen.DAL {
                 parameters[23].Value = model.Flag;
                 parameters[24].Value = model.InforShow;
                 parameters[25].Value = model.AddDate;
-                foreach (var parameter in parameters) {
-                    if (parameter.Value == null) {
-                        parameter.Value = DBNull.Value;
-                    }
-                }
 
                 return SqlHelper.ExecuteNonQuery(SqlHelper.ConnectionStringLocalTransactionHr, CommandType.Text,
                     strSql.ToString(),
