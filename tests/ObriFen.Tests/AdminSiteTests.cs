@@ -56,7 +56,7 @@ public class AdminSiteTests(Site site)
         var b = site.Browser();
         b.Get("/admin/tools/checkcode.aspx");
         b.Get("/admin/Default.aspx");
-        b.Post(new() { ["userloginname"] = user, ["userloginpwd"] = pwd, ["txtCheckCode"] = b.Cookie("CheckCode"), ["login.x"] = "5", ["login.y"] = "5" });
+        b.Post(new() { ["userloginname"] = user, ["userloginpwd"] = pwd, ["txtCheckCode"] = b.CheckCode(), ["login.x"] = "5", ["login.y"] = "5" });
         return b;
     }
 

@@ -5,14 +5,14 @@ namespace ObriFen.Tests;
 [Collection("site")]
 public class AdminTests(Site site)
 {
-    /// <summary>Logs the seeded administrator in (captcha read from its cookie, as the page compares it).</summary>
+    /// <summary>Logs the seeded administrator in (captcha read from the session, as the page compares it).</summary>
     public static Browser LogIn(Site site)
     {
         var b = site.Browser();
         b.Get("/admin/Default.aspx");
         b.Get("/admin/tools/checkcode.aspx");
         b.Get("/admin/Default.aspx");
-        b.Post(new() { ["userloginname"] = "admin", ["userloginpwd"] = "admin888", ["txtCheckCode"] = b.Cookie("CheckCode"), ["login.x"] = "5", ["login.y"] = "5" });
+        b.Post(new() { ["userloginname"] = "admin", ["userloginpwd"] = "admin888", ["txtCheckCode"] = b.CheckCode(), ["login.x"] = "5", ["login.y"] = "5" });
         return b;
     }
 

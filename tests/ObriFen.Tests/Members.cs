@@ -34,7 +34,7 @@ public static class Members
                 ["txtEmail"] = email, ["add"] = "注册"
             };
         b.Get(type == 1 ? "/Individual/RegionGeRen.aspx" : type == 2 ? "/User/Company/Reg_Enterprise.aspx" : "/User/Organization/Inter_reg.aspx");
-        f["txtCheckCode"] = b.Cookie("CheckCode");
+        f["txtCheckCode"] = b.CheckCode();
         for (int i = 1; i <= 3; i++) f["txtA_" + i] = site.Scalar("select A_" + i + " from Velvilix_config")?.ToString();
         b.Post(f);
         return b;

@@ -20,6 +20,7 @@ public sealed class Site : IDisposable
         SiteDir = Path.Combine(tmp, "site");
         DataDir = Path.Combine(tmp, "data");
         Copy(Path.Combine(Root, "ObriFen.Web", "src"), SiteDir);
+        File.WriteAllText(Path.Combine(SiteDir, "test-checkcode.aspx"), "<%@ Page Language=\"C#\" %><%= Session[\"CheckCode\"] %>");
         int sql = FreePort(), mail = FreePort(), web = FreePort(), fcgi = FreePort();
         string config = File.ReadAllText(Path.Combine(SiteDir, "web.config"));
         File.WriteAllText(Path.Combine(SiteDir, "web.config"), config.Replace("127.0.0.1,14330", "127.0.0.1," + sql).Replace("\"2525\"", "\"" + mail + "\""));
@@ -129,6 +130,16 @@ public sealed class Browser
         }
         Url = r.RequestMessage.RequestUri.ToString();
         return Html = html;
+    }
+
+    /// <summary>The captcha code the site keeps in this browser's session, read from a page only the test site has (tests read no image);
+    /// the current page and address stay as they were.</summary>
+    public string CheckCode()
+    {
+        var (html, url) = (Html, Url);
+        string code = Get("/test-checkcode.aspx");
+        (Html, Url) = (html, url);
+        return code;
     }
 
     public string Cookie(string name) => Cookies.GetAllCookies().FirstOrDefault(c => c.Name == name)?.Value;

@@ -23,13 +23,13 @@ namespace ObriFen.Web.admin
         {
             try
             {
-                if (Request.Cookies["CheckCode"] == null)
+                if (Session["CheckCode"] == null)
                 {
                     msg.Text = "您的浏览器设置已被禁用 Cookies，您必须设置浏览器允许使用 Cookies 选项后才能使用本系统。";
                     msg.Visible = true;
                     return;
                 }
-                if (string.Compare(Request.Cookies["CheckCode"].Value, txtCheckCode.Text, true) != 0)
+                if (string.Compare(Session["CheckCode"].ToString(), txtCheckCode.Text, true) != 0)
                 {
                     msg.Text = "温馨提示：验证码错误，请输入正确的验证码。";
                     msg.Visible = true;

@@ -38,7 +38,7 @@ namespace ObriFen.Web.tools
           checkCode += code.ToString();
         }
       }
-      Response.Cookies.Add(new HttpCookie("CheckCode", checkCode));
+      Session["CheckCode"] = checkCode; //验证码只存在服务器端会话中
       return checkCode;
     }
 

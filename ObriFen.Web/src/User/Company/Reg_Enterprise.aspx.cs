@@ -139,13 +139,13 @@ namespace ObriFen.Web.User.Company
                 }
                 if (config.GetKey_Value("Is_ValidateImg") == "1")
                 {
-                    if (Request.Cookies["CheckCode"] == null)
+                    if (Session["CheckCode"] == null)
                     {
                         lblCheckcode.Text = "您的浏览器设置已被禁用 Cookies，您必须设置浏览器允许使用 Cookies 选项后才能使用本系统。";
                         lblCheckcode.Visible = true;
                         return false;
                     }
-                    else if (string.Compare(Request.Cookies["CheckCode"].Value, txtCheckCode.Text, true) != 0)
+                    else if (string.Compare(Session["CheckCode"].ToString(), txtCheckCode.Text, true) != 0)
                     {
                         lblCheckcode.Text = "温馨提示：验证码错误，请输入正确的验证码。";
                         lblCheckcode.Visible = true;

@@ -116,7 +116,7 @@ namespace ObriFen.Web.User.Organization
             if (config.GetKey_Value("Is_ValidateImg") == "1")
             {
                 //验证码是否存在和正确
-                if (Request.Cookies["CheckCode"] == null)
+                if (Session["CheckCode"] == null)
                 {
                     lblCheckcode.Text = "您的浏览器设置已被禁用 Cookies，您必须设置浏览器允许使用 Cookies 选项后才能使用本系统。";
                     lblCheckcode.Visible = true;
@@ -124,7 +124,7 @@ namespace ObriFen.Web.User.Organization
                 }
                 else
                 {
-                    if (string.Compare(Request.Cookies["CheckCode"].Value, txtCheckCode.Text, true) != 0)
+                    if (string.Compare(Session["CheckCode"].ToString(), txtCheckCode.Text, true) != 0)
                     {
                         lblCheckcode.Text = "温馨提示：验证码错误，请输入正确的验证码。";
                         lblCheckcode.Visible = true;

@@ -41,7 +41,7 @@ namespace ObriFen.Web.admin.tools
                     checkCode += code.ToString();
                 }
             }
-            Response.Cookies.Add(new HttpCookie("CheckCode", checkCode));
+            Session["CheckCode"] = checkCode; //验证码只存在服务器端会话中
 
             return checkCode;
         }
