@@ -181,6 +181,9 @@ public class CompanyTests(Site site)
         Assert.Contains(b, com.Html);
         Click(com, "JobAction.ashx?jobID=" + jb + "&action=cancelDel");
         Assert.Equal(0L, Scalar("select YX_Callback from YX_Job where YX_ID=@a", jb));
+        Click(Members.RegisterCompany(site, "c" + Uid()), "/User/Company/JobAction.ashx?jobID=" + jb + "&action=delTrue");
+        site.Browser().Get("/User/Company/JobAction.ashx?jobID=" + jb + "&action=delTrue");
+        Assert.Equal(1L, Scalar("select count(*) from YX_Job where YX_ID=@a", jb));
         Click(com, "JobAction.ashx?jobID=" + jb + "&action=delTrue");
         Assert.Equal(0L, Scalar("select count(*) from YX_Job where YX_ID=@a", jb));
 
@@ -255,6 +258,9 @@ public class CompanyTests(Site site)
         com.Get("/User/Company/ViewSeachJL.aspx?JL_ID=1");
         Assert.Contains("参数传递错误", com.Html);
 
+        Click(Members.RegisterCompany(site, "c" + Uid()), "/User/Company/JLAction.ashx?JL_ID=" + app + "&action=delTrue");
+        site.Browser().Get("/User/Company/JLAction.ashx?JL_ID=" + app + "&action=delTrue");
+        Assert.Equal(1L, Scalar("select count(*) from YX_Resume where YX_ID=@a", app));
         com.Get("/User/Company/JL_Recycle.aspx");
         Click(com, "JLAction.ashx?JL_ID=" + app + "&action=delTrue");
         Assert.Equal(0L, Scalar("select count(*) from YX_Resume where YX_ID=@a", app));
@@ -325,10 +331,15 @@ public class CompanyTests(Site site)
         Assert.Contains("面试通知一", com.Html);
         Assert.Contains("面试通知二", com.Html);
         Assert.DoesNotContain("没有标题", com.Html);
-        com.Get("/User/Company/" + Regex.Match(com.Html, "WebFormFaceModi\\.aspx\\?Face_ID=\\d+").Value);
+        string modi = "/User/Company/" + Regex.Match(com.Html, "WebFormFaceModi\\.aspx\\?Face_ID=\\d+").Value;
+        com.Get(modi);
         com.Post(new() { ["title"] = "复试通知", ["sendFace"] = "修改" });
         com.Get("/User/Company/Face_Template.aspx");
         Assert.Contains("复试通知", com.Html);
+        var other = Members.RegisterCompany(site, "c" + Uid());
+        other.Get(modi);
+        Assert.Contains("参数传递错误", other.Html);
+        Assert.DoesNotContain("复试通知", other.Html);
 
         com.Get("/User/Company/JLManage.aspx");
         com.Get("/User/Company/" + WebUtility.HtmlDecode(Regex.Match(com.Html, "ViewSeachJL\\.aspx\\?[^\"]+").Value));
@@ -360,7 +371,9 @@ public class CompanyTests(Site site)
         Assert.Equal(2L, Scalar("select count(*) from YX_News where YX_TypeId=4 and YX_UserID=(select YX_id from YX_Company where YX_UserName=@a)", name));
         com.Get("/User/Company/ManageNews.aspx");
         Assert.Contains(n2, com.Html);
-        com.Get("/User/Company/ModiNews.aspx?newsId=" + Regex.Match(com.Html, "<td>" + n1 + "</td>.*?newsId=(\\d+)").Groups[1].Value);
+        string modi = "/User/Company/ModiNews.aspx?newsId=" + Regex.Match(com.Html, "<td>" + n1 + "</td>.*?newsId=(\\d+)").Groups[1].Value;
+        Assert.Contains("参数传递错误", Members.RegisterCompany(site, "c" + Uid()).Get(modi));
+        com.Get(modi);
         Assert.Contains("内容" + n1, WebUtility.HtmlDecode(com.Html));
         com.Post(new() { ["title"] = n1 + "改", ["FCKeditor1"] = "<p>新内容</p>", ["UpdateBtn"] = "修改" });
         Assert.Contains("ManageNews.aspx", com.Html);

@@ -15,7 +15,11 @@ namespace ObriFen.Web.User.Company
             if (!string.IsNullOrEmpty(Request["newsId"]))
             {
                 _newsId = Request["newsId"];
-
+                ObriFen.Model.NewsInfo owner = new ObriFen.BLL.AddNews().GetCurrentNews(_newsId);
+                if (owner.YX_UserID.ToString() != userid || owner.YX_TypeId != 4) //只能修改本企业的新闻
+                {
+                    ObriFen.Common.alert.showAndGo("参数传递错误！", "ManageNews.aspx");
+                }
             }
             else
             {

@@ -20,6 +20,10 @@ namespace ObriFen.Web.User.Company
             if (!string.IsNullOrEmpty(Request["Face_ID"]))
             {
                 _YX_ID = Request["Face_ID"].ToString();
+                if (Convert.ToInt32(SqlHelper.ExecuteScalar(SqlHelper.ConnectionStringLocalTransactionHr, CommandType.Text, "select count(*) from YX_FaceTemplate where YX_ID=@id and YX_CompanyID=@com", new SqlParameter("@id", _YX_ID), new SqlParameter("@com", userid))) == 0)
+                {
+                    alert.showAndGo("参数传递错误！", "Face_Template.aspx"); //只能修改本企业的面试模版
+                }
             }
             else
             {
