@@ -181,6 +181,7 @@ public class InstitutionTests(Site site)
         Assert.Contains("News1 2026-06-01", b.Html);
         Assert.Contains("News2 2026-06-01", b.Html);
         string id = Regex.Match(b.Html, "0_ModiNews.aspx\\?newsId=(\\d+)").Groups[1].Value;
+        Assert.Contains("参数传递错误", New(out _).Get(Org + "0_ModiNews.aspx?newsId=" + id));
         b.Get(Org + "0_ModiNews.aspx?newsId=" + id);
         b.Post(new() { ["title"] = "Edited", ["UpdateBtn"] = "修改" });
         Assert.Contains("修改成功", b.Html);

@@ -212,6 +212,11 @@ public class PersonTests(Site site)
         b.Get("/User/Person/QiuZhiXin.aspx");
         Assert.Contains("<td>" + t + "一</td>", b.Html);
         int id = int.Parse(Regex.Match(b.Html, t + "二</td>.*?UpQiuZhiXin.aspx\\?YX_ID=(\\d+)", RegexOptions.Singleline).Groups[1].Value);
+        var other = Members.RegisterPerson(site, "p" + Uid());
+        other.Get("/User/Person/UpQiuZhiXin.aspx?YX_ID=" + id);
+        Assert.DoesNotContain(t + "二", other.Html);
+        other.Post(new() { ["TextBox1"] = "别人的信", ["TextBox2"] = "别人的内容", ["Button1"] = "x" });
+        Assert.Equal(t + "二", site.Scalar("select TX_Title from YX_QiuZhiXin where YX_ID=" + id));
         b.Get("/User/Person/UpQiuZhiXin.aspx?YX_ID=" + id);
         Assert.Contains("value=\"" + t + "二\"", b.Html);
         b.Post(new() { ["TextBox1"] = t + "三", ["TextBox2"] = "新内容", ["Button1"] = "x" });

@@ -18,6 +18,11 @@ namespace ObriFen.Web.User.Organization// 会员管理-企业-修改信息发布
             if (Request["newsId"] != "")
             {
                 _newsId = Request["newsId"];
+                Model.NewsInfo owner = new BLL.AddNews().GetCurrentNews(_newsId);
+                if (owner.YX_UserID.ToString() != userid || owner.YX_TypeId.ToString() != usertype) //只能修改本机构的信息
+                {
+                    Common.alert.showAndGo("参数传递错误！", "CenterNews.aspx");
+                }
             }
             else
             {

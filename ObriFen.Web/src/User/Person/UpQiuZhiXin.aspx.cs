@@ -10,7 +10,7 @@ namespace ObriFen.Web.User.Person
     using ObriFen.BLL;
     using ObriFen.Model;
 
-    public partial class UpQiuZhiXin : System.Web.UI.Page
+    public partial class UpQiuZhiXin : PageBase
     {
         protected void Page_Load(object sender, EventArgs e)
         {
@@ -19,6 +19,7 @@ namespace ObriFen.Web.User.Person
             {
                 ObriFen.BLL.YX_QiuZhiXin q = new ObriFen.BLL.YX_QiuZhiXin();
                 ObriFen.Model.YX_QiuZhiXin m = q.GetModel(Convert.ToInt32(Request["YX_ID"]));
+                if (m.YX_UserName != username) return; //只能修改自己的求职信
                 this.TextBox1.Text = m.TX_Title;
                 this.TextBox2.Text = m.YX_Count;
             }
@@ -35,6 +36,7 @@ namespace ObriFen.Web.User.Person
                 yx_qzx.YX_ID = Convert.ToInt32(Request["YX_ID"]);
 
                 ObriFen.BLL.YX_QiuZhiXin bll = new ObriFen.BLL.YX_QiuZhiXin();
+                if (bll.GetModel(yx_qzx.YX_ID).YX_UserName != username) return;
                 //更新
                 bll.Update(yx_qzx);
             }
