@@ -304,6 +304,7 @@ public class AdminMembersTests(Site site)
         b.Get("/admin/ProfessionalAdmin.aspx?type=1");
         int tn = Id("select YX_ID from YX_TrainingInfo where YX_Title=@a", notice);
         Assert.Contains("ModiTrainInfo.aspx?newsId=" + tn + "\"", b.Html);
+        Assert.DoesNotContain("addBtn", site.Browser().Get("/admin/ModiTrainInfo.aspx?newsId=" + tn));
         b.Get("/admin/ModiTrainInfo.aspx?newsId=" + tn);
         b.Post(new() { ["title"] = notice + "改", ["addBtn"] = "修改" });
         Assert.Equal(notice + "改", S("select YX_Title from YX_TrainingInfo where YX_ID=@a", tn));
@@ -319,7 +320,10 @@ public class AdminMembersTests(Site site)
         b.Get(new Uri(new Uri(b.Url), System.Net.WebUtility.HtmlDecode(edit)).PathAndQuery);
         Assert.Contains("value=\"岗" + i + "\"", b.Html);
         b.Get("/admin/CourseAdmin.aspx");
-        b.Get("/admin/" + System.Net.WebUtility.HtmlDecode(Regex.Match(b.Html, "训练" + i + "</td>.*?href=\"(Handler1\\.ashx[^\"]*)\"", RegexOptions.Singleline).Groups[1].Value));
+        string approve = "/admin/" + System.Net.WebUtility.HtmlDecode(Regex.Match(b.Html, "训练" + i + "</td>.*?href=\"(Handler1\\.ashx[^\"]*)\"", RegexOptions.Singleline).Groups[1].Value);
+        site.Browser().Get(approve);
+        Assert.Equal(0L, S("select yx_status from YX_Training where YX_Curricula=@a", "训练" + i));
+        b.Get(approve);
         Assert.Equal(1L, S("select yx_status from YX_Training where YX_Curricula=@a", "训练" + i));
         Assert.Matches("(?s)训练" + i + "</td>.*?已审核", b.Html);
         int tr = Id("select yx_id from YX_Training where YX_Curricula=@a", "训练" + i);

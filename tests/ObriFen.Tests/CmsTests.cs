@@ -170,6 +170,11 @@ public class CmsTests(Site site)
         Follow(b, $"Channel_Class_Del.ashx?Class_ID={bb}&action=del");
         Assert.Contains("该分类下有子分类", b.Html);
 
+        var visitor = site.Browser();
+        Assert.Equal("0", visitor.Get($"/admin/dragClassUpdate.ashx?Class_ID={c}&Parent_ID=0&Channel_ID={ch}"));
+        visitor.Get($"/admin/Channel_Class_Del.ashx?Class_ID={a}&action=del");
+        Assert.Equal(bb, Int(Scalar("select Parent_ID from Class where Class_ID=@a", c)));
+        Assert.Equal(1L, Scalar("select count(*) from Class where Class_ID=@a", a));
         b.Get($"/admin/dragClassUpdate.ashx?Class_ID={c}&Parent_ID=0&Channel_ID={ch}");
         Assert.Equal("1", b.Html);
         b.Get("/admin/test.aspx?channelID=" + ch);
@@ -215,6 +220,8 @@ public class CmsTests(Site site)
         b.Post(new() { ["classId_droplistVal"] = cls.ToString(), ["title_text"] = t1 + "改", ["modiArtBtn"] = "提交" });
         Assert.Contains("修改文章成功", b.Html);
         Assert.Equal("<p>正文</p>", Scalar("select content from Velvilix_Article where title=@a", t1 + "改"));
+        site.Browser().Get($"/admin/Article_Action.ashx?articleId={id2}&actionDel=del");
+        Assert.Equal(1L, Scalar("select count(*) from Velvilix_Article where articleID=@a", id2));
         b.Get("/admin/Article_Manage.aspx?channelID=" + ch);
         Follow(b, $"Article_Action.ashx?articleId={id2}&actionDel=del");
         Assert.DoesNotContain(t2, b.Html);

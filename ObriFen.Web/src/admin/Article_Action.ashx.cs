@@ -7,7 +7,7 @@ namespace ObriFen.Web.admin
     using ObriFen.DBUtility;
 
     [WebService(Namespace="http://tempuri.org/"), WebServiceBinding(ConformsTo=WsiProfiles.BasicProfile1_1)]
-    public class Article_Action : IHttpHandler
+    public class Article_Action : IHttpHandler, System.Web.SessionState.IRequiresSessionState
     {
         public void Action_Article(string articleId, string action, string typeId)
         {
@@ -48,6 +48,10 @@ namespace ObriFen.Web.admin
         public void ProcessRequest(HttpContext context)
         {
             context.Response.ContentType = "text/html";
+            if (context.Session["admin"] == null)
+            {
+                alert.RedirectUrl("Default.aspx");
+            }
             if (context.Request["actionDel"] == "del")
             {
                 if (context.Request["articleId"] != "")

@@ -10,12 +10,16 @@ namespace ObriFen.Web.admin
     /// </summary>
     [WebService(Namespace = "http://tempuri.org/")]
     [WebServiceBinding(ConformsTo = WsiProfiles.BasicProfile1_1)]
-    public class Channel_Class_Del : IHttpHandler
+    public class Channel_Class_Del : IHttpHandler, System.Web.SessionState.IRequiresSessionState
     {
 
         public void ProcessRequest(HttpContext context)
         {
             context.Response.ContentType = "text/plain";
+            if (context.Session["admin"] == null)
+            {
+                alert.RedirectUrl("Default.aspx");
+            }
             if (context.Request["Class_ID"] != "" && context.Request["action"] != "")
             {
                 if (WebUtility.InputText(context.Request["Class_ID"] + "ok", (context.Request["Class_ID"] + "ok").ToString().Length) != "ok" && context.Request["action"]+"ok" == "delok")

@@ -19,6 +19,10 @@ namespace ObriFen.Web.admin
         public void ProcessRequest(HttpContext context)
         {
             context.Response.ContentType = "text/plain";
+            if (context.Session["admin"] == null)
+            {
+                alert.RedirectUrl("Default.aspx");
+            }
             String clientID = context.Request.QueryString["clientId"];
             String status = context.Request.QueryString["status"];
             ObriFen.BLL.Training bg = new ObriFen.BLL.Training();

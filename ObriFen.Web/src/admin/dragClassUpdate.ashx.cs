@@ -11,13 +11,13 @@ namespace ObriFen.Web.admin
 {
   [WebService(Namespace = "http://tempuri.org/")]
   [WebServiceBinding(ConformsTo = WsiProfiles.BasicProfile1_1)]
-  public class dragClassUpdate : IHttpHandler
+  public class dragClassUpdate : IHttpHandler, System.Web.SessionState.IRequiresSessionState
   {
 
     public void ProcessRequest(HttpContext context)
     {
       context.Response.ContentType = "text/html";
-      if (!string.IsNullOrEmpty(context.Request["Class_ID"]) && !string.IsNullOrEmpty(context.Request["Parent_ID"]) && !string.IsNullOrEmpty(context.Request["Channel_ID"]))
+      if (context.Session["admin"] != null && !string.IsNullOrEmpty(context.Request["Class_ID"]) && !string.IsNullOrEmpty(context.Request["Parent_ID"]) && !string.IsNullOrEmpty(context.Request["Channel_ID"]))
       {
         int uptype = Update_Class(context.Request["Class_ID"].ToString(), context.Request["Parent_ID"].ToString(), context.Request["Channel_ID"].ToString());
         if (uptype == 0)
