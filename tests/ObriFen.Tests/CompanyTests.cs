@@ -181,12 +181,14 @@ public class CompanyTests(Site site)
         Assert.Contains(b, com.Html);
         Click(com, "JobAction.ashx?jobID=" + jb + "&action=cancelDel");
         Assert.Equal(0L, Scalar("select YX_Callback from YX_Job where YX_ID=@a", jb));
-        Click(Members.RegisterCompany(site, "c" + Uid()), "/User/Company/JobAction.ashx?jobID=" + jb + "&action=delTrue");
+        var other = Members.RegisterCompany(site, "c" + Uid());
+        Click(other, "/User/Company/JobAction.ashx?jobID=" + jb + "&action=delTrue");
         site.Browser().Get("/User/Company/JobAction.ashx?jobID=" + jb + "&action=delTrue");
         Assert.Equal(1L, Scalar("select count(*) from YX_Job where YX_ID=@a", jb));
         Click(com, "JobAction.ashx?jobID=" + jb + "&action=delTrue");
         Assert.Equal(0L, Scalar("select count(*) from YX_Job where YX_ID=@a", jb));
 
+        Assert.Contains("参数传递错误", other.Get("/User/Company/Job_Modi.aspx?jobID=" + ja));
         com.Get("/User/Company/Job_Modi.aspx?jobID=" + ja);
         Assert.Contains("value=\"" + a + "\"", com.Html);
         com.Post(JobFields(a + "改"));

@@ -8,6 +8,9 @@ using System.Web.UI.WebControls.WebParts;
 using ObriFen.BLL;
 using ObriFen.Model;
 using ObriFen.Common;
+using ObriFen.DBUtility;
+using System.Data;
+using System.Data.SqlClient;
 using ObriFen.Web.controls;
 
 namespace ObriFen.Web.User.Company
@@ -20,6 +23,10 @@ namespace ObriFen.Web.User.Company
             if (!string.IsNullOrEmpty(Request["jobID"]))
             {
                 _jobId = Request["jobID"].ToString();
+                if (Convert.ToInt32(SqlHelper.ExecuteScalar(SqlHelper.ConnectionStringLocalTransactionHr, CommandType.Text, "select count(*) from YX_Job where YX_ID=@id and YX_CompanyID=@com", new SqlParameter("@id", _jobId), new SqlParameter("@com", userid))) == 0)
+                {
+                    alert.showAndGo("参数传递错误！", "Enterprise_Manage.aspx"); //只能修改本企业的职位
+                }
             }
             else
             {

@@ -204,6 +204,8 @@ namespace ObriFen.Web.User.Company
                 JobTemplate TempBLL = new JobTemplate();
                 try
                 {
+                    YX_JobTemplate owner = TempBLL.JobTemplate_Select(_jobId);
+                    if (owner == null || owner.YX_CompanyID.ToString() != Convert.ToString(userid)) return; //只能修改本企业的模版
                     if (TempBLL.PublishJobTemplate_Modi(Mod))
                     {
                         alert.showAndGo("修改成功！", "Job_Template_Modi.aspx?jobID=" + _jobId);
