@@ -51,8 +51,7 @@ public static class Members
         return b;
     }
 
-    /// <summary>The activation link mailed for the user name, as the mail holds it (the site's host and port, then path and query),
-    /// opened with http:// as a browser opens it when pasted.</summary>
+    /// <summary>The activation link mailed for the user name: the site's address from the webUrl setting, then path and query.</summary>
     public static string ActivationLink(Site site, string name)
     {
         var m = Regex.Match(site.MailLog(), Regex.Escape(new Uri(site.BaseUrl).Authority) + "/(User|Center)/Reg_OK\\.aspx\\?type=\\w+&(name=" + name + "&value=\\w+|value=\\w+&name=" + name + "(?![\\w-]))");

@@ -273,6 +273,7 @@ public class PublicTests(Site site)
         Assert.Equal(2L, Flag(type, name));
         string link = null;
         for (int i = 0; i < 50 && (link = Members.ActivationLink(site, name)) == null; i++) Thread.Sleep(100);
+        Assert.Contains(link, site.MailLog());
         Assert.StartsWith(site.BaseUrl + (type == 1 ? "/User/Reg_OK.aspx?type=person" : type == 2 ? "/Center/Reg_OK.aspx?type=com" : "/Center/Reg_OK.aspx?type=other"), link);
         Assert.Contains("激活失败", site.Browser().Get(Regex.Replace(link, "value=\\w+", "value=0")));
         b.Get(link);

@@ -89,6 +89,7 @@ namespace ObriFen.Web.Individual
                     if (sdremail.Read())
                     {
                         emailVailDate.Text = "【温馨提示：该邮箱：<font color='blue'>" + TxtEmail + "</font>已经存在!请另换一个!】";
+                        sdremail.Close();
                         return;
                     }
                     sdremail.Close();
@@ -158,10 +159,11 @@ namespace ObriFen.Web.Individual
                     }
                     ObriFen.BLL.YX_GeRenInfo bll = new ObriFen.BLL.YX_GeRenInfo();
                     int pk = bll.Add(model);
+                    if (pk == 0) { msg.Text = "【温馨提示：注册失败，请稍后再试!】"; return; }
                     if (EmaiLValidate=="1")
                     {
                         string _md5=FormsAuthentication.HashPasswordForStoringInConfigFile(bll.GetReg_Date(pk),"MD5");
-                        ObriFen.Common.SendEmail.Send(TxtEmail,"恭喜你注册成功",Request.Url.Authority+"/User/Reg_OK.aspx?type=person&name="+TxtUserName+"&value="+_md5);
+                        ObriFen.Common.SendEmail.Send(TxtEmail,"恭喜你注册成功",config.GetKey_Value("webUrl").TrimEnd('/')+"/User/Reg_OK.aspx?type=person&name="+TxtUserName+"&value="+_md5);
                         Response.Redirect("../Reg_OK.htm");
                     }
                     else

@@ -201,6 +201,7 @@ namespace ObriFen.Web.User.Company
                     pas = passwordMD5;
                     usern = username;
                     bool is_ok = bll.Enterprise_Add(model);
+                    if (!is_ok) errMsg.Text = "【温馨提示：注册失败，请稍后再试!】";
                     if (is_Email == "1")
                     {
                         if (is_ok)
@@ -215,7 +216,7 @@ namespace ObriFen.Web.User.Company
                                     sdr1.Close();
                                     
                                     string emailFlag = FormsAuthentication.HashPasswordForStoringInConfigFile(bll.GetReg_Date(comId), "MD5");
-                                    SendEmail.Send(email, "恭喜你注册成功", Request.Url.Authority + "/Center/Reg_OK.aspx?type=com&value=" + emailFlag + "&name=" + usern);
+                                    SendEmail.Send(email, "恭喜你注册成功", config.GetKey_Value("webUrl").TrimEnd('/') + "/Center/Reg_OK.aspx?type=com&value=" + emailFlag + "&name=" + usern);
                                     Response.Redirect("../Reg_OK.htm");
                                 }
                                 else { sdr1.Close(); return false; }

@@ -85,6 +85,7 @@ namespace ObriFen.Web.User.Organization
             while (sqlreader1.Read())
             {
                 errMsg.Text = "【温馨提示：该用户名称<font color='blue'>" + HttpUtility.HtmlEncode(UserName) + "</font>已经存在!请另换一个!】";
+                sqlreader1.Close();
                 return;
             }
             sqlreader1.Close();
@@ -108,6 +109,7 @@ namespace ObriFen.Web.User.Organization
                 if (sqlreader2.Read())
                 {
                     emailVailDate.Text = "【温馨提示：该邮箱：<font color='blue'>" + HttpUtility.HtmlEncode(Email) + "</font>已经存在!请另换一个!】";
+                    sqlreader2.Close();
                     return;
                 }
                 sqlreader2.Close();
@@ -186,11 +188,12 @@ namespace ObriFen.Web.User.Organization
                         while (sqlreader.Read())
                         {
                             string iD = sqlreader[0].ToString();
+                            sqlreader.Close();
                             if (SendEmail == "1")
                             {
                                 string V_Email = System.Web.Security.FormsAuthentication.HashPasswordForStoringInConfigFile(UserName, "MD5");
                                 string V_Code = System.Web.Security.FormsAuthentication.HashPasswordForStoringInConfigFile(new InterRegInfo().GetReg_Date(int.Parse(iD)), "MD5");
-                                ObriFen.Common.SendEmail.Send(Email, "恭喜你注册成功", Request.Url.Authority + "/Center/Reg_OK.aspx?type=other&value=" + V_Code + "&name=" + UserName + "");
+                                ObriFen.Common.SendEmail.Send(Email, "恭喜你注册成功", config.GetKey_Value("webUrl").TrimEnd('/') + "/Center/Reg_OK.aspx?type=other&value=" + V_Code + "&name=" + UserName + "");
                                 Response.Redirect("../Reg_OK.htm");
                             }
                             else
@@ -202,6 +205,10 @@ namespace ObriFen.Web.User.Organization
                         sqlreader.Close();
                     }
                     catch { }
+                }
+                else
+                {
+                    errMsg.Text = "【温馨提示：注册失败，请稍后再试!】";
                 }
 
             }
