@@ -195,6 +195,11 @@ public class PersonTests(Site site)
         }
         Assert.Equal(2L, site.Scalar($"select count(distinct YX_JobID) from YX_Resume where JL_ID={jl} and YX_JobID in ({a},{c}) and QiuZhiTitle='求职'"));
         Assert.Contains("已提交", b.Get("/User/Person/ShenQingQi2.aspx"));
+        var other = Members.RegisterPerson(site, "p" + Uid());
+        other.Get($"/User/Person/AddShengQing.aspx?VanID={a}");
+        other.Post(new() { ["HiddenField1"] = jl.ToString(), ["txtTitle"] = "他人简历", ["txtInfor"] = "x", ["btnSubmit"] = "x" });
+        Assert.Contains("请选择简历", other.Html);
+        Assert.Equal(0L, site.Scalar("select count(*) from YX_Resume where QiuZhiTitle='他人简历'"));
         com.Get("/User/Company/JLManage.aspx");
         Assert.Equal(2, Regex.Matches(com.Html, ">" + t + "</a>").Count);
     }

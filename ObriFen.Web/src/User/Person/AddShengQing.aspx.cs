@@ -101,7 +101,7 @@ namespace ObriFen.Web.User.Person
             T_Model.FaceTitle = "";
             T_Model.FaceContent = "";
             int jlId;
-            if (!int.TryParse(HiddenField1.Value, out jlId))
+            if (!int.TryParse(HiddenField1.Value, out jlId) || Convert.ToInt32(DBUtility.SqlHelper.ExecuteScalar(DBUtility.SqlHelper.ConnectionStringLocalTransactionHr, CommandType.Text, "select count(*) from YX_JianLi where YX_ID=@id and YX_UserID=@uid and YX_ComType=0", new SqlParameter("@id", jlId), new SqlParameter("@uid", userid))) == 0)
             {
                 ClientScript.RegisterStartupScript(this.GetType(), "NoJL", "alert('请选择简历');", true);
                 return;
