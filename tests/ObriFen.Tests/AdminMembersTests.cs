@@ -82,6 +82,7 @@ public class AdminMembersTests(Site site)
         Assert.Equal(j1 + "改|60|3,5", S("select YX_JobName||'|'||YX_Term||'|'||YX_Address from YX_Job where YX_ID=@a", id1));
         b.Get("/admin/JobView.aspx?jobID=" + id1);
         Assert.Contains(j1 + "改", b.Html);
+        Assert.Contains("电话:010-12345678", b.Get("/admin/JobView.aspx?jobID=" + id2));
         b.Get("/admin/ComJobManage.aspx?jobID=" + id1 + "&action=del");
         b.Get("/admin/ComJobManage.aspx");
         b.Post(new() { ["valuelist"] = id2.ToString(), ["Button2"] = "删除所选" });
@@ -109,8 +110,10 @@ public class AdminMembersTests(Site site)
         var b = AdminTests.LogIn(site);
         b.Get("/admin/ComJLManage.aspx");
         Assert.Equal(2, Regex.Matches(b.Html, "ComViewJL.aspx\\?JL_ID=" + jl + "\"").Count);
+        site.Scalar("update YX_GeRenInfo set YX_Photo='UpLoadFile/p.jpg' where YX_UserName=@a", ("@a", p));
         b.Get("/admin/ComViewJL.aspx?JL_ID=" + jl);
         Assert.Contains("李" + title, b.Html);
+        Assert.Contains("<img src=../../UpLoadFile/p.jpg", b.Html);
         Assert.Matches("id=\"qwhy\"[^>]*>销售/市场<", b.Html);
         Assert.Matches("id=\"qwzy\"[^>]*>销售代表<", b.Html);
         b.Get("/admin/ViewJobUser.aspx?UserId=" + p);

@@ -330,6 +330,13 @@ public class AdminSiteTests(Site site)
         b.Get($"/admin/Notice_Manage.aspx?noticeId={id2}&action=del");
         Assert.Contains(n1 + "改", b.Html);
         Assert.DoesNotContain(n2, b.Html);
+        for (int i = 0; i < 20; i++)
+        {
+            b.Get("/admin/Notice_Add.aspx");
+            Click(b, "addBtn", new() { ["title"] = "公告" + i, ["FCKeditor1"] = "内容" });
+        }
+        Assert.DoesNotContain(n1 + "改", b.Get("/admin/Notice_Manage.aspx"));
+        Assert.Contains(n1 + "改", b.Get("/admin/Notice_Manage.aspx?page=2"));
     }
 
     [Fact]

@@ -53,6 +53,7 @@ namespace ObriFen.Web.admin
             //图片
             ObriFen.Model.YX_GeRenInfo geren = new ObriFen.Model.YX_GeRenInfo();
             ObriFen.BLL.YX_GeRenInfo biz = new ObriFen.BLL.YX_GeRenInfo();
+            geren = biz.GetModel(j.YX_UserID);
             string _photo = geren.YX_Photo;
             if (!string.IsNullOrEmpty(_photo))
             {

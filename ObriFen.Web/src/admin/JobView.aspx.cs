@@ -84,15 +84,15 @@ namespace ObriFen.Web.admin
             }
             if (info.YX_onoff_Phone == 1)
             {
-                str = str + "<br>电话:" + info.YX_onoff_Phone;
+                str = str + "<br>电话:" + enterprise.EnterpriseInfo_Select(info.YX_CompanyID.ToString()).YX_Phone;
             }
             if (info.YX_onoff_Fax == 1)
             {
-                str = str + "<br>传真:" + info.YX_onoff_Fax;
+                str = str + "<br>传真:" + enterprise.EnterpriseInfo_Select(info.YX_CompanyID.ToString()).YX_Fax;
             }
             if (info.YX_onoff_Email == 1)
             {
-                str = str + "<br>邮箱 :" + info.YX_onoff_Email;
+                str = str + "<br>邮箱 :" + enterprise.EnterpriseInfo_Select(info.YX_CompanyID.ToString()).YX_SendEmail;
             }
             this.jobLinkInfo.Text = str;
         }

@@ -49,6 +49,11 @@ namespace ObriFen.Web.admin
         #region 绑定数据
         public void BindData()
         {
+            if (Request.QueryString["page"] != null)
+            {
+                try { pageIndexNow = Convert.ToInt32(Request.QueryString["page"]); }
+                catch { pageIndexNow = 1; }
+            }
             Pager p = new Pager();
             notice.DataSource = p.PageSelect(SqlHelper.ConnectionStringLocalTransactionHr, "YX_Notice", "*", "YX_ID", 20, pageIndexNow, 1, "");
             notice.DataBind();
