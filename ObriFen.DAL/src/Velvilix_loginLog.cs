@@ -98,7 +98,6 @@ namespace ObriFen.DAL
                     new SqlParameter("@operate", model.operate ?? "")};
 
                 SqlHelper.ExecuteNonQuery(SqlHelper.ConnectionStringLocalTransaction, CommandType.Text, strSql.ToString(), parameters);
-                alert.showAndGo("模版修改成功！", "managerTemplate.aspx");
             }
 			catch{
 			}

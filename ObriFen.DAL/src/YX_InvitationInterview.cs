@@ -141,7 +141,7 @@ namespace ObriFen.DAL
             }
             catch
             {
-                ;
+                throw;
             }
             return model;
         }

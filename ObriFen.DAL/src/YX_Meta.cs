@@ -174,6 +174,7 @@ namespace ObriFen.DAL
             }
             catch
             {
+                throw;
             }
             return ds;
         }

@@ -87,7 +87,7 @@ namespace ObriFen.DAL
             }
             catch
             {
-
+                throw;
             }
 
         }

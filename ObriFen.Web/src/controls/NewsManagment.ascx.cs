@@ -10,7 +10,7 @@ using System.Data.SqlClient;
 
 namespace ObriFen.Web.controls
 {
-    public partial class NewsManagment : System.Web.UI.UserControl
+    public partial class NewsManagment : User.Organization.ControlsBase
     {
         protected void Page_Load(object sender, EventArgs e)
         {
@@ -22,7 +22,7 @@ namespace ObriFen.Web.controls
 
                AddNews bll = new AddNews();
 
-               GridView1.DataSource = bll.GetCurrentUserNews("14", "1");
+               GridView1.DataSource = bll.GetCurrentUserNews(userid, usertype);
 
                GridView1.DataKeyNames = new string[] { "yx_id" };
 
